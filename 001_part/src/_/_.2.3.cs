@@ -1,0 +1,52 @@
+/*
+ * Wraps a Texture2D together with its size, passes pixel access, image loading and Apply through
+ * to it, and converts implicitly to that texture. Pixels written with SetPixel show only after
+ * Apply.
+ */
+using UnityEngine;
+
+namespace 퀉
+{
+public class 퀡 {
+		public Texture2D texture;
+
+		public int width;
+		public int height;
+		public 퀡(int width, int height) {
+			texture = new Texture2D(width, height);
+			this.width = width;
+			this.height = height;
+		}
+
+		/// <summary>
+		/// This overload fixes the format to ARGB32 and lets the caller choose whether to use
+		/// mipmaps.
+		/// </summary>
+		public 퀡(int width, int height, bool mipmap) {
+			texture = new Texture2D(width, height, TextureFormat.ARGB32, mipmap);
+			this.width = width;
+			this.height = height;
+		}
+
+         public bool LoadImage(byte[] data)
+         { 
+         return texture.LoadImage(data);
+         }
+
+         public Color GetPixel(int x, int y) {
+			return texture.GetPixel(x, y);
+		}
+
+		public void SetPixel(int x, int y, Color color) {
+			texture.SetPixel(x, y, color);
+		}
+
+		public void Apply() {
+			texture.Apply();
+		}
+
+		public static implicit operator Texture2D(퀡 wrapper) {
+			return wrapper.texture;
+		}
+	}
+}
