@@ -1,4 +1,5 @@
 using UnityEngine;
+using GameStrings;
 using GameMasterNS;
 
 public class LODobject : MonoBehaviour

@@ -1,4 +1,5 @@
 using System;
+using GameStrings;
 
 namespace GameMasterNS
 {

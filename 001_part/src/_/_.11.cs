@@ -36,8 +36,8 @@ namespace 쿇
 				bes[slot].퀄++;
 				beq[slot].퀄 = bes[slot].퀄;
 				쿇(slot, cost);
-				global::쿇.퀘.쿇((h.gi).쾺쿥() + bes[slot].쿇);
-				global::쿇.퀘.퀉((h.gi).쾺쿚(), cost);
+				global::쿇.퀘.쿇(h.gi.쾺쿥() + bes[slot].쿇);
+				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
 				쿧(0);
 			}
 		}
@@ -47,8 +47,8 @@ namespace 쿇
 				int cost = 퀧(slot);
 				bet[slot].퀦 = 0;
 				쿇(slot, cost);
-				global::쿇.퀘.쿇((h.gi).쾺쿥() + bes[slot].쿇);
-				global::쿇.퀘.퀉((h.gi).쾺쿚(), cost);
+				global::쿇.퀘.쿇(h.gi.쾺쿥() + bes[slot].쿇);
+				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
 				쿧(0);
 			}
 		}
@@ -59,7 +59,7 @@ namespace 쿇
 					beq[slot].퀉 = level;
 					bee += 100;
 					쿇(slot, 100);
-					global::쿇.퀘.쿇((h.gi).쾺쿐());
+					global::쿇.퀘.쿇(h.gi.쾺쿐());
 					쿧(0);
 					aws[0] = 1;
 				} else {
@@ -112,8 +112,8 @@ namespace 쿇
 				beq[slot].퀉 = bes[slot].퀉;
 				bet[slot].쾺 = 0;
 				쿇(slot, cost);
-				global::쿇.퀘.쿇((h.gi).쾺쿾() + bes[slot].쿇);
-				global::쿇.퀘.퀉((h.gi).쾺쿚(), cost);
+				global::쿇.퀘.쿇(h.gi.쾺쿾() + bes[slot].쿇);
+				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
 				쿧();
 			}
 		}
@@ -123,8 +123,8 @@ namespace 쿇
 				int cost = 퀊(slot);
 				bet[slot].쾺 = 0;
 				쿇(slot, cost);
-				global::쿇.퀘.쿇((h.gi).쾺쿾() + bes[slot].쿇);
-				global::쿇.퀘.퀉((h.gi).쾺쿚(), cost);
+				global::쿇.퀘.쿇(h.gi.쾺쿾() + bes[slot].쿇);
+				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
 				쿧(0);
 			}
 		}
@@ -135,7 +135,7 @@ namespace 쿇
 					ber[slot].퀉 = level;
 					bee += 100;
 					쿇(slot, 100);
-					global::쿇.퀘.쿇((h.gi).쾺쿐());
+					global::쿇.퀘.쿇(h.gi.쾺쿐());
 					쿧(0);
 					awt[0] = 1;
 				} else {
@@ -151,7 +151,7 @@ namespace 쿇
 					ber[slot].쾺 = level;
 					bee += 100;
 					쿇(slot, 100);
-					global::쿇.퀘.쿇((h.gi).쾺쿐());
+					global::쿇.퀘.쿇(h.gi.쾺쿐());
 					쿧(0);
 					awt[1] = 1;
 				} else {
@@ -167,7 +167,7 @@ namespace 쿇
 					ber[slot].퀖 = level;
 					bee += 100;
 					쿇(slot, 100);
-					global::쿇.퀘.쿇((h.gi).쾺쿐());
+					global::쿇.퀘.쿇(h.gi.쾺쿐());
 					쿧(0);
 					awt[2] = 1;
 				} else {
@@ -183,7 +183,7 @@ namespace 쿇
 					ber[slot].퀠 = level;
 					bee += 100;
 					쿇(slot, 100);
-					global::쿇.퀘.쿇((h.gi).쾺쿐());
+					global::쿇.퀘.쿇(h.gi.쾺쿐());
 					쿧(0);
 					awt[3] = 1;
 				} else {
@@ -199,7 +199,7 @@ namespace 쿇
 					ber[slot].퀄 = level;
 					bee += 100;
 					쿇(slot, 100);
-					global::쿇.퀘.쿇((h.gi).쾺쿐());
+					global::쿇.퀘.쿇(h.gi.쾺쿐());
 					쿧(0);
 					awt[4] = 1;
 				} else {
@@ -215,7 +215,7 @@ namespace 쿇
 					ber[slot].퀦 = level;
 					bee += 100;
 					쿇(slot, 100);
-					global::쿇.퀘.쿇((h.gi).쾺쿐());
+					global::쿇.퀘.쿇(h.gi.쾺쿐());
 					쿧(0);
 					awt[5] = 1;
 				} else {
@@ -231,7 +231,7 @@ namespace 쿇
 					ber[slot].퀑 = level;
 					bee += 100;
 					쿇(slot, 100);
-					global::쿇.퀘.쿇((h.gi).쾺쿐());
+					global::쿇.퀘.쿇(h.gi.쾺쿐());
 					쿧(0);
 					awt[6] = 1;
 				} else {
@@ -247,7 +247,7 @@ namespace 쿇
 					ber[slot].퀳 = level;
 					bee += 100;
 					쿇(slot, 100);
-					global::쿇.퀘.쿇((h.gi).쾺쿐());
+					global::쿇.퀘.쿇(h.gi.쾺쿐());
 					쿧(0);
 					awt[7] = 1;
 				} else {
@@ -263,7 +263,7 @@ namespace 쿇
 					ber[slot].쿌 = level;
 					bee += 100;
 					쿇(slot, 100);
-					global::쿇.퀘.쿇((h.gi).쾺쿐());
+					global::쿇.퀘.쿇(h.gi.쾺쿐());
 					쿧(0);
 					awt[8] = 1;
 				} else {
@@ -300,7 +300,7 @@ namespace 쿇
 					쿡(0);
 				}
 				쿇((byte) (bat - 1), (int) price);
-				global::쿇.퀘.쿇((h.gi).쾺퀡() + kind);
+				global::쿇.퀘.쿇(h.gi.쾺퀡() + kind);
 				쿧(0);
 			}
 		}
@@ -348,7 +348,7 @@ namespace 쿇
 			쿧(0);
 		}
 		public void 쿧(byte mode = 0) {
-			String path = bif + (h.gi).쾺퀓();
+			String path = bif + h.gi.쾺퀓();
 			int pos = 0;
 			bep[pos++] = 57;
 			bep[pos++] = (byte) bdm;
@@ -628,50 +628,50 @@ namespace 쿇
 			} else if (mode == 1) {
 				axb = true;
 				WWWForm form = new WWWForm();
-				form.AddBinaryData((h.gi).퀉쾻(), encoded);
-				form.AddField((h.gi).퀉쿼(), this.쿪());
-				form.AddField((h.gi).퀉퀊(), this.쿓());
-				form.AddField((h.gi).쾺퀥(), 1);
-				WWW request = new WWW(bhu + (h.gi).쾺쿕(), form);
+				form.AddBinaryData(h.gi.퀉쾻(), encoded);
+				form.AddField(h.gi.퀉쿼(), this.쿪());
+				form.AddField(h.gi.퀉퀊(), this.쿓());
+				form.AddField(h.gi.쾺퀥(), 1);
+				WWW request = new WWW(bhu + h.gi.쾺쿕(), form);
 				StartCoroutine(WaitForUpload(request));
 			}
-			PlayerPrefs.SetFloat((h.gi).쾺퀒(), ayl);
-			PlayerPrefs.SetFloat((h.gi).쾺쿫(), ayk);
-			PlayerPrefs.SetFloat((h.gi).쾺쿋(), ayj);
-			PlayerPrefs.SetInt((h.gi).쾺쿹(), aym);
-			PlayerPrefs.SetInt((h.gi).쾺쿰(), bbc);
-			PlayerPrefs.SetInt((h.gi).쾺퀚(), awo);
-			PlayerPrefs.SetInt((h.gi).쾺퀜(), awq);
-			PlayerPrefs.SetInt((h.gi).쾺퀞(), awp);
+			PlayerPrefs.SetFloat(h.gi.쾺퀒(), ayl);
+			PlayerPrefs.SetFloat(h.gi.쾺쿫(), ayk);
+			PlayerPrefs.SetFloat(h.gi.쾺쿋(), ayj);
+			PlayerPrefs.SetInt(h.gi.쾺쿹(), aym);
+			PlayerPrefs.SetInt(h.gi.쾺쿰(), bbc);
+			PlayerPrefs.SetInt(h.gi.쾺퀚(), awo);
+			PlayerPrefs.SetInt(h.gi.쾺퀜(), awq);
+			PlayerPrefs.SetInt(h.gi.쾺퀞(), awp);
 			if (awm) {
-				PlayerPrefs.SetInt((h.gi).쾺쿙(), 1);
+				PlayerPrefs.SetInt(h.gi.쾺쿙(), 1);
 			} else {
-				PlayerPrefs.SetInt((h.gi).쾺쿙(), 0);
+				PlayerPrefs.SetInt(h.gi.쾺쿙(), 0);
 			}
 			if (awn) {
-				PlayerPrefs.SetInt((h.gi).쾺쿬(), 1);
+				PlayerPrefs.SetInt(h.gi.쾺쿬(), 1);
 			} else {
-				PlayerPrefs.SetInt((h.gi).쾺쿬(), 0);
+				PlayerPrefs.SetInt(h.gi.쾺쿬(), 0);
 			}
 			if (bbd) {
-				PlayerPrefs.SetInt((h.gi).쾺퀁(), 1);
+				PlayerPrefs.SetInt(h.gi.쾺퀁(), 1);
 			} else {
-				PlayerPrefs.SetInt((h.gi).쾺퀁(), 0);
+				PlayerPrefs.SetInt(h.gi.쾺퀁(), 0);
 			}
 			if (bbe) {
-				PlayerPrefs.SetInt((h.gi).쾺쾹(), 1);
+				PlayerPrefs.SetInt(h.gi.쾺쾹(), 1);
 			} else {
-				PlayerPrefs.SetInt((h.gi).쾺쾹(), 0);
+				PlayerPrefs.SetInt(h.gi.쾺쾹(), 0);
 			}
-			PlayerPrefs.SetInt((h.gi).쾺쿷(), awz);
-			PlayerPrefs.SetInt((h.gi).쾺퀏(), axa);
+			PlayerPrefs.SetInt(h.gi.쾺쿷(), awz);
+			PlayerPrefs.SetInt(h.gi.쾺퀏(), axa);
 		}
 		public void 퀳() {
 			WWWForm form = new WWWForm();
-			form.AddField((h.gi).퀉쿼(), this.쿪());
-			form.AddField((h.gi).퀉퀊(), this.쿓());
-			form.AddField((h.gi).쾺퀥(), 2);
-			WWW request = new WWW(bhu + (h.gi).쾺쿕(), form);
+			form.AddField(h.gi.퀉쿼(), this.쿪());
+			form.AddField(h.gi.퀉퀊(), this.쿓());
+			form.AddField(h.gi.쾺퀥(), 2);
+			WWW request = new WWW(bhu + h.gi.쾺쿕(), form);
 			bic = true;
 			StartCoroutine(WaitForDownload(request));
 		}

@@ -9,6 +9,7 @@
  * and position the mini camera viewport.
  */
 using UnityEngine;
+using GameStrings;
 using System;
 
 namespace com

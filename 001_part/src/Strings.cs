@@ -1,0 +1,61 @@
+/* Strings.instance: the hidden string table under another name (h.gi's eao and eap). */
+public class Strings
+{
+	public static readonly Strings instance = new Strings();
+
+	public string auSc => h.gi.eao[2376] ?? h.gi.eap(2376, 0, 0);
+	public string audPau => h.gi.eao[2377] ?? h.gi.eap(2377, 0, 0);
+	public string axAcc => h.gi.eao[2378] ?? h.gi.eap(2378, 0, 0);
+	public string axBrk => h.gi.eao[2379] ?? h.gi.eap(2379, 0, 0);
+	public string axHor => h.gi.eao[2380] ?? h.gi.eap(2380, 0, 0);
+	public string axVert => h.gi.eao[2381] ?? h.gi.eap(2381, 0, 0);
+	public string bestHits => h.gi.eao[2382] ?? h.gi.eap(2382, 0, 0);
+	public string ck => h.gi.eao[2383] ?? h.gi.eap(2383, 0, 0);
+	public string escape => h.gi.eao[2384] ?? h.gi.eap(2384, 0, 0);
+	public string f => h.gi.eao[2385] ?? h.gi.eap(2385, 0, 0);
+	public string fiX => h.gi.eao[2386] ?? h.gi.eap(2386, 0, 0);
+	public string hleft => h.gi.eao[2387] ?? h.gi.eap(2387, 0, 0);
+	public string hup => h.gi.eao[2388] ?? h.gi.eap(2388, 0, 0);
+	public string iAs => h.gi.eao[2389] ?? h.gi.eap(2389, 0, 0);
+	public string iL => h.gi.eao[2390] ?? h.gi.eap(2390, 0, 0);
+	public string joy => h.gi.eao[2391] ?? h.gi.eap(2391, 0, 0);
+	public string lBon => h.gi.eao[2392] ?? h.gi.eap(2392, 0, 0);
+	public string m4 => h.gi.eao[2393] ?? h.gi.eap(2393, 0, 0);
+	public string mA1 => h.gi.eao[2394] ?? h.gi.eap(2394, 0, 0);
+	public string mC => h.gi.eao[2395] ?? h.gi.eap(2395, 0, 0);
+	public string mG => h.gi.eao[2396] ?? h.gi.eap(2396, 0, 0);
+	public string mH => h.gi.eao[2397] ?? h.gi.eap(2397, 0, 0);
+	public string mK => h.gi.eao[2398] ?? h.gi.eap(2398, 0, 0);
+	public string mL => h.gi.eao[2399] ?? h.gi.eap(2399, 0, 0);
+	public string mQ => h.gi.eao[2400] ?? h.gi.eap(2400, 0, 0);
+	public string mR => h.gi.eao[2401] ?? h.gi.eap(2401, 0, 0);
+	public string mS => h.gi.eao[2402] ?? h.gi.eap(2402, 0, 0);
+	public string mT => h.gi.eao[2403] ?? h.gi.eap(2403, 0, 0);
+	public string mUp => h.gi.eao[2404] ?? h.gi.eap(2404, 0, 0);
+	public string mW => h.gi.eao[2405] ?? h.gi.eap(2405, 0, 0);
+	public string mY => h.gi.eao[2406] ?? h.gi.eap(2406, 0, 0);
+	public string ncl => h.gi.eao[2407] ?? h.gi.eap(2407, 0, 0);
+	public string p => h.gi.eao[2408] ?? h.gi.eap(2408, 0, 0);
+	public string p2 => h.gi.eao[2409] ?? h.gi.eap(2409, 0, 0);
+	public string rBon => h.gi.eao[2410] ?? h.gi.eap(2410, 0, 0);
+	public string reCount => h.gi.eao[2411] ?? h.gi.eap(2411, 0, 0);
+	public string reconect => h.gi.eao[2412] ?? h.gi.eap(2412, 0, 0);
+	public string s304 => h.gi.eao[2413] ?? h.gi.eap(2413, 0, 0);
+	public string sA => h.gi.eao[2414] ?? h.gi.eap(2414, 0, 0);
+	public string sC => h.gi.eao[2415] ?? h.gi.eap(2415, 0, 0);
+	public string sD => h.gi.eao[2416] ?? h.gi.eap(2416, 0, 0);
+	public string sG => h.gi.eao[2417] ?? h.gi.eap(2417, 0, 0);
+	public string sX => h.gi.eao[2418] ?? h.gi.eap(2418, 0, 0);
+	public string sctrA => h.gi.eao[2419] ?? h.gi.eap(2419, 0, 0);
+	public string sctrD => h.gi.eao[2420] ?? h.gi.eap(2420, 0, 0);
+	public string sctrHd => h.gi.eao[2421] ?? h.gi.eap(2421, 0, 0);
+	public string sctrL => h.gi.eao[2422] ?? h.gi.eap(2422, 0, 0);
+	public string sctrM => h.gi.eao[2423] ?? h.gi.eap(2423, 0, 0);
+	public string smf1 => h.gi.eao[2424] ?? h.gi.eap(2424, 0, 0);
+	public string staCou => h.gi.eao[2425] ?? h.gi.eap(2425, 0, 0);
+	public string tintFile => h.gi.eao[2426] ?? h.gi.eap(2426, 0, 0);
+	public string uD => h.gi.eao[2427] ?? h.gi.eap(2427, 0, 0);
+	public string uE => h.gi.eao[2428] ?? h.gi.eap(2428, 0, 0);
+	public string val => h.gi.eao[2429] ?? h.gi.eap(2429, 0, 0);
+	public string vva => h.gi.eao[2430] ?? h.gi.eap(2430, 0, 0);
+}
