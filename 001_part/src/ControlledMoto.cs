@@ -3,17 +3,20 @@ using UnityEngine.UI;
 using System.Collections;
 using System.Collections.Generic;
 using GooglePlayGames;
+using Camera2 = 쿇.쿵;
+using Texture2DEXT = 퀉.퀡;
+using Corredor = 쿇.퀞;
 
-public class ControlledMoto : moto {
+public partial class ControlledMoto : 쿇.퀡 {
 	private const int sizeData = 10;
 
 	private bool autoCenter;
 	public NetworkPlayer owner;
-	public NetworkState actual;
-	public NetworkState anterior;
-	public bool cami = false;
+	public 쿇.쿘 hc;
+	public 쿇.쿘 hd;
+	public bool hf = false;
 	public float forw = 0;
-	public float auto = 0;
+	public float hh = 0;
 	private bool flipped = false;
 	public GameObject leftB;
 	public GameObject rightB;
@@ -23,8 +26,8 @@ public class ControlledMoto : moto {
 	//bools
 	public bool btnLeft;
 	public bool btnRight;
-	public bool btnAcel;
-	public bool btnFrenar;
+	public bool hp;
+	public bool hq;
 
 	public int restarts;
 	private int accelHeight;
@@ -62,7 +65,7 @@ public class ControlledMoto : moto {
 	private float sentThrottle;
 	private float sentSteer;
 	private float startTime;
-	private byte pauseTime;
+	public byte ix;
 	public int ai;
 	public float toPause;
 	private float intervalo;
@@ -81,9 +84,9 @@ public class ControlledMoto : moto {
 	private bool needLevelDefault = true;
 	private float suspAdjust = 1.5f;
 
-	public float goneCrazyValue = 99999.02f;
+	public float 쾷 = 99999.02f;
 	public float goneCrazyValue2 = 99999.1f;
-	public float sL = 0.1f;
+	public float 쿆 = 0.1f;
 
 	private Vector3 pos = Vector3.zero;
 	private Vector3 rotation = Vector3.zero;
@@ -94,7 +97,7 @@ public class ControlledMoto : moto {
 			if (c.isMultiplayer) {
 				NetworkFinder.endFind();
 			}
-			pausar ();
+			퀉 ();
 		} else {
 			if (c.isMultiplayer)
 				NetworkFinder.beginFind ();
@@ -102,13 +105,13 @@ public class ControlledMoto : moto {
 	}
 
 	void Awake () {
-		c = Corredor.getInstance();
+		c = Corredor.쿝();
 		if (c.isMultiplayer) {
 			NetworkFinder.beginFind();
 		}
-		level = Corredor.getInstance().nivel();
+		level = Corredor.쿝().nivel();
 		controlType = c.controlType;
-		toTake = c.tMaxPendulum ();
+		toTake = c.쿩();
 		suspAdjust = 2.25f - c.suspAdjust / 8f;
 		if (!linearSteer) {
 			suspAdjust *= 2f;
@@ -119,14 +122,14 @@ public class ControlledMoto : moto {
 		}
 
 		separateBrake = c.frenoSeparado ();
-		gameType = c.getTipo ();
+		gameType = c.쿷 ();
 		if (gameType != 1) {
-			if (c.getMode () == 1 || Corredor.getInstance ().netType () > 0 && Corredor.getInstance ().endInMode && Corredor.getInstance ().nivelDificultad == 1) {
+			if (c.getMode () == 1 || Corredor.쿝 ().쿉() > 0 && Corredor.쿝 ().endInMode && Corredor.쿝 ().nivelDificultad == 1) {
 				antiWheelie = c.antiWheelie;
 				antiWheelieDefault = c.antiWheelie;
 			} else {
-				if (Corredor.getInstance ().netType () > 0 && Corredor.getInstance ().endInMode) {
-					dificultad = Corredor.getInstance ().nivelDificultad;
+				if (Corredor.쿝 ().쿉() > 0 && Corredor.쿝 ().endInMode) {
+					dificultad = Corredor.쿝 ().nivelDificultad;
 					if (dificultad == 3) {
 						autoShift = false;
 					}
@@ -137,15 +140,15 @@ public class ControlledMoto : moto {
 
 		autoCenter = c.autoCenter;
 
-		if (c.getAcceleration () == Strings.instance.sD) {
+		if (c.쾷() == Strings.instance.sD) {
 			roadType = 0;
-		} else if (c.getAcceleration () == Strings.instance.sA) {
+		} else if (c.쾷() == Strings.instance.sA) {
 			roadType = 1;
-		} else if (c.getAcceleration () == Strings.instance.sX) {
+		} else if (c.쾷() == Strings.instance.sX) {
 			roadType = 2;
-		} else if (c.getAcceleration () == Strings.instance.sG) {
+		} else if (c.쾷() == Strings.instance.sG) {
 			roadType = 3;
-		} else if (c.getAcceleration () == Strings.instance.sC) {
+		} else if (c.쾷() == Strings.instance.sC) {
 			roadType = 4;
 		}
 
@@ -170,9 +173,9 @@ public class ControlledMoto : moto {
 			}
 		}
 
-		netMode = c.netType ();
+		netMode = c.쿉();
 
-		if (c.tMaxPendulum () == 2) {
+		if (c.쿩() == 2) {
 			Input.gyro.enabled = true;
 			Input.gyro.updateInterval = 0.016f;
 		}
@@ -187,10 +190,10 @@ public class ControlledMoto : moto {
 		Camera2 preCam = Camera.main.gameObject.AddComponent<Camera2>();
 		preCam.start = camStart;
 		preCam.enabled = false;
-		preCam.moto = this;
+		preCam.ciu = this;
 
-		accelHeight = (int)(c.accelHeight () / ((float)Corredor.getInstance ().baseHeight / Screen.height));
-		brakeHeight = (int)(c.brakeHeight () / ((float)Corredor.getInstance ().baseHeight / Screen.height));
+		accelHeight = (int)(c.accelHeight () / ((float)Corredor.쿝 ().baseHeight / Screen.height));
+		brakeHeight = (int)(c.brakeHeight () / ((float)Corredor.쿝 ().baseHeight / Screen.height));
 
 		leftX = (int)(Screen.width / 2f);
 		rightX = leftX;
@@ -199,12 +202,12 @@ public class ControlledMoto : moto {
 		}
 
 		decBraking = c.decBraking();
-		if (c.netType () > 0) {
-			if (c.netType () == 3) { 
-				if (!isLocal) {
+		if (c.쿉() > 0) {
+			if (c.쿉() == 3) { 
+				if (!hf) {
 					separateBrake = false;
 				}
-				startTime = Corredor.multiplayerF.startTime;
+				startTime = Corredor.bik.dty;
 			}
 			Invoke (Strings.instance.iL, 0.5f);
 		}
@@ -217,9 +220,9 @@ public class ControlledMoto : moto {
 	}
 
 	void adjust() {
-		anterior.position = transform.position;
-		actual.position = transform.position;
-		if (!isLocal) {
+		hd.쿇 = transform.position;
+		hc.쿇 = transform.position;
+		if (!hf) {
 			transform.GetComponent<Rigidbody> ().isKinematic = true;
 		}
 	}
@@ -257,27 +260,27 @@ public class ControlledMoto : moto {
 		rti.renderer.material.SetTexture (Strings.instance.uE, (Texture2D)tex4);
 	}
 
-	public void pausar() {
-		if (!disc && Time.timeScale != 1) {
+	public void 퀉() {
+		if (!afo && Time.timeScale != 1) {
 			return;
 		}
 
 		prepararPausa ();
 
-		if (disc) {
+		if (afo) {
 			izquierda (false);
 		}
 
 		actualizarPausa ();
 
 		GameObject.Find (Strings.instance.auSc).GetComponent<GUITexture>().color = new Color (0.25f, 0.05f, 0.05f, 0.2f);
-		idsPasados ();
+		퀔 ();
 		Time.timeScale = 0.0001f;
 		Time.fixedDeltaTime = 10f;
 		Time.maximumDeltaTime = 10f;
-		enModoSeleccionPausado = 0;
+		aim = 0;
 		showPausa();
-		estaPausado = true;
+		zx = true;
 		vuelta = 1;
 		if (c.soundPause != 1) {
 			setVolume (0f);
@@ -290,29 +293,29 @@ public class ControlledMoto : moto {
 		if (Screen.sleepTimeout == 0 && netMode == 0) {
 			Screen.sleepTimeout = -2; 
 		}
-		Camera.main.GetComponent<Camera2>().moto = this;
-		if (c.getAcceleration () != Strings.instance.sD) {
+		Camera.main.GetComponent<Camera2>().ciu = this;
+		if (c.쾷() != Strings.instance.sD) {
 			try {
-				GameObject.Find(Strings.instance.sctrL).GetComponent<sector>().NoTocarEsto();
-				GameObject.Find(Strings.instance.sctrHd).GetComponent<sector>().NoTocarEsto();
-				GameObject.Find(Strings.instance.sctrA).GetComponent<sector>().NoTocarEsto();
-				GameObject.Find(Strings.instance.sctrD).GetComponent<sector>().NoTocarEsto();
-				GameObject.Find(Strings.instance.sctrM).GetComponent<sector>().NoTocarEsto();
+				GameObject.Find(Strings.instance.sctrL).GetComponent<sector>().퀉();
+				GameObject.Find(Strings.instance.sctrHd).GetComponent<sector>().퀉();
+				GameObject.Find(Strings.instance.sctrA).GetComponent<sector>().퀉();
+				GameObject.Find(Strings.instance.sctrD).GetComponent<sector>().퀉();
+				GameObject.Find(Strings.instance.sctrM).GetComponent<sector>().퀉();
 			} catch {
 			}
 		}
 	}
 
-	public void reanudar(bool restart = false) {
-		if (restart || c.bestHits > 0 || Camera.main.GetComponent<Camera2>().startDelay > 0 || Corredor.getInstance().quaff().GetComponent<moto>().vuelta == 1) {
+	public void 쿇(bool restart = false) {
+		if (restart || c.bestHits > 0 || Camera.main.GetComponent<Camera2>().startDelay > 0 || Corredor.쿝().퀱().GetComponent<ControlledMoto>().vuelta == 1) {
 			if (c.getPausas() > 7) {
 				c.setPausas((byte)1);
 				mostrarAviso();
 			}
-			enModoSeleccionPausado = 0;
-			idsRemovidos();
+			aim = 0;
+			퀩();
 			Time.fixedDeltaTime = 0.02f;
-			if (c.netType () > 0) {
+			if (c.쿉() > 0) {
 				Time.maximumDeltaTime = 0.1f;
 			} else {
 				Time.maximumDeltaTime = 0.06f;
@@ -321,7 +324,7 @@ public class ControlledMoto : moto {
 				setVolume (5f);
 				AudioListener.pause = false;
 			}
-			if (c.quaff().GetComponent<moto>().vuelta > 1) {
+			if (c.퀱().GetComponent<ControlledMoto>().vuelta > 1) {
 				if (restart) {
 					bool isWorst = false;
 					for (int i = 0; i < datos.numBest; i++) {
@@ -339,7 +342,7 @@ public class ControlledMoto : moto {
 					restarts++;
 					Camera.main.GetComponent<Camera2>().zoom = 0f;
 					Camera.main.GetComponent<Camera2>().enabled = false;
-					c.quaff().GetComponent<moto>().setupRestart();
+					c.퀱().GetComponent<ControlledMoto>().setupRestart();
 				} else if (Camera.main.GetComponent<Camera2>().startDelay > 0) {
 					bool isWorst = false;
 					for (int i = 0; i < datos.numBest; i++) {
@@ -358,7 +361,7 @@ public class ControlledMoto : moto {
 					Camera.main.GetComponent<Camera2>().startDelay--;
 					Camera.main.GetComponent<Camera2>().zoom = 0f;
 					Camera.main.GetComponent<Camera2>().enabled = false;
-					c.quaff().GetComponent<moto>().setupRestart();
+					c.퀱().GetComponent<ControlledMoto>().setupRestart();
 				} else if (c.bestHits > 0) {
 					bool isWorst = false;
 					for (int i = 0; i < datos.numBest; i++) {
@@ -378,20 +381,20 @@ public class ControlledMoto : moto {
 					Prefs.guardar (Strings.instance.bestHits, 1);
 					Camera.main.GetComponent<Camera2>().zoom = 0f;
 					Camera.main.GetComponent<Camera2>().enabled = false;
-					c.quaff().GetComponent<moto>().setupRestart();
+					c.퀱().GetComponent<ControlledMoto>().setupRestart();
 				} else {
 					return;
 				}
 			} else {
 				Time.timeScale = 1f;
-				c.quaff().GetComponent<moto>().setupStart(true);
+				c.퀱().GetComponent<ControlledMoto>().setupStart(true);
 			}
 			Camera.main.GetComponent<SmoothFollow>().enableCameraFollow = false;
-			estaPausado = false;
+			zx = false;
 			Invoke(Strings.instance.staCou, 5f);
 			Camera.main.GetComponent<Camera2>().adjust();
 			showEndPausa();
-			enModoSeleccionPausado = 0;
+			aim = 0;
 			GameObject.Find(Strings.instance.reCount).GetComponent<Text>().enabled = false;
 			GameObject.Find(Strings.instance.auSc).GetComponent<GUITexture>().color = new Color (1f, 1f, 1f, 0.2f);
 		} else if (c.bestHits == 0) {
@@ -467,14 +470,14 @@ public class ControlledMoto : moto {
 			lastSound = 0;
 		}
 
-		if (isLocal) {
-			if (vista < 3) {
-				float camFov = 60f + 10f * kmh / 30f;
+		if (hf) {
+			if (ajk < 3) {
+				float camFov = 60f + 10f * base.퀉 () / 30f;
 				Camera.main.fieldOfView = Mathf.Lerp (Camera.main.fieldOfView, camFov, 0.01f);
 			}
 
-			if (level == 0 && vista < 4 && kmh > 20f && Time.timeScale == 1f) {
-				float v = kmh - 20f;
+			if (level == 0 && ajk < 4 && base.퀉 () > 20f && Time.timeScale == 1f) {
+				float v = base.퀉 () - 20f;
 				if (roadType == 2) {
 					scrollRoad (v, 0.1f);
 					leftMaterial.mainTextureOffset = roadMaterial.mainTextureOffset;
@@ -493,45 +496,45 @@ public class ControlledMoto : moto {
 				}
 			}
 
-			if (estadoCaida == 1 && !disc) {
-				levantar ();
+			if (estadoCaida == 1 && !afo) {
+				쿤 ();
 			}
 
 			if (Input.GetKeyDown (Strings.instance.mUp) || Input.GetKeyDown (Strings.instance.escape)) {
-				if (Corredor.getInstance().inputPriority) {
+				if (Corredor.쿝().inputPriority) {
 					return;
 				}
-				if (enModoSeleccionPausado == 1) {
-					idsPasados();
+				if (aim == 1) {
+					퀔();
 					Time.timeScale = 0.0001f;
 					Time.fixedDeltaTime = 10f;
 					Time.maximumDeltaTime = 10f;
-					enModoSeleccionPausado = 3;
+					aim = 3;
 					return;
 				}
-				if (Corredor.getInstance().cScreen) {
+				if (Corredor.쿝().cScreen) {
 					cerrarPantalla();
 					return;
 				}
-				if (estaPausado) {
-					this.reanudar(false);
-					if (Corredor.getInstance ().netType() > 0) {
-						if (Corredor.getInstance ().netType() == 3) {
-							Corredor.multiplayerF.unpausa ();
+				if (zx) {
+					this.쿇(false);
+					if (Corredor.쿝 ().쿉() > 0) {
+						if (Corredor.쿝 ().쿉() == 3) {
+							Corredor.bik.unpausa ();
 						} else {
-							GameObject.Find (Strings.instance.ncl).GetComponent<networkController> ().unpausa ();
+							GameObject.Find (Strings.instance.ncl).GetComponent<networkController> ().쿿 ();
 						}
 					}
 				} else {
-					if (Corredor.getInstance().netType() > 0 && Time.time <= toPause) {
+					if (Corredor.쿝().쿉() > 0 && Time.time <= toPause) {
 						return;
 					}
-					this.pausar();
-					if (Corredor.getInstance().netType() > 0) {
-						if (Corredor.getInstance().netType() == 3) {
-							Corredor.multiplayerF.pausa ();
+					this.퀉();
+					if (Corredor.쿝().쿉() > 0) {
+						if (Corredor.쿝().쿉() == 3) {
+							Corredor.bik.pausa ();
 						} else {
-							GameObject.Find (Strings.instance.ncl).GetComponent<networkController> ().pausa ();
+							GameObject.Find (Strings.instance.ncl).GetComponent<networkController> ().퀘 ();
 						}
 					}
 				}
@@ -546,10 +549,10 @@ public class ControlledMoto : moto {
 						disconnect ();
 					}
 				} else {
-					if (estaPausado) {
-						reanudar (false);
+					if (zx) {
+						쿇 (false);
 					}
-					GameObject.Find (Strings.instance.smf1).GetComponent<semaforo> ().existentForm (false);
+					GameObject.Find (Strings.instance.smf1).GetComponent<semaforo> ().쿇 (false);
 				}
 			}
 
@@ -580,19 +583,19 @@ public class ControlledMoto : moto {
 			}
 
 			if (Input.GetKeyDown (Strings.instance.mH)) {
-				c.quaff ().GetComponent<moto> ().suspensionRate ((byte)1);
+				c.퀱().GetComponent<ControlledMoto> ().suspensionRate ((byte)1);
 			}
 
 			if (Input.GetKeyDown (Strings.instance.hup)) {
-				c.quaff ().GetComponent<moto> ().engineRate ((byte)1);
+				c.퀱().GetComponent<ControlledMoto> ().engineRate ((byte)1);
 			}
 
 			if (Time.timeScale == 1f) {
 				if (Input.GetKeyDown (Strings.instance.hleft) || Input.GetKeyDown (Strings.instance.m4) || Input.GetKeyDown (Strings.instance.mW)) {
-					subirMarcha (0);
+					퀄 (0);
 				}
 				if (Input.GetKeyDown (Strings.instance.mR) || Input.GetKeyDown (Strings.instance.mA1) || Input.GetKeyDown (Strings.instance.f)) {
-					bajarMarcha();
+					쿍();
 				}
 			}
 
@@ -612,7 +615,7 @@ public class ControlledMoto : moto {
 					traccion = Traccion.Delantera;
 					break;
 				}
-				foreach (moto.Wheel wheel in wheels) {
+				foreach (Wheel wheel in wheels) {
 					WheelCollider wheelCollider = wheel.wheelCollider;
 					wheelCollider.motorTorque = 0f;
 					wheelCollider.brakeTorque = 0f;
@@ -812,7 +815,7 @@ public class ControlledMoto : moto {
 	float logSteer (float input) {
 		float result;
 		if (input > 0f) {
-			result = (Mathf.Log (input, 2f) + 3f) / (kmh / 8f);
+			result = (Mathf.Log (input, 2f) + 3f) / (base.퀉 () / 8f);
 			if (result < 0f) {
 				result = input;
 			}
@@ -820,7 +823,7 @@ public class ControlledMoto : moto {
 				result = 1f;
 			}
 		} else {
-			result = -(Mathf.Log (-input, 2f) + 3f) / (kmh / 8f);
+			result = -(Mathf.Log (-input, 2f) + 3f) / (base.퀉 () / 8f);
 			if (result > 0f) {
 				result = input;
 			}
@@ -839,10 +842,10 @@ public class ControlledMoto : moto {
 	}
 
 	void matchGear () {
-		if (actual.gear > gear ()) {
-			subirMarcha (0);
-		} else if (actual.gear < gear ()) {
-			bajarMarcha ();
+		if (aeh > 쾺 ()) {
+			퀄 (0);
+		} else if (aeh < 쾺 ()) {
+			쿍 ();
 		}
 	}
 
@@ -883,13 +886,13 @@ public class ControlledMoto : moto {
 					}
 				}
 			}
-			brake = ramp (brake, btnFrenar);
+			brake = ramp (brake, hq);
 		} else if (controlType == 2) {
-			buttonThrottle = ramp (buttonThrottle, btnAcel);
+			buttonThrottle = ramp (buttonThrottle, hp);
 			throttle = buttonThrottle / wheelieDivisor (3f + dificultad * 3);
-			brake = ramp (brake, btnFrenar);
+			brake = ramp (brake, hq);
 		} else if (controlType == 3) {
-			if (btnFrenar) {
+			if (hq) {
 				buttonThrottle -= 0.1f;
 				if (buttonThrottle < 0f) {
 					buttonThrottle = 0f;
@@ -938,15 +941,15 @@ public class ControlledMoto : moto {
 				if (controlType == 4) {
 					if (toTake == 1) {
 						steer = tiltSteer (Input.acceleration.x);
-						throttle = (calibZ - Input.acceleration.z) * 6f;
+						throttle = (퀬 - Input.acceleration.z) * 6f;
 						throttle = Mathf.Lerp (lastThrottle, throttle, 0.09f);
 					} else if (toTake == 2) {
 						steer = tiltSteer (Input.gyro.gravity.x);
-						throttle = (calibGravity.z - Input.gyro.gravity.z) * 3f;
+						throttle = (ake.z - Input.gyro.gravity.z) * 3f;
 					}
 					if (throttle > 1f) {
 						throttle = 1f;
-						if (!btnFrenar) {
+						if (!hq) {
 							brake = 0f;
 						}
 					} else if (throttle < 0f) {
@@ -955,14 +958,14 @@ public class ControlledMoto : moto {
 						} else {
 							brake = -throttle;
 						}
-					} else if (!btnFrenar) {
+					} else if (!hq) {
 						brake = 0f;
 					}
 					lastThrottle = throttle;
 					if (throttle < 0f) {
 						throttle = 0f;
 					}
-					if (btnFrenar) {
+					if (hq) {
 						brake += 0.1f;
 						if (brake > 1f) {
 							brake = 1f;
@@ -1051,14 +1054,14 @@ public class ControlledMoto : moto {
 			Vibrator.getInstance ().vibrate ((long)(20f * slip), (int)(255f * slip));
 		}
 		if (autoShift && autoShiftEnabled && !bloqueado) {
-			if (gear () == 1 && throttle < 0f) {
-				bajarMarcha ();
-			} else if (gear () == 0 && throttle > 0f) {
-				subirMarcha (0);
-			} else if (rpm () > upshiftRpm && throttle > 0f && Time.realtimeSinceStartup - lastShiftTime > shiftDelay + 0.1f) {
-				subirMarcha (0);
-			} else if (rpm () < downshiftRpm && gear () > 1 && Time.realtimeSinceStartup - lastShiftTime > 1f) {
-				bajarMarcha ();
+			if (쾺 () == 1 && throttle < 0f) {
+				쿍 ();
+			} else if (쾺 () == 0 && throttle > 0f) {
+				퀄 (0);
+			} else if (퀦 () > upshiftRpm && throttle > 0f && Time.realtimeSinceStartup - lastShiftTime > shiftDelay + 0.1f) {
+				퀄 (0);
+			} else if (퀦 () < downshiftRpm && 쾺 () > 1 && Time.realtimeSinceStartup - lastShiftTime > 1f) {
+				쿍 ();
 			}
 		}
 		if (steer > 1.65f) {
@@ -1072,49 +1075,49 @@ public class ControlledMoto : moto {
 	}
 
 	void updateDeltas () {
-		intervalo = actual.time - anterior.time;
+		intervalo = hc.apz - hd.apz;
 		if (intervalo == 0f) {
 			intervalo = 1e-05f;
 		}
-		dx = actual.position.x - anterior.position.x;
-		dy = actual.position.y - anterior.position.y;
-		dz = actual.position.z - anterior.position.z;
+		dx = hc.쿇.x - hd.쿇.x;
+		dy = hc.쿇.y - hd.쿇.y;
+		dz = hc.쿇.z - hd.쿇.z;
 	}
 
 	Vector3 extrapolate (float extra) {
 		float offsetX = dx / intervalo * (intervalo + extra);
 		float offsetY = dy / intervalo * (intervalo + extra);
 		float offsetZ = dz / intervalo * (intervalo + extra);
-		return new Vector3 (anterior.position.x + offsetX, anterior.position.y + offsetY, anterior.position.z + offsetZ);
+		return new Vector3 (hd.쿇.x + offsetX, hd.쿇.y + offsetY, hd.쿇.z + offsetZ);
 	}
 
 	void followRemote () {
-		float elapsed = Time.realtimeSinceStartup - actual.time;
+		float elapsed = Time.realtimeSinceStartup - hc.apz;
 		if (netMode == 3 && elapsed > 3f) {
-			Corredor.multiplayerF.jugadorPerdido (this);
+			Corredor.bik.쿇 (this);
 		}
-		if (auto != 0f) {
-			if (auto == 1f) {
+		if (hh != 0f) {
+			if (hh == 1f) {
 				updateDeltas ();
-				transform.rotation = actual.rotation;
-				rigidbody.velocity = actual.velocity;
-				steer = actual.steer;
-				throttle = Mathf.Lerp (throttle, actual.throttle, 0.12f);
+				transform.rotation = hc.apy;
+				rigidbody.velocity = hc.퀉;
+				steer = hc.aqc;
+				throttle = Mathf.Lerp (throttle, hc.aqb, 0.12f);
 				matchGear ();
-				auto = 0f;
+				hh = 0f;
 				transform.position = Vector3.Lerp (transform.position, extrapolate (elapsed), 0.12f);
-			} else if (auto == 2f) {
+			} else if (hh == 2f) {
 				updateDeltas ();
-				auto = 0f;
-				smoothedLag = Mathf.Lerp (smoothedLag, Time.realtimeSinceStartup - actual.time, 0.12f);
+				hh = 0f;
+				smoothedLag = Mathf.Lerp (smoothedLag, Time.realtimeSinceStartup - hc.apz, 0.12f);
 				transform.position = Vector3.Lerp (transform.position, extrapolate (smoothedLag), 0.12f);
-			} else if (auto == 3f) {
-				transform.rotation = Quaternion.Slerp (transform.rotation, actual.rotation, 0.5f);
-				rigidbody.velocity = actual.velocity;
-				steer = actual.steer;
-				throttle = actual.throttle;
+			} else if (hh == 3f) {
+				transform.rotation = Quaternion.Slerp (transform.rotation, hc.apy, 0.5f);
+				rigidbody.velocity = hc.퀉;
+				steer = hc.aqc;
+				throttle = hc.aqb;
 				matchGear ();
-				auto = 0f;
+				hh = 0f;
 			}
 			if (syncCounter >= 4) {
 				resync ();
@@ -1122,48 +1125,48 @@ public class ControlledMoto : moto {
 			} else {
 				syncCounter++;
 			}
-		} else if (!disc) {
-			transform.rotation = actual.rotation;
-			intervalo = actual.time - anterior.time;
+		} else if (!afo) {
+			transform.rotation = hc.apy;
+			intervalo = hc.apz - hd.apz;
 			if (intervalo == 0f) {
 				intervalo = 1e-05f;
 			}
-			dy = actual.position.y - anterior.position.y;
+			dy = hc.쿇.y - hd.쿇.y;
 			float offsetY = dy / intervalo * (intervalo + elapsed);
-			Vector3 target = new Vector3 (transform.position.x, anterior.position.y + offsetY, transform.position.z);
+			Vector3 target = new Vector3 (transform.position.x, hd.쿇.y + offsetY, transform.position.z);
 			transform.position = Vector3.Lerp (transform.position, target, 0.12f);
-			throttle = Mathf.Lerp (throttle, actual.throttle, 0.12f);
+			throttle = Mathf.Lerp (throttle, hc.aqb, 0.12f);
 		}
 	}
 
 	void sendState () {
 		if (Time.realtimeSinceStartup > nextFullSend) {
-			nextFullSend = Time.realtimeSinceStartup + sL;
+			nextFullSend = Time.realtimeSinceStartup + 쿆;
 			if (activo) {
 				byte[] msg;
 				if (gameType == 5) {
 					msg = new byte[54];
-					writeFloat (msg, lean (), 50);
+					writeFloat (msg, 퀳 (), 50);
 					msg [0] = 7;
 				} else {
 					msg = new byte[50];
 					msg [0] = 3;
 				}
-				writeVector (msg, body.position, 1);
-				writeVector (msg, body.rotation.eulerAngles, 13);
-				writeVector (msg, rb.velocity, 25);
+				writeVector (msg, age.position, 1);
+				writeVector (msg, age.rotation.eulerAngles, 13);
+				writeVector (msg, agh.velocity, 25);
 				writeFloat (msg, throttle, 37);
 				writeFloat (msg, steer, 41);
 				byte flags = 0;
-				if (disc) {
+				if (afo) {
 					flags = 8;
 				}
-				msg [45] = (byte)(marcha + flags);
+				msg [45] = (byte)(aeh + flags);
 				writeFloat (msg, Time.realtimeSinceStartup - startTime, 46);
 				PlayGamesPlatform.Instance.RealTime.SendMessageToAll (false, msg);
-				pos = body.position;
-				rotation = body.rotation.eulerAngles;
-				velocity = rb.velocity;
+				pos = age.position;
+				rotation = age.rotation.eulerAngles;
+				velocity = agh.velocity;
 				sentThrottle = throttle;
 				sentSteer = steer;
 			}
@@ -1172,54 +1175,54 @@ public class ControlledMoto : moto {
 			if (activo) {
 				byte[] msg = new byte[17];
 				msg [0] = 5;
-				writeVector (msg, body.position, 1);
+				writeVector (msg, age.position, 1);
 				writeFloat (msg, Time.realtimeSinceStartup - startTime, 13);
 				PlayGamesPlatform.Instance.RealTime.SendMessageToAll (false, msg);
-				pos = body.position;
+				pos = age.position;
 			}
 		} else if (Time.realtimeSinceStartup > nextDeltaSend) {
-			nextDeltaSend = Time.realtimeSinceStartup + goneCrazyValue;
+			nextDeltaSend = Time.realtimeSinceStartup + 쾷;
 			if (activo) {
 				byte[] msg = new byte[sizeData];
 				msg [0] = 6;
-				writeAngleDeltaVector (msg, body.rotation.eulerAngles, rotation, 1);
+				writeAngleDeltaVector (msg, age.rotation.eulerAngles, rotation, 1);
 				rotation = readAngleDeltaVector (msg, rotation, 1);
-				writeByteDeltaVector (msg, rb.velocity, velocity, 4);
+				writeByteDeltaVector (msg, agh.velocity, velocity, 4);
 				velocity = readByteDeltaVector (msg, velocity, 4);
 				writeByteDelta (msg, throttle, sentThrottle, 7);
 				sentThrottle = readByteDelta (msg, sentThrottle, 7);
 				writeByteDelta (msg, steer, sentSteer, 8);
 				sentSteer = readByteDelta (msg, sentSteer, 8);
 				byte flags = 0;
-				if (disc) {
-					nextFullSend = Time.realtimeSinceStartup + goneCrazyValue;
+				if (afo) {
+					nextFullSend = Time.realtimeSinceStartup + 쾷;
 					flags = 8;
 				}
-				msg [9] = (byte)(marcha + flags);
+				msg [9] = (byte)(aeh + flags);
 				PlayGamesPlatform.Instance.RealTime.SendMessageToAll (false, msg);
 			}
 		}
 	}
 
 	void FixedUpdate () {
-		if (isLocal && Time.timeScale == 1f) {
+		if (hf && Time.timeScale == 1f) {
 			readLocalInput ();
 		}
 		if (activo) {
-			if (!isLocal && activo) {
+			if (!hf && activo) {
 				followRemote ();
-			} else if (netMode == 3 && isLocal) {
+			} else if (netMode == 3 && hf) {
 				sendState ();
 			}
 			if (Time.timeScale > 0.1f) {
 				if (!sinGas) {
-					mover (steer, throttle, brake);
+					쿇 (steer, throttle, brake);
 				} else {
-					mover (steer, 0f, brake);
+					쿇 (steer, 0f, brake);
 				}
 			}
 		} else {
-			mover (0f, -1f, 1f);
+			쿇 (0f, -1f, 1f);
 		}
 	}
 }

@@ -1,9 +1,9 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GameEditorNamespace;
+using 쿇;
 
 public class Gear : MonoBehaviour {
-	private GlobalGame globalGame;
+	private 퀡 globalGame;
 	public GUIText lo;
 	public Text lp;
 	public RectTransform lq;
@@ -18,7 +18,7 @@ public class Gear : MonoBehaviour {
 	private void i() {
 		if (globalGame == null)
 		{
-			globalGame = GameEditor_Load.Instance.GetGlobalGame ();
+			globalGame = (퀡)퀞.쿝().퀱();
 
 			if(globalGame == null) {
 				Invoke(h.gi.쿠(), 1f);

@@ -25,6 +25,8 @@ public class IniciaJuego : MonoBehaviour
     public static Transform rwR;
     
     public static bool okstart;
+    public static int numLvl, ra;
+    public static AudioClip engineSoundType1, engineSoundType2, engineSoundType3, engineSoundType4, engineSoundType6;
 
     public GameObject lc;
     public GUIText textotiempo;
@@ -279,7 +281,7 @@ public class IniciaJuego : MonoBehaviour
                         {
                             if (GameMaster.instance.GetIndexlocalMultiplayer() == 2)
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer7();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿟();
                             }
                             else if (GameMaster.instance.GetIndexlocalMultiplayer() == 3)
                             {
@@ -287,7 +289,7 @@ public class IniciaJuego : MonoBehaviour
                             }
                             else
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿆();
                             }
                         }
                         else
@@ -300,7 +302,7 @@ public class IniciaJuego : MonoBehaviour
                         {
                             if (GameMaster.instance.GetIndexlocalMultiplayer() == 2)
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer7();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿟();
                             }
                             else if (GameMaster.instance.GetIndexlocalMultiplayer() == 3)
                             {
@@ -308,7 +310,7 @@ public class IniciaJuego : MonoBehaviour
                             }
                             else
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿆();
                             }
                         }
                         else
@@ -321,7 +323,7 @@ public class IniciaJuego : MonoBehaviour
                         {
                             if (GameMaster.instance.GetIndexlocalMultiplayer() == 2)
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer7();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿟();
                             }
                             else if (GameMaster.instance.GetIndexlocalMultiplayer() == 3)
                             {
@@ -329,7 +331,7 @@ public class IniciaJuego : MonoBehaviour
                             }
                             else
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿆();
                             }
                         }
                         else
@@ -342,7 +344,7 @@ public class IniciaJuego : MonoBehaviour
                         {
                             if (GameMaster.instance.GetIndexlocalMultiplayer() == 2)
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer7();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿟();
                             }
                             else if (GameMaster.instance.GetIndexlocalMultiplayer() == 3)
                             {
@@ -350,7 +352,7 @@ public class IniciaJuego : MonoBehaviour
                             }
                             else
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿆();
                             }
                         }
                         else
@@ -363,7 +365,7 @@ public class IniciaJuego : MonoBehaviour
                         {
                             if (GameMaster.instance.GetIndexlocalMultiplayer() == 2)
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer7();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿟();
                             }
                             else if (GameMaster.instance.GetIndexlocalMultiplayer() == 3)
                             {
@@ -371,7 +373,7 @@ public class IniciaJuego : MonoBehaviour
                             }
                             else
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿆();
                             }
                         }
                         else
@@ -384,7 +386,7 @@ public class IniciaJuego : MonoBehaviour
                         {
                             if (GameMaster.instance.GetIndexlocalMultiplayer() == 2)
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer7();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿟();
                             }
                             else if (GameMaster.instance.GetIndexlocalMultiplayer() == 3)
                             {
@@ -392,7 +394,7 @@ public class IniciaJuego : MonoBehaviour
                             }
                             else
                             {
-                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().AsignMotosMultiplayer();
+                                GameObject.Find(StringTable.Instance.NetworkControllerName()).GetComponent<networkController>().쿆();
                             }
                         }
                         else
@@ -404,7 +406,7 @@ public class IniciaJuego : MonoBehaviour
                 if (GameMaster.instance.GetIndexlocalMultiplayer() == 0)
                 {
                     GameMaster.instance.aregistrarse(motojugador.GetComponent<ControlledMoto>());
-                    motojugador.GetComponent<ControlledMoto>().id = 1;
+                    motojugador.GetComponent<ControlledMoto>().afz = 1;
                     motojugador.GetComponent<ControlledMoto>().cs = cs;
                 }
 

@@ -4,8 +4,8 @@ using GameMasterNS;
 
 public class LODobject : MonoBehaviour
 {
-    public Mesh meshCerca;
-    public Mesh meshMedia;
+    public Mesh 쿇;
+    public Mesh 퀉;
     public Mesh meshLejos;
     public Mesh meshMaxima;
     public float distCercanoLejano;
@@ -58,7 +58,7 @@ public class LODobject : MonoBehaviour
 				if (pla > 3 && meshMaxima != null) {
 					mf.mesh = meshMaxima;
 				} else {
-					mf.mesh = meshCerca;
+					mf.mesh = 쿇;
 				}
 				if (esmoto) {
 					cb.enabledmotoempty ();
@@ -69,7 +69,7 @@ public class LODobject : MonoBehaviour
 			} else if (distanceToCamera >= distCercanoLejano && distanceToCamera < distLejanoLejaniso && nivelDeDetalleActivado != LODLevel.LOD1) {
 			
 				nivelDeDetalleActivado = LODLevel.LOD1;
-				mf.mesh = meshMedia;
+				mf.mesh = 퀉;
 				if (esmoto) {
 					int n = cb.intdifidmoto - cmparent.intdifidmoto;
 					if (n < 16 && n > 0) {
@@ -99,7 +99,7 @@ public class LODobject : MonoBehaviour
 			if (distanceToCamera < distCercanoLejano && nivelDeDetalleActivado != LODLevel.LOD1) {
 			
 				nivelDeDetalleActivado = LODLevel.LOD1;
-				mf.mesh = meshMedia;
+				mf.mesh = 퀉;
 				if (esmoto) {
 					cb.enabledmotoempty ();
 				}

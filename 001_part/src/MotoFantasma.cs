@@ -1,7 +1,9 @@
 using UnityEngine;
 using System;
+using Destructible = 쿇.퀡;
+using getpt = 쿇.쿘;
 
-public class MotoFantasma : Destructible
+public partial class MotoFantasma : Destructible
 {
     const float BG = 0.4f;
     public int direcao;
@@ -61,7 +63,7 @@ public class MotoFantasma : Destructible
         direlec1.y = 0;
         getclstar.x = 0;
         getclstar1.x = 0;
-        startvel = 0;
+        쿛 = 0;
         clearstar = inipred;
         freio = inifreio;
         if (redpref != 0)
@@ -95,13 +97,13 @@ public class MotoFantasma : Destructible
             }
             girok = power;
         }
-        ite = control.instance();
-        enclsel = (byte)ite.s_perversao();
+        ahl = global::쿇.퀞.쿝();
+        enclsel = (byte)ahl.s_perversao();
         if (!getcpaut)
         {
             if (enclsel == 2)
             {
-                if (ite.es_psel_ctc() < 4 || perg.istent1[idpr])
+                if (ahl.es_psel_ctc() < 4 || abf.mr[aga])
                 {
                     Nzeraclpr = true;
                     initpred *= 2;
@@ -111,7 +113,7 @@ public class MotoFantasma : Destructible
                     Nzeraclpr = false;
                 }
             }
-            else if (enclsel == 3 && idpr == 0)
+            else if (enclsel == 3 && aga == 0)
             {
                 Nzeraclpr = false;
             }
@@ -120,16 +122,16 @@ public class MotoFantasma : Destructible
                 Nzeraclpr = true;
                 initpred = 0.59f;
             }
-            if (ite.s_tipoorient() == 4 || ite.s_tipoorient() == 5 || ite.s_tipoorient() == 7)
+            if (ahl.쿷() == 4 || ahl.쿷() == 5 || ahl.쿷() == 7)
             {
-                initpred = initpred + Mathf.Abs(ite.abaagr);
+                initpred = initpred + Mathf.Abs(ahl.abaagr);
             }
             else
             {
-                initpred = initpred + Mathf.Abs(ite.abaa);
+                initpred = initpred + Mathf.Abs(ahl.abaa);
             }
         }
-        clst1 = idpr;
+        clst1 = aga;
         direcao = wpsize;
         fmeio = (int)(direcao * 0.85f);
         looktimer = 0;
@@ -140,11 +142,11 @@ public class MotoFantasma : Destructible
         rigidbody.velocity = Vector3.zero;
         rigidbody.angularVelocity = Vector3.zero;
         rigidbody.isKinematic = true;
-        ipsel = control.instance().get_tpp();
+        ipsel = global::쿇.퀞.쿝().get_tpp();
         int klms = 20;
         int klmx = 100;
         float km = 1;
-        switch (ite.s_clfxflkf())
+        switch (ahl.s_clfxflkf())
         {
             case 0:
                 klms = 10;
@@ -177,7 +179,7 @@ public class MotoFantasma : Destructible
                 km = 0.3f;
                 break;
         }
-        if (ite.s_exit() == 15)
+        if (ahl.s_exit() == 15)
         {
             klms /= 2;
             klmx /= 2;
@@ -202,79 +204,79 @@ public class MotoFantasma : Destructible
         auxdent05.cickm = km;
         dirx = transform;
         rbd = rigidbody;
-        playc = (Destructible)ite.get_edft();
+        playc = (Destructible)ahl.퀱();
         playtr = playc.transform;
-        auxdentk = perg.jiy[idpr] / 0.6f;
+        auxdentk = abf.mt[aga] / 0.6f;
 
         redpred = 0.08f * auxdentk;
         redfreio = 0.01f * auxdentk;
-        if (Nzeraclpr && enclsel != 4 && ite.s_tipoorient() != 1)
+        if (Nzeraclpr && enclsel != 4 && ahl.쿷() != 1)
         {
-            if (ite.s_tipoorient() == 4 || ite.s_tipoorient() == 5 || ite.s_tipoorient() == 7)
+            if (ahl.쿷() == 4 || ahl.쿷() == 5 || ahl.쿷() == 7)
             {
-                minpot = perg.jiy[idpr] + ite.abaagr * auxdentk;
+                minpot = abf.mt[aga] + ahl.abaagr * auxdentk;
             }
             else
             {
-                minpot = perg.jiy[idpr] + ite.abaa * auxdentk;
+                minpot = abf.mt[aga] + ahl.abaa * auxdentk;
             }
-            defpow = perg.jiy[idpr];
+            defpow = abf.mt[aga];
         }
         else
         {
-            minpot = perg.jiy[idpr];
+            minpot = abf.mt[aga];
             defpow = minpot;
         }
         powercl = minpot;
-        if (ite.s_tipoorient() == 5)
+        if (ahl.쿷() == 5)
         {
-            int midtime = perg.cu_vzje(idpr);
+            int midtime = abf.퀳(aga);
             float midss = (float)midtime / 50;
-            if (ite.es_psel_ctc() < 3)
+            if (ahl.es_psel_ctc() < 3)
             {
-                max1dentaux = (ushort)(idpr * midss + midss);
+                max1dentaux = (ushort)(aga * midss + midss);
             }
-            else if (ite.es_psel_ctc() < 7)
+            else if (ahl.es_psel_ctc() < 7)
             {
-                max1dentaux = (ushort)(idpr * midss * 1.4 + midss * 1.4);
+                max1dentaux = (ushort)(aga * midss * 1.4 + midss * 1.4);
             }
             else
             {
-                max1dentaux = (ushort)(idpr * midss * 2f + midss * 2f);
+                max1dentaux = (ushort)(aga * midss * 2f + midss * 2f);
             }
             if (max1dentaux < 8)
             {
                 max1dentaux = 8;
             }
-            sdm = max1dentaux;
-            ss4 = sdm;
-            playak2 = Time.realtimeSinceStartup;
+            ajc = max1dentaux;
+            ajd = ajc;
+            쿣 = Time.realtimeSinceStartup;
             Nzeraclpr = false;
             powercl = powercl + 0.1f * auxdentk;
             minpot = powercl;
         }
-        else if (ite.s_tipoorient() == 6)
+        else if (ahl.쿷() == 6)
         {
-            int tmp2 = perg.cu_vzje(idpr);
+            int tmp2 = abf.퀳(aga);
             float sinper = 3.5f;
             if (mpworld > 25)
             {
                 sinper = sinper + mpworld / 15f;
             }
-            float mm = tmp2 / sinper / ite.s_exit();
-            max1dentaux = (ushort)((idpr + 1) * mm * control.instance().s_dist_visao());
+            float mm = tmp2 / sinper / ahl.s_exit();
+            max1dentaux = (ushort)((aga + 1) * mm * global::쿇.퀞.쿝().s_dist_visao());
             if (max1dentaux < 8)
             {
                 max1dentaux = 8;
             }
-            sdm = max1dentaux;
-            ss4 = sdm;
-            playak2 = Time.realtimeSinceStartup;
-            if (ite.es_psel_ctc() >= 4)
+            ajc = max1dentaux;
+            ajd = ajc;
+            쿣 = Time.realtimeSinceStartup;
+            if (ahl.es_psel_ctc() >= 4)
             {
                 Nzeraclpr = false;
             }
-            if (ite.es_psel_ctc() <= 8)
+            if (ahl.es_psel_ctc() <= 8)
             {
                 powercl = powercl + 0.3f * auxdentk;
             }
@@ -283,9 +285,9 @@ public class MotoFantasma : Destructible
                 powercl = powercl + 0.2f * auxdentk;
             }
             minpot = powercl;
-            if (idpr > 5)
+            if (aga > 5)
             {
-                powercl = powercl - idpr * 0.005f * auxdentk;
+                powercl = powercl - aga * 0.005f * auxdentk;
             }
         }
         else
@@ -343,10 +345,10 @@ public class MotoFantasma : Destructible
             }
         }
 
-        getpt dm = perg.cu_evhs(idpr, (int)max1dentaux);
-        if (ite.s_tipoorient() == 5 || ite.s_tipoorient() == 6)
+        getpt dm = abf.퀠(aga, (int)max1dentaux);
+        if (ahl.쿷() == 5 || ahl.쿷() == 6)
         {
-            Vector3 am = new Vector3(dm.pos.x, 999, dm.pos.z);
+            Vector3 am = new Vector3(dm.쿇.x, 999, dm.쿇.z);
             Ray ray = new Ray(am, -Vector3.up);
             int pdown = 6144;
             RaycastHit hit;
@@ -364,7 +366,7 @@ public class MotoFantasma : Destructible
             rok = 0;
             if (max1dentaux > 8)
             {
-                dirx.localRotation = dm.rot;
+                dirx.localRotation = dm.apy;
             }
             else
             {
@@ -373,8 +375,8 @@ public class MotoFantasma : Destructible
         }
         else
         {
-            dirx.localPosition = ite.perv + posoffset;
-            dirx.localRotation = dm.rot;
+            dirx.localPosition = ahl.perv + posoffset;
+            dirx.localRotation = dm.apy;
         }
         switch (ipsel)
         {
@@ -498,59 +500,59 @@ public class MotoFantasma : Destructible
         {
             max1dentaux -= (ushort)direcao;
         }
-        ss4 += n;
-        sdm += n;
-        if (sdm > perg.oa)
+        ajd += n;
+        ajc += n;
+        if (ajc > abf.oa)
         {
-            sdm -= perg.oa;
-            screensub++;
-            getos.gets[idpr] -= 1;
-            ss4 = sdm + perg.oa * screensub;
+            ajc -= abf.oa;
+            aeo++;
+            agj.kb[aga] -= 1;
+            ajd = ajc + abf.oa * aeo;
         }
-        playak2 = Time.realtimeSinceStartup;
-        getpt dm = perg.cu_evhs(idpr, (int)max1dentaux);
-        dirx.localPosition = new Vector3(dm.pos.x, perg.ahu(sdm).y, dm.pos.z);
-        float dist1 = Vector3.Distance(dirx.localPosition, perg.ahu(sdm));
-        float dist2 = Vector3.Distance(dirx.localPosition, perg.ahu(sdm + 1));
+        쿣 = Time.realtimeSinceStartup;
+        getpt dm = abf.퀠(aga, (int)max1dentaux);
+        dirx.localPosition = new Vector3(dm.쿇.x, abf.퀘(ajc).y, dm.쿇.z);
+        float dist1 = Vector3.Distance(dirx.localPosition, abf.퀘(ajc));
+        float dist2 = Vector3.Distance(dirx.localPosition, abf.퀘(ajc + 1));
         if (dist2 < dist1)
         {
-            while (apdown())
+            while (쿉())
             {
             }
-            if (sdm > perg.oa)
+            if (ajc > abf.oa)
             {
-                sdm -= perg.oa;
-                screensub++;
-                getos.gets[idpr] -= 1;
-                ss4 = sdm + perg.oa * screensub;
+                ajc -= abf.oa;
+                aeo++;
+                agj.kb[aga] -= 1;
+                ajd = ajc + abf.oa * aeo;
             }
         }
         else
         {
-            while (downup())
+            while (쿧())
             {
             }
-            if (sdm < 0)
+            if (ajc < 0)
             {
-                sdm += perg.oa;
-                screensub--;
-                getos.gets[idpr]++;
-                ss4 = sdm + perg.oa * screensub;
+                ajc += abf.oa;
+                aeo--;
+                agj.kb[aga]++;
+                ajd = ajc + abf.oa * aeo;
             }
         }
-        dirx.localPosition = new Vector3(dm.pos.x, perg.ahu(sdm).y, dm.pos.z);
-        dirx.localRotation = dm.rot;
+        dirx.localPosition = new Vector3(dm.쿇.x, abf.퀘(ajc).y, dm.쿇.z);
+        dirx.localRotation = dm.apy;
         rbd.Sleep();
-        notpush = false;
+        afo = false;
         reselw();
         getclstar.x = 0;
-        startvel = 0;
+        쿛 = 0;
         lean2.y = 0;
-        powersint = 0;
+        abq = 0;
         rbd.angularVelocity = Vector3.zero;
         Transform man = dirx.FindChild(fs6.ifree.sfdanf());
         man.active = false;
-        rbd.velocity = dm.rba;
+        rbd.velocity = dm.퀉;
         return true;
     }
 
@@ -563,7 +565,7 @@ public class MotoFantasma : Destructible
         auxdent04.clear();
         aux.clear();
         auxdent05.clear();
-        notpush = false;
+        afo = false;
         reselw();
         looktimer = 0;
         zllo = 0;
@@ -572,7 +574,7 @@ public class MotoFantasma : Destructible
         lookshift = 0;
         clearstarvel = true;
         maxdn = true;
-        startvel = 0;
+        쿛 = 0;
         getclstar.x = 0;
         getclstar1.x = 0;
         lean2.y = 0;
@@ -583,7 +585,7 @@ public class MotoFantasma : Destructible
         rbd.freezeRotation = true;
         powercl = defpow;
         missorg = 0;
-        if (ite.s_modo() == 1)
+        if (ahl.s_modo() == 1)
         {
             orvlz.reini();
         }
@@ -599,7 +601,7 @@ public class MotoFantasma : Destructible
 
     void OnCollisionEnter(Collision col)
     {
-        if (notpush)
+        if (afo)
         {
             return;
         }
@@ -607,7 +609,7 @@ public class MotoFantasma : Destructible
         {
             try
             {
-                if (!col.rigidbody.GetComponent<ControlledMoto>().dy)
+                if (!col.rigidbody.GetComponent<ControlledMoto>().abd)
                 {
                     return;
                 }
@@ -615,43 +617,43 @@ public class MotoFantasma : Destructible
             catch (Exception)
             {
             }
-            if (!notpush && getmw != 1)
+            if (!afo && getmw != 1)
             {
-                SaveObjectAs.volume = 0.5f;
-                SaveObjectAs.loop = false;
-                SaveObjectAs.mute = false;
-                SaveObjectAs.PlayOneShot(scr2);
+                aei.volume = 0.5f;
+                aei.loop = false;
+                aei.mute = false;
+                aei.PlayOneShot(scr2);
             }
             if (Mathf.Abs(col.relativeVelocity.x) > 10 || Mathf.Abs(col.relativeVelocity.z) > 10)
             {
-                if (!playc.notpush || ite.s_tipoorient() == 7)
+                if (!playc.afo || ahl.쿷() == 7)
                 {
                     float adak = Mathf.DeltaAngle(col.transform.localEulerAngles.y, dirx.localEulerAngles.y);
                     if (getclstar.x != 0 || powercl != minpot)
                     {
-                        if (powersint < 20 || adak > 43)
+                        if (abq < 20 || adak > 43)
                         {
-                            playc.init(powersint + girok * powersint / 10, false);
+                            playc.쿇(abq + girok * abq / 10, false);
                         }
                         else
                         {
-                            playc.init(powersint + girok * powersint / 10, true);
+                            playc.쿇(abq + girok * abq / 10, true);
                         }
                     }
                     else
                     {
-                        playc.init(powersint + girok * powersint / 10, true);
+                        playc.쿇(abq + girok * abq / 10, true);
                     }
                 }
                 rbd.freezeRotation = false;
-                fal(0);
+                퀘(0);
             }
             else
             {
-                if (!playc.notpush || ite.s_tipoorient() == 7)
+                if (!playc.afo || ahl.쿷() == 7)
                 {
-                    startvel = Time.time;
-                    getitl = (byte)playc.idpr;
+                    쿛 = Time.time;
+                    ahi = (byte)playc.aga;
                 }
             }
         }
@@ -669,7 +671,7 @@ public class MotoFantasma : Destructible
 
     void OnTriggerExit(Collider other)
     {
-        if (!notpush)
+        if (!afo)
         {
             rbd.freezeRotation = true;
         }
@@ -683,15 +685,15 @@ public class MotoFantasma : Destructible
             return;
         }
         int wlayer = other.gameObject.layer;
-        if (!notpush && wlayer == 0 && mspeed() > 30)
+        if (!afo && wlayer == 0 && 퀉() > 30)
         {
             if (getclstar.x != 0 || enmov > 8 || clearstar != inipred)
             {
-                if (startvel + 4 > Time.time && getitl == playc.idpr)
+                if (쿛 + 4 > Time.time && ahi == playc.aga)
                 {
-                    playc.init(powersint + girok * powersint / 10, true);
+                    playc.쿇(abq + girok * abq / 10, true);
                 }
-                fal(0);
+                퀘(0);
                 max1dentaux++;
                 nextlook += 3;
                 lookshift += 3;
@@ -699,26 +701,26 @@ public class MotoFantasma : Destructible
                 return;
             }
         }
-        if (!notpush && wlayer == 14 && getmw != 1)
+        if (!afo && wlayer == 14 && getmw != 1)
         {
-            SaveObjectAs.volume = 0.5f;
-            SaveObjectAs.loop = false;
-            SaveObjectAs.mute = false;
-            SaveObjectAs.PlayOneShot(scr2);
+            aei.volume = 0.5f;
+            aei.loop = false;
+            aei.mute = false;
+            aei.PlayOneShot(scr2);
         }
         if (wlayer == 14 || wlayer == 13 || wlayer == 10)
         {
             MotoFantasma wer = null;
             if (wlayer == 14 || wlayer == 10)
             {
-                if (!playc.notpush || ite.s_tipoorient() == 7)
+                if (!playc.afo || ahl.쿷() == 7)
                 {
                     try
                     {
-                        if (other.rigidbody.GetComponent<ControlledMoto>().dy)
+                        if (other.rigidbody.GetComponent<ControlledMoto>().abd)
                         {
-                            startvel = Time.time;
-                            getitl = (byte)playc.idpr;
+                            쿛 = Time.time;
+                            ahi = (byte)playc.aga;
                         }
                     }
                     catch (Exception)
@@ -732,16 +734,16 @@ public class MotoFantasma : Destructible
                 if (wer == null)
                 {
                     ControlledMoto dam = other.transform.parent.GetComponent<ControlledMoto>();
-                    if (dam.startvel > startvel)
+                    if (dam.쿛 > 쿛)
                     {
-                        startvel = dam.startvel;
-                        getitl = dam.getitl;
+                        쿛 = dam.쿛;
+                        ahi = dam.ahi;
                     }
                 }
-                else if (wer.startvel > startvel)
+                else if (wer.쿛 > 쿛)
                 {
-                    startvel = wer.startvel;
-                    getitl = wer.getitl;
+                    쿛 = wer.쿛;
+                    ahi = wer.ahi;
                 }
             }
             Vector3 ldpw = transform.InverseTransformPoint(other.transform.parent.transform.position);
@@ -749,11 +751,11 @@ public class MotoFantasma : Destructible
             {
                 if (ldpw.x < 0)
                 {
-                    if (ite.asx)
+                    if (ahl.asx)
                     {
-                        startvel = Time.time;
+                        쿛 = Time.time;
                     }
-                    float pv = (0.01f * powersint);
+                    float pv = (0.01f * abq);
                     if (pv > 0.1f)
                     {
                         pv = 0.1f;
@@ -779,11 +781,11 @@ public class MotoFantasma : Destructible
                 }
                 else if (ldpw.x > 0)
                 {
-                    if (ite.asx)
+                    if (ahl.asx)
                     {
-                        startvel = Time.time;
+                        쿛 = Time.time;
                     }
-                    float kxalv = 0.01f * powersint;
+                    float kxalv = 0.01f * abq;
                     if (kxalv > 0.1f)
                     {
                         kxalv = 0.1f;
@@ -814,11 +816,11 @@ public class MotoFantasma : Destructible
                 {
                     if (ldpw.x > 0.5f)
                     {
-                        if (ite.asx)
+                        if (ahl.asx)
                         {
-                            startvel = Time.time;
+                            쿛 = Time.time;
                         }
-                        float kxalv = 0.01f * powersint;
+                        float kxalv = 0.01f * abq;
                         if (kxalv > 0.1f)
                         {
                             kxalv = 0.1f;
@@ -833,11 +835,11 @@ public class MotoFantasma : Destructible
                     }
                     else if (ldpw.x < -0.5f)
                     {
-                        if (ite.asx)
+                        if (ahl.asx)
                         {
-                            startvel = Time.time;
+                            쿛 = Time.time;
                         }
-                        float kxalv = 0.01f * powersint;
+                        float kxalv = 0.01f * abq;
                         if (kxalv > 0.1f)
                         {
                             kxalv = 0.1f;
@@ -856,14 +858,14 @@ public class MotoFantasma : Destructible
                         switch (idme)
                         {
                             case 1:
-                                if (ite.asx)
+                                if (ahl.asx)
                                 {
-                                    startvel = Time.time;
+                                    쿛 = Time.time;
                                 }
                                 if (wer.lean2.y < 10)
                                 {
                                     wer.lean2.y += 10;
-                                    wer.getclstar.z = powersint;
+                                    wer.getclstar.z = abq;
                                 }
                                 else
                                 {
@@ -876,14 +878,14 @@ public class MotoFantasma : Destructible
                                 wer.presm = true;
                                 break;
                             case 2:
-                                if (ite.asx)
+                                if (ahl.asx)
                                 {
-                                    startvel = Time.time;
+                                    쿛 = Time.time;
                                 }
                                 if (wer.lean2.y > -10)
                                 {
                                     wer.lean2.y -= 10;
-                                    wer.getclstar.z = powersint;
+                                    wer.getclstar.z = abq;
                                 }
                                 else
                                 {
@@ -910,11 +912,11 @@ public class MotoFantasma : Destructible
                 {
                     if (ldpw.x > 0)
                     {
-                        if (ite.asx)
+                        if (ahl.asx)
                         {
-                            startvel = Time.time;
+                            쿛 = Time.time;
                         }
-                        float kxalv = 0.01f * powersint;
+                        float kxalv = 0.01f * abq;
                         if (kxalv > 0.1f)
                         {
                             kxalv = 0.1f;
@@ -929,11 +931,11 @@ public class MotoFantasma : Destructible
                     }
                     else if (ldpw.x < 0)
                     {
-                        if (ite.asx)
+                        if (ahl.asx)
                         {
-                            startvel = Time.time;
+                            쿛 = Time.time;
                         }
-                        float kxalv = 0.01f * powersint;
+                        float kxalv = 0.01f * abq;
                         if (kxalv > 0.1f)
                         {
                             kxalv = 0.1f;
@@ -975,7 +977,7 @@ public class MotoFantasma : Destructible
                         }
                     }
                 }
-                float power = 0.01f * powersint;
+                float power = 0.01f * abq;
                 if (power > 0.1f)
                 {
                     power = 0.1f;
@@ -1013,7 +1015,7 @@ public class MotoFantasma : Destructible
                         }
                     }
                 }
-                float power = 0.01f * powersint;
+                float power = 0.01f * abq;
                 if (power > 0.1f)
                 {
                     power = 0.1f;
@@ -1032,7 +1034,7 @@ public class MotoFantasma : Destructible
     {
         if (!clearstarvel)
         {
-            if (perg == null)
+            if (abf == null)
             {
                 return;
             }
@@ -1044,22 +1046,22 @@ public class MotoFantasma : Destructible
                     clearstarvel = true;
                 }
             }
-            if (!notpush)
+            if (!afo)
             {
                 float cllean = 0;
                 float llen = 0;
                 float ang = 0;
                 if (maxdecza == -1)
                 {
-                    maxdecza = ite.fallmargin;
+                    maxdecza = ahl.fallmargin;
                 }
                 if (dirx.position.y < -10 - maxdecza)
                 {
-                    if (startvel + 4 > Time.time)
+                    if (쿛 + 4 > Time.time)
                     {
-                        playc.init(powersint + girok * powersint / 10, true);
+                        playc.쿇(abq + girok * abq / 10, true);
                     }
-                    fal(0);
+                    퀘(0);
                     ad = Time.time - 5;
                 }
                 if (max1dentaux <= direcao)
@@ -1068,13 +1070,13 @@ public class MotoFantasma : Destructible
                     {
                         if (max1dentaux <= 0)
                         {
-                            prevpt = perg.cu_evhs(idpr, 0);
+                            prevpt = abf.퀠(aga, 0);
                         }
                         else
                         {
-                            prevpt = perg.cu_evhs(idpr, max1dentaux - 1);
+                            prevpt = abf.퀠(aga, max1dentaux - 1);
                         }
-                        curpt = perg.cu_evhs(idpr, (int)max1dentaux);
+                        curpt = abf.퀠(aga, (int)max1dentaux);
                         Vector3 ini, fim;
                         if (max1dentaux <= 1)
                         {
@@ -1083,13 +1085,13 @@ public class MotoFantasma : Destructible
                         }
                         else
                         {
-                            if (ite.asx && powercl > minpot * 1.15f)
+                            if (ahl.asx && powercl > minpot * 1.15f)
                             {
                                 powercl = minpot * 1.15f;
                             }
                             if (antecl == 0)
                             {
-                                if (mpower() > varorigps * 1.2f)
+                                if (mpower() > varorigt * 1.2f)
                                 {
                                     if (!celper)
                                     {
@@ -1123,7 +1125,7 @@ public class MotoFantasma : Destructible
                                     }
                                     else if (percel % 20 == 10)
                                     {
-                                        minpot = defpow * (mpower() / varorigps / 1.2f);
+                                        minpot = defpow * (mpower() / varorigt / 1.2f);
                                     }
                                 }
                                 else
@@ -1198,19 +1200,19 @@ public class MotoFantasma : Destructible
                             tick = llen;
                             ock = max1dentaux;
                         }
-                        cllean = Mathf.Lerp(prevpt.ane, curpt.ane, llen);
-                        ang = Mathf.Lerp(prevpt.anf, curpt.anf, llen);
+                        cllean = Mathf.Lerp(prevpt.aqb, curpt.aqb, llen);
+                        ang = Mathf.Lerp(prevpt.aqc, curpt.aqc, llen);
                         if (!refans)
                         {
                             if (!zeromsalv)
                             {
-                                ini = Vector3.Lerp(prevpt.pos + posoffset, curpt.pos + posoffset, llen);
+                                ini = Vector3.Lerp(prevpt.쿇 + posoffset, curpt.쿇 + posoffset, llen);
                             }
                             else if (maxdn && dirx.position.z < mediak)
                             {
                                 zllo = (dirx.position.z - 177) / (mediak - 177);
                                 Lannoffpos1 = Vector3.Lerp(posoffset, Vector3.zero, zllo);
-                                ini = Vector3.Lerp(prevpt.pos + Lannoffpos1, curpt.pos + Lannoffpos1, llen);
+                                ini = Vector3.Lerp(prevpt.쿇 + Lannoffpos1, curpt.쿇 + Lannoffpos1, llen);
                                 if (ini.x < -19)
                                 {
                                     ini.x = -19;
@@ -1219,7 +1221,7 @@ public class MotoFantasma : Destructible
                             else
                             {
                                 maxdn = false;
-                                ini = Vector3.Lerp(prevpt.pos, curpt.pos, llen);
+                                ini = Vector3.Lerp(prevpt.쿇, curpt.쿇, llen);
                             }
                             if (getclstar.x != 0)
                             {
@@ -1256,21 +1258,21 @@ public class MotoFantasma : Destructible
                                 {
                                     int wl = 6144;
                                     RaycastHit hit;
-                                    if (Physics.Raycast(nestx[1].posx.position, -Vector3.up, out hit, 1, wl))
+                                    if (Physics.Raycast(ahn[1].쿇.position, -Vector3.up, out hit, 1, wl))
                                     {
                                         int tr = 0;
                                         int tr1 = 0;
                                         tablasubmesh tsm = hit.transform.GetComponent<tablasubmesh>();
-                                        for (int tr2 = 0; tr2 < tsm.cl_sz; tr2++)
+                                        for (int tr2 = 0; tr2 < tsm.cmn; tr2++)
                                         {
-                                            tr1 = tr1 + tsm.idclpur[tr2];
+                                            tr1 = tr1 + tsm.쿇[tr2];
                                             if (hit.triangleIndex <= tr1 - 1)
                                             {
                                                 tr = tr2;
                                                 break;
                                             }
                                         }
-                                        if (tsm.rstvel == tr)
+                                        if (tsm.cmo == tr)
                                         {
                                             timarc = tempadd - 0.05f;
                                             tmptimearc = tempres - 0.05f;
@@ -1279,7 +1281,7 @@ public class MotoFantasma : Destructible
                                             lookshift = lookshift + Time.deltaTime / 5;
                                             looktimer = looktimer + Time.deltaTime / 5;
                                         }
-                                        else if (tsm.setsetup == tr)
+                                        else if (tsm.퀉 == tr)
                                         {
                                             timarc = tempadd - 0.09f;
                                             tmptimearc = tempres - 0.09f;
@@ -1291,15 +1293,15 @@ public class MotoFantasma : Destructible
                                             {
                                                 if (getclstar.x > 2.2f || getclstar.x < -2.2f)
                                                 {
-                                                    if (startvel + 4 > Time.time)
+                                                    if (쿛 + 4 > Time.time)
                                                     {
-                                                        playc.init(powersint + girok * powersint / 10, true);
+                                                        playc.쿇(abq + girok * abq / 10, true);
                                                     }
-                                                    fal(0);
+                                                    퀘(0);
                                                 }
                                             }
                                         }
-                                        else if (tsm.testsetcar == tr)
+                                        else if (tsm.퀄 == tr)
                                         {
                                             timarc = tempadd - 0.12f;
                                             tmptimearc = tempres - 0.12f;
@@ -1317,9 +1319,9 @@ public class MotoFantasma : Destructible
                             }
                             else
                             {
-                                if (startvel != 0 && startvel + 2 < Time.time)
+                                if (쿛 != 0 && 쿛 + 2 < Time.time)
                                 {
-                                    startvel = 0;
+                                    쿛 = 0;
                                 }
                                 if (presm && powercl < minpot + 0.01f)
                                 {
@@ -1329,7 +1331,7 @@ public class MotoFantasma : Destructible
                             }
                             if (clst1 >= 4)
                             {
-                                apdown();
+                                쿉();
                                 clst1 = 0;
                             }
                             else
@@ -1344,9 +1346,9 @@ public class MotoFantasma : Destructible
                             {
                                 rbd.freezeRotation = false;
                             }
-                            Quaternion rot2 = Quaternion.Lerp(prevpt.rot, curpt.rot, llen);
+                            Quaternion rot2 = Quaternion.Lerp(prevpt.apy, curpt.apy, llen);
                             ini = Vector3.Lerp(dirx.localPosition, ini, clearstar);
-                            if (powersint > 2)
+                            if (abq > 2)
                             {
                                 Vector3 alvord = dirx.InverseTransformPoint(Lannoffpos);
                                 float myalv = alvord.x / alvord.z;
@@ -1550,13 +1552,13 @@ public class MotoFantasma : Destructible
                             }
                             if (clst1 == 3 && freio > 0.1f && Quaternion.Angle(dirx.localRotation, rot2) > 45 && Time.time > ad + 7)
                             {
-                                if (startvel + 4 > Time.time)
+                                if (쿛 + 4 > Time.time)
                                 {
-                                    playc.init(powersint + girok * powersint / 10, true);
+                                    playc.쿇(abq + girok * abq / 10, true);
                                 }
-                                if (!ite.asx)
+                                if (!ahl.asx)
                                 {
-                                    fal(0);
+                                    퀘(0);
                                 }
                             }
                             if (!directsens)
@@ -1631,9 +1633,9 @@ public class MotoFantasma : Destructible
                             if (!reset && qix == 0 && lean2.y == 0 && lastsit == 0)
                             {
                                 float powl = defpow / powercl;
-                                ini = prevpt.rba * powl;
+                                ini = prevpt.퀉 * powl;
                                 ini.y = rigidbody.velocity.y;
-                                fim = curpt.rba * powl;
+                                fim = curpt.퀉 * powl;
                                 fim.y = rigidbody.velocity.y;
                                 rigidbody.velocity = Vector3.Lerp(ini, fim, llen);
                             }
@@ -1641,7 +1643,7 @@ public class MotoFantasma : Destructible
                             {
                                 if (enclsel == 4)
                                 {
-                                    int diso = ss4 - playc.ss4;
+                                    int diso = ajd - playc.ajd;
                                     if (diso != last3)
                                     {
                                         if (diso < 1)
@@ -1766,7 +1768,7 @@ public class MotoFantasma : Destructible
                                 {
                                     if (lastsit == 0 && redpref == 0)
                                     {
-                                        int diso = ss4 - playc.ss4;
+                                        int diso = ajd - playc.ajd;
                                         if (diso != last3)
                                         {
                                             if (last3 > diso)
@@ -2019,7 +2021,7 @@ public class MotoFantasma : Destructible
                             }
                             if (enclsel != 4 && powercl != defpower)
                             {
-                                if (max1dentaux >= 100 || (ite.s_tipoorient() != 5 && ite.s_tipoorient() != 6))
+                                if (max1dentaux >= 100 || (ahl.쿷() != 5 && ahl.쿷() != 6))
                                 {
                                     powercl = Mathf.Lerp(defpower, powercl, 0.05f);
                                 }
@@ -2030,17 +2032,17 @@ public class MotoFantasma : Destructible
                             }
                             if (qix == 0)
                             {
-                                move(ang, cllean, 0);
+                                쿇(ang, cllean, 0);
                             }
                             else
                             {
-                                move(ang, 0, 0.8f);
+                                쿇(ang, 0, 0.8f);
                             }
                             Lannoffpos = dirx.position;
                         }
                         else
                         {
-                            move(0, 0, 0.8f);
+                            쿇(0, 0, 0.8f);
                         }
                     }
                     else
@@ -2073,59 +2075,59 @@ public class MotoFantasma : Destructible
                         nextlook = nextlook + powercl;
                         if (looktimer == 0)
                         {
-                            if (ite.s_tipoorient() == 5)
+                            if (ahl.쿷() == 5)
                             {
-                                sdm = getsa();
+                                ajc = 퀱();
                                 looktimer = nextlook - powercl;
                             }
                             else
                             {
-                                looktimer = nextlook - powercl + perg.yai(idpr);
+                                looktimer = nextlook - powercl + abf.쿇(aga);
                             }
                         }
                         else
                         {
                             looktimer = nextlook;
                         }
-                        prevpt = perg.cu_evhs(idpr, (int)max1dentaux);
-                        if (prevpt.weffect)
+                        prevpt = abf.퀠(aga, (int)max1dentaux);
+                        if (prevpt.aqa)
                         {
-                            fal(0);
+                            퀘(0);
                         }
-                        if (prevpt.dcount > iscream())
+                        if (prevpt.aqe > 쾺())
                         {
-                            scream(0);
+                            퀄(0);
                         }
-                        else if (prevpt.dcount < iscream())
+                        else if (prevpt.aqe < 쾺())
                         {
-                            screamfun();
+                            쿍();
                         }
-                        move(ang, prevpt.ane, 0);
+                        쿇(ang, prevpt.aqb, 0);
                         max1dentaux++;
                     }
                 }
                 else
                 {
-                    move(0, 0, 0);
+                    쿇(0, 0, 0);
                 }
             }
             else
             {
-                if (perg.cu_evhs(idpr, (int)max1dentaux).weffect)
+                if (abf.퀠(aga, (int)max1dentaux).aqa)
                 {
                     max1dentaux++;
                     nextlook += powercl;
                     lastwp = max1dentaux;
-                    lastsdm = sdm;
+                    lastsdm = ajc;
                 }
                 nextlook += Time.deltaTime;
                 looktimer += Time.deltaTime;
-                move(0, 0, 0);
+                쿇(0, 0, 0);
             }
         }
         else
         {
-            move(0, -1, 1);
+            쿇(0, -1, 1);
         }
     }
 }

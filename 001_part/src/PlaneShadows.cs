@@ -22,12 +22,12 @@ public class PlaneShadows : MonoBehaviour {
     private GameObject activeShadow;
     private GameObject planarShadow;
     private GameObject projectionShadow;
-    public Material shadowMaterial;
+    public Material djn;
     private Material activeMaterial;
     private Material planarMaterial;
     private Material projectionMaterial;
-    public Light shadowLight;
-    public Camera shadowCamera;
+    public Light djq;
+    public Camera djr;
     /// <summary>
     /// Rebuilt in place on every LateUpdate; a light type that matches no case leaves the previous
     /// values in it.
@@ -105,7 +105,7 @@ public class PlaneShadows : MonoBehaviour {
             var planarRenderer = planarShadow.AddComponent<MeshRenderer> ();
             // Each clone gets its own copy of shadowMaterial, so writing the matrix into one does
             // not change the other clone or the asset.
-            planarRenderer.sharedMaterial = new Material (shadowMaterial);
+            planarRenderer.sharedMaterial = new Material (djn);
             planarRenderer.castShadows = false;
             planarRenderer.receiveShadows = false;
             planarMaterial = planarRenderer.sharedMaterial;
@@ -114,7 +114,7 @@ public class PlaneShadows : MonoBehaviour {
                 projectionShadow.AddComponent<MeshFilter>();
                 projectionShadow.GetComponent<MeshFilter> ().sharedMesh = projectionModelRenderer.gameObject.GetComponent<MeshFilter> ().sharedMesh;
                 MeshRenderer projectionRenderer = projectionShadow.AddComponent<MeshRenderer> ();
-                projectionRenderer.sharedMaterial = new Material (shadowMaterial);
+                projectionRenderer.sharedMaterial = new Material (djn);
                 projectionRenderer.castShadows = false;
                 projectionRenderer.receiveShadows = false;
                 projectionMaterial = projectionRenderer.sharedMaterial;
@@ -124,7 +124,7 @@ public class PlaneShadows : MonoBehaviour {
             SkinnedMeshRenderer planarSkin = planarShadow.AddComponent<SkinnedMeshRenderer> ();
             planarSkin.sharedMesh = sourceSkin.sharedMesh;  // share the mesh with the cloned node
             planarSkin.bones = sourceSkin.bones;            // share the skeleton with the cloned node
-            planarSkin.sharedMaterial = new Material (shadowMaterial);
+            planarSkin.sharedMaterial = new Material (djn);
             planarSkin.castShadows = false;
             planarSkin.receiveShadows = false;
             planarSkin.updateWhenOffscreen = true;
@@ -137,7 +137,7 @@ public class PlaneShadows : MonoBehaviour {
                 SkinnedMeshRenderer projectionSkin = projectionShadow.AddComponent<SkinnedMeshRenderer> ();
                 projectionSkin.sharedMesh = projectionSourceSkin.sharedMesh;  // share the mesh with the cloned node
                 projectionSkin.bones = projectionSourceSkin.bones;            // share the skeleton with the cloned node
-                projectionSkin.sharedMaterial = new Material (shadowMaterial);
+                projectionSkin.sharedMaterial = new Material (djn);
                 projectionSkin.castShadows = false;
                 projectionSkin.receiveShadows = false;
                 projectionSkin.updateWhenOffscreen = true;
@@ -254,7 +254,7 @@ public class PlaneShadows : MonoBehaviour {
  
  
     void LateUpdate() {
-        if (activeShadow&&shadowLight) {
+        if (activeShadow&&djq) {
             // Between samples, a shadow hidden by distance returns early, so it can reappear only
             // on a sampling call. cameraDistance starts at 0, so the first calls treat the camera
             // as near.
@@ -290,13 +290,13 @@ public class PlaneShadows : MonoBehaviour {
             activeShadowTransform.position = anchorTransform.position;
             activeShadowTransform.rotation = anchorTransform.rotation;
  
-            switch (shadowLight.type) {
+            switch (djq.type) {
             // For a point light at L and a normal n = -up through point P, X maps to ((n·P − n·L)X
             // + (n·X − n·P)L) / (n·X − n·L), which is where the line from L through X meets the
             // plane. For example, ground at y=0, L=(0,10,0) and X=(2,5,0) give planeDistance 10,
             // lightDot −10, xyz (20,0,0) and w 5, so the result is (4,0,0).
             case LightType.Point:
-                lightVector = shadowLight.transform.position;
+                lightVector = djq.transform.position;
                 planeNormal = -groundPlane.up;
                 planePoint = groundPlane.position;
                 lightDot = Vector3.Dot (lightVector, planeNormal);
@@ -324,7 +324,7 @@ public class PlaneShadows : MonoBehaviour {
             // (2,0,0). A light parallel to the ground makes lightDot 0.
             case LightType.Spot:
             case LightType.Directional:
-                lightVector = shadowLight.transform.forward;
+                lightVector = djq.transform.forward;
                 planeNormal = -groundPlane.up;
                 planePoint = groundPlane.position;
                 lightDot = Vector3.Dot (lightVector, planeNormal);

@@ -1,162 +1,163 @@
-using Carrera;
-using Motos;
+using motoyescena = 쿇.퀞;
+using 쿇;
 using UnityEngine;
 using UnityEngine.UI;
 
 public partial class semaforo : MonoBehaviour
 {
     private const float TiempoBase = 2.8f;
-    private ConfiguracionCarrera configuracion;
-    public GameObject textoCuenta;
+    private 퀉.쿼 dvl;
+    public GameObject dvp;
     public GameObject panel;
-    public Renderer luzRoja1;
-    public Renderer luzRoja2;
-    public Renderer luzVerde;
-    public float retardoSalida;
-    public cronometro crono;
-    private bool fase1;
-    private bool fase2;
-    private bool fase3;
-    public bool pausado;
-    public float tiempoInicio;
-    public MotosFantasmas fantasmas;
-    private GrabacionesFantasma grabaciones;
-    private MotoJugador motoJugador;
-    private ControlledMoto motoControlada;
-    private AudioSource sonido;
-    private int contador1;
-    private int contador2;
-    private motoyescena escena;
-    private Texture textura;
-    private GUITexture guiTextura1;
-    private GUITexture guiTextura2;
-    private GUITexture guiTextura3;
-    private GUITexture guiTextura4;
-    private GUITexture guiTextura5;
-    private GUITexture guiTextura6;
-    private GameObject objeto;
-    private int contador3;
+    public Renderer dvr;
+    public Renderer dvs;
+    public Renderer dvt;
+    public float dvu;
+    public cronometro dvv;
+    private bool dvw;
+    private bool dvx;
+    private bool dvy;
+    public bool 쾺;
+    public float dvz;
+    public 쿰 dwa;
+    private 쿿 dwb;
+    private 퀡 dwc;
+    private ControlledMoto dwd;
+    private AudioSource dwe;
+    private int dwf;
+    private int dwg;
+    private motoyescena dwh;
+    private Texture dwj;
+    private GUITexture dwk;
+    private GUITexture dwl;
+    private GUITexture dwm;
+    private GUITexture dwn;
+    private GUITexture 퀠;
+    private GUITexture 퀦;
+    private GameObject dwo;
+    private int dwp;
     private bool marcado;
     public Vector3[] posiciones;
     public int[] valores;
-    private int indice;
-    private int indice2;
-    private float tiempoAux;
-    private bool activo;
-    public GUISkin skin;
-    public Material materialBase;
-    private Vector2 desplazamiento;
-    private byte valorByte1;
-    public GUITexture guiTexturaPublica;
-    private byte valorByte2;
-    private byte valorByte3;
-    private bool bandera1;
-    private bool bandera2;
-    private bool bandera3;
-    private byte valorByte4;
-    private Matrix4x4 matriz1;
-    private Matrix4x4 matriz2;
-    private float valorAux1;
-    private float valorAux2;
+    private int dww;
+    private int dwx;
+    private float 퀖;
+    private bool dwy;
+    public GUISkin dwz;
+    public Material dxa;
+    private Vector2 dxc;
+    private byte dxd;
+    public GUITexture dxe;
+    private byte dxf;
+    private byte dxg;
+    private bool dxi;
+    private bool dxj;
+    private bool dxk;
+    private byte dxl;
+    private Matrix4x4 dxq;
+    private Matrix4x4 dxr;
+    private float 쿌;
+    private float 퀘;
+    private float 퀑;
     private byte numeroMotos = 10;
-    private byte ultimaMoto = 9;
-    private byte maximo = 7;
-    private int paso = 1;
-    private float tiempoEspera = 5f;
-    private float tiempoRojo = 6f;
-    private float tiempoAmarillo = 6.1f;
-    private float tiempoVerde = 7f;
+    private byte dvn = 9;
+    private byte dvo = 7;
+    private int dwi = 1;
+    private float dwt = 5f;
+    private float dwu = 6f;
+    private float dwv = 6.1f;
+    private float 퀳 = 7f;
     private Vector2 escala = new Vector2(1, 1);
-    private float factor = 1.0f;
-    private byte valorByte5 = 1;
-    private Color colorTexto = new Color(0.6f, 0.9f, 0.7f, 0.85f);
-    private Vector3 posicionBase = Vector3.zero;
-    private Vector3 escalaBase = Vector3.one;
-    private Quaternion rotacionBase = Quaternion.identity;
+    private float dxb = 1.0f;
+    private byte dxh = 1;
+    private Color dxm = new Color(0.6f, 0.9f, 0.7f, 0.85f);
+    private Vector3 dxn = Vector3.zero;
+    private Vector3 dxo = Vector3.one;
+    private Quaternion dxp = Quaternion.identity;
     void Start()
     {
-        escena = motoyescena.쿝();
-        configuracion = motoyescena.쿝().awx;
-        textura = Resources.Load<Texture>(h.gi.퀈퀃());
-        luzRoja1.material.color = new Color(0.2f, 0, 0, 0);
-        luzRoja1.material.SetColor(h.gi.퀈쿤(), luzRoja1.material.color);
-        luzRoja1.material.SetColor(h.gi.퀈쿁(), luzRoja1.material.color);
-        luzRoja1.material.SetFloat(h.gi.퀈쾸(), 1f);
-        luzRoja2.material.color = new Color(0.2f, 0, 0, 0);
-        luzRoja2.material.SetColor(h.gi.퀈쿤(), luzRoja2.material.color);
-        luzRoja2.material.SetColor(h.gi.퀈쿁(), luzRoja2.material.color);
-        luzRoja2.material.SetFloat(h.gi.퀈쾸(), 1f);
-        luzVerde.material.color = new Color(0, 0.2f, 0, 0);
-        luzVerde.material.SetColor(h.gi.퀈쿤(), luzVerde.material.color);
-        luzVerde.material.SetColor(h.gi.퀈쿁(), luzVerde.material.color);
-        luzVerde.material.SetFloat(h.gi.퀈쾸(), 1f);
+        dwh = motoyescena.쿝();
+        dvl = motoyescena.쿝().awx;
+        dwj = Resources.Load<Texture>(h.gi.퀈퀃());
+        dvr.material.color = new Color(0.2f, 0, 0, 0);
+        dvr.material.SetColor(h.gi.퀈쿤(), dvr.material.color);
+        dvr.material.SetColor(h.gi.퀈쿁(), dvr.material.color);
+        dvr.material.SetFloat(h.gi.퀈쾸(), 1f);
+        dvs.material.color = new Color(0.2f, 0, 0, 0);
+        dvs.material.SetColor(h.gi.퀈쿤(), dvs.material.color);
+        dvs.material.SetColor(h.gi.퀈쿁(), dvs.material.color);
+        dvs.material.SetFloat(h.gi.퀈쾸(), 1f);
+        dvt.material.color = new Color(0, 0.2f, 0, 0);
+        dvt.material.SetColor(h.gi.퀈쿤(), dvt.material.color);
+        dvt.material.SetColor(h.gi.퀈쿁(), dvt.material.color);
+        dvt.material.SetFloat(h.gi.퀈쾸(), 1f);
 
         GameObject objetoFantasmas = new GameObject(h.gi.퀈퀡());
-        fantasmas = objetoFantasmas.AddComponent<MotosFantasmas>();
-        fantasmas.atc = grabaciones;
-        fantasmas.gameObject.active = false;
+        dwa = objetoFantasmas.AddComponent<쿰>();
+        dwa.atc = dwb;
+        dwa.gameObject.active = false;
 
         numeroMotos = motoyescena.쿝().퀤();
         if (motoyescena.쿝().쿉() != 0)
         {
-            ultimaMoto = motoyescena.쿝().bbq;
+            dvn = motoyescena.쿝().bbq;
         }
         else
         {
-            ultimaMoto = (byte)(numeroMotos - 1);
+            dvn = (byte)(numeroMotos - 1);
         }
 
-        maximo = motoyescena.쿝().쿈();
-        textoCuenta.guiText.fontSize = Screen.width / 32;
+        dvo = motoyescena.쿝().쿈();
+        dvp.guiText.fontSize = Screen.width / 32;
 
         motoyescena.퀛();
 
         if (motoyescena.쿝().쿷() != 3)
         {
-            retardoSalida = 1.0f + Random.value + Random.value;
+            dvu = 1.0f + Random.value + Random.value;
         }
 
-        tiempoInicio = Time.time;
+        dvz = Time.time;
 
-        if (escena.axp != 1)
+        if (dwh.axp != 1)
         {
-            sonido = (AudioSource)GetComponent(typeof(AudioSource));
-            sonido.velocityUpdateMode = AudioVelocityUpdateMode.Fixed;
+            dwe = (AudioSource)GetComponent(typeof(AudioSource));
+            dwe.velocityUpdateMode = AudioVelocityUpdateMode.Fixed;
         }
 
     }
 
-    public void Reiniciar(bool a = false)
+    public void 쿇(bool a = false)
     {
         motoyescena.쿝().bgl = false;
         transform.parent = Camera.main.transform;
         transform.localPosition = new Vector3(-0.4f, 1.19f, 2.76f);
         transform.localScale = new Vector3(1, 1, 1);
         transform.localRotation = Quaternion.identity;
-        fase1 = false;
-        fase2 = false;
-        grabaciones.쿟();
-        indice = 0;
-        motoJugador.쾷();
+        dvw = false;
+        dvx = false;
+        dwb.쿟();
+        dww = 0;
+        dwc.쾷();
 
         if (motoyescena.쿝().쿉() == 0 && motoyescena.쿝().쾸() && motoyescena.쿝().쾹() == 3)
         {
-            bool b = grabaciones.퀠(0);
+            bool b = dwb.퀠(0);
         }
 
         if (motoyescena.쿝().퀊() > 0 && motoyescena.쿝().쿉() == 0)
         {
             if (motoyescena.쿝().쾹() == 4)
             {
-                fantasmas.쿇(0, 0, grabaciones.nl[0], new Vector3(0.0f, 0.0f, 10f), 0);
+                dwa.퀉(0, 0, dwb.nl[0], new Vector3(0.0f, 0.0f, 10f), 0);
             }
             else
             {
-                fantasmas.쿇(0, 0, grabaciones.nl[0], new Vector3(-10.0f, 0.0f, 0.0f), 0);
+                dwa.퀉(0, 0, dwb.nl[0], new Vector3(-10.0f, 0.0f, 0.0f), 0);
             }
 
-            fantasmas.atd[0].쾷();
-            ((MotoFantasma)fantasmas.atd[0]).reini();
+            dwa.atd[0].쾷();
+            ((MotoFantasma)dwa.atd[0]).reini();
         }
         float desplazamientoX = 2.0f;
         int primera = 2;
@@ -165,39 +166,39 @@ public partial class semaforo : MonoBehaviour
         if (motoyescena.쿝().쿉() > 0)
         {
             primera = motoyescena.쿝().bbq + 2;
-            ultima += motoyescena.쿝().bbq + 1;
+            ultima += motoyescena.쿝().bbq;
         }
 
         for (int moto = primera; moto <= ultima; moto += 2)
         {
-            fantasmas.쿇(moto - 1, 0, grabaciones.nl[moto - 1], new Vector3(0.0f - desplazamientoX, 15.0f, 10f * (moto / 2)), -((((moto - 2) / 2f)) * (1 * 1)));
-            fantasmas.쿇(moto, 0, grabaciones.nl[moto], new Vector3(-10.0f - desplazamientoX, 15.0f, 10f * (moto / 2)), -((((moto - 2) / 2f)) * 1));
+            dwa.퀉(moto - 1, 0, dwb.nl[moto - 1], new Vector3(0.0f - desplazamientoX, 15.0f, 10f * (moto / 2)), -((((moto - 2) / 2f)) * (1 * 1)));
+            dwa.퀉(moto, 0, dwb.nl[moto], new Vector3(-10.0f - desplazamientoX, 15.0f, 10f * (moto / 2)), -((((moto - 2) / 2f)) * 1));
 
             if (desplazamientoX == 0.0f) { desplazamientoX = 2.0f; } else { desplazamientoX = 0.0f; }
 
-            fantasmas.atd[moto - 1].쾷();
-            ((MotoFantasma)fantasmas.atd[moto - 1]).reini();
-            fantasmas.atd[moto].쾷();
-            ((MotoFantasma)fantasmas.atd[moto]).reini();
+            dwa.atd[moto - 1].쾷();
+            ((MotoFantasma)dwa.atd[moto - 1]).reini();
+            dwa.atd[moto].쾷();
+            ((MotoFantasma)dwa.atd[moto]).reini();
         }
 
-        luzRoja1.material.color = new Color(0.2f, 0, 0, 0);
-        luzRoja1.material.SetColor(h.gi.퀈쿤(), luzRoja1.material.color);
-        luzRoja1.material.SetColor(h.gi.퀈쿁(), luzRoja1.material.color);
-        luzRoja1.material.SetFloat(h.gi.퀈쾸(), 1f);
-        luzRoja2.material.color = new Color(0.2f, 0, 0, 0);
-        luzRoja2.material.SetColor(h.gi.퀈쿤(), luzRoja2.material.color);
-        luzRoja2.material.SetColor(h.gi.퀈쿁(), luzRoja2.material.color);
-        luzRoja2.material.SetFloat(h.gi.퀈쾸(), 1f);
-        luzVerde.material.color = new Color(0, 0.2f, 0, 0);
-        luzVerde.material.SetColor(h.gi.퀈쿤(), luzVerde.material.color);
-        luzVerde.material.SetColor(h.gi.퀈쿁(), luzVerde.material.color);
-        luzVerde.material.SetFloat(h.gi.퀈쾸(), 1f);
-        crono.퀉();
+        dvr.material.color = new Color(0.2f, 0, 0, 0);
+        dvr.material.SetColor(h.gi.퀈쿤(), dvr.material.color);
+        dvr.material.SetColor(h.gi.퀈쿁(), dvr.material.color);
+        dvr.material.SetFloat(h.gi.퀈쾸(), 1f);
+        dvs.material.color = new Color(0.2f, 0, 0, 0);
+        dvs.material.SetColor(h.gi.퀈쿤(), dvs.material.color);
+        dvs.material.SetColor(h.gi.퀈쿁(), dvs.material.color);
+        dvs.material.SetFloat(h.gi.퀈쾸(), 1f);
+        dvt.material.color = new Color(0, 0.2f, 0, 0);
+        dvt.material.SetColor(h.gi.퀈쿤(), dvt.material.color);
+        dvt.material.SetColor(h.gi.퀈쿁(), dvt.material.color);
+        dvt.material.SetFloat(h.gi.퀈쾸(), 1f);
+        dvv.퀉();
         GameObject.Find(h.gi.퀘쾷()).GetComponent<inicia>().쿇();
         GameObject.Find(h.gi.퀇()).GetComponent<posicion>().쿇();
 
-        motoJugador.쿝();
+        dwc.쿝();
 
         if (motoyescena.쿝().쿷() != 1)
         {
@@ -233,7 +234,7 @@ public partial class semaforo : MonoBehaviour
 
                     if (etiqueta != null)
                     {
-                        if (escena.awr == 0)
+                        if (dwh.awr == 0)
                         {
                             etiqueta.GetComponent<textonplayer>().enabled = true;
                             GUITexture fondo = etiqueta.GetComponentInChildren<GUITexture>();
@@ -255,7 +256,7 @@ public partial class semaforo : MonoBehaviour
 
                         byte resultado1;
                         byte resultado2 = 10;
-                        fantasmas.쿇(jugador, out resultado1, out resultado2);
+                        dwa.쿇(jugador, out resultado1, out resultado2);
                     }
                 }
             }
@@ -284,28 +285,28 @@ public partial class semaforo : MonoBehaviour
         {
             if (motoyescena.쿝().쿷() == 3)
             {
-                GameObject.Find(h.gi.쿫()).GetComponent<ControlCarrera>().쾺();
+                GameObject.Find(h.gi.쿫()).GetComponent<퀉.퀃>().쾺();
             }
         }
 
         if (motoyescena.쿝().쿷() != 3)
         {
-            retardoSalida = 1.0f + Random.value + Random.value;
+            dvu = 1.0f + Random.value + Random.value;
         }
 
         if (motoyescena.쿝().쿉() == 2)
         {
-            GameObject.Find(h.gi.쿼()).networkView.RPC(h.gi.퀈쿂(), RPCMode.Others, retardoSalida);
+            GameObject.Find(h.gi.쿼()).networkView.RPC(h.gi.퀈쿂(), RPCMode.Others, dvu);
         }
         else
           if (motoyescena.쿝().쿉() == 3 && a)
         {
-            motoyescena.bik.쿇(retardoSalida);
+            motoyescena.bik.쿇(dvu);
         }
 
 
-        tiempoInicio = Time.time + 1.0f;
-        motoJugador.rigidbody.isKinematic = false;
+        dvz = Time.time + 1.0f;
+        dwc.rigidbody.isKinematic = false;
         enabled = true;
     }
 }

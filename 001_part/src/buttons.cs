@@ -199,8 +199,8 @@ public class buttons : MonoBehaviour
 		if(Input.touchCount == 0 && !Input.GetMouseButton(0)){
 			if(this.moto!= null && dmj == 3) this.moto.hq = false;
 			else if(this.moto!= null && dmj == 5) this.moto.hp = false;
-			else if(this.moto!= null && dmj == 6) this.moto.퀳 = false;
-			else if(this.moto!= null && dmj == 7) this.moto.퀠 = false;
+			else if(this.moto!= null && dmj == 6) this.moto.btnLeft = false;
+			else if(this.moto!= null && dmj == 7) this.moto.btnRight = false;
 			
 		} else {
 		
@@ -222,12 +222,12 @@ public class buttons : MonoBehaviour
 					else if(dmj == 3) {
 						this.moto.hq = true;
 						// While the camera control is held, 퀓 eases 5% per frame toward 1.
-						this.moto.퀓 = Mathf.Lerp(this.moto.퀓, 1, 0.05f);
+						this.moto.forw = Mathf.Lerp(this.moto.forw, 1, 0.05f);
 						return;
 					}
 					else if(dmj == 5) this.moto.hp = true;
-					else if(dmj == 6) this.moto.퀳 = true;
-					else if(dmj == 7) this.moto.퀠 = true;
+					else if(dmj == 6) this.moto.btnLeft = true;
+					else if(dmj == 7) this.moto.btnRight = true;
 				}
 			}
 			// z is still true only when no touch fell inside touchArea.
@@ -235,8 +235,8 @@ public class buttons : MonoBehaviour
 			{
 				if(dmj == 3) this.moto.hq = false;
 				else if(dmj == 5) this.moto.hp = false;
-				else if(dmj == 6) this.moto.퀳 = false;
-				else if(dmj == 7) this.moto.퀠 = false;
+				else if(dmj == 6) this.moto.btnLeft = false;
+				else if(dmj == 7) this.moto.btnRight = false;
 			}
 		}
     }

@@ -91,7 +91,7 @@ public class caja : MonoBehaviour
 		Invoke(Cadenas.gi.getGrand(), g);
 		Invoke(Cadenas.gi.getLent(), h);
 
-		if(Menú.gi.getPartida().númeroDeFase != 1)
+		if(global::쿇.퀞.쿝().axp != 1)
 		{
 			if(som == 1)
 			{
@@ -156,8 +156,8 @@ public class caja : MonoBehaviour
 
 					if(cont == 0)
 					{
-						if(Menú.gi.getPartida().númeroDeFase != 1)
-							som.PlayOneShot(sonido);
+						if(global::쿇.퀞.쿝().axp != 1)
+							som?.PlayOneShot(sonido);
 
 						cont = (byte)(Random.Range(2, 8));
 					}

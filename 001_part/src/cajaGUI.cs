@@ -36,7 +36,7 @@ public class cajaGUI : MonoBehaviour {
 	private float Porcentaje2;
 	private int para_8=-1;
 	private int para_9=-1;
-	private int para_10=-1;
+	private string para_10;
 	private Vector3 posicion_2=Vector3.zero;
 	private Vector3 transforma_2;
 	private Quaternion rotacion=Quaternion.identity;
@@ -88,7 +88,7 @@ public class cajaGUI : MonoBehaviour {
 			porcentaje_ant=porcentaje-0.99f;
 			porcentaje_ini=0.99f;
 		}
-		para_10=GameSetup.script.getLanguage();
+		para_10=global::쿇.퀞.쿝().퀦();
 		para_8=editable;
 		para_9=puesto;
 		een1=cuantopesa;
@@ -131,7 +131,7 @@ public class cajaGUI : MonoBehaviour {
 		tiempoquecamina=Time.realtimeSinceStartup+escalacorregida;
 		tiempospasado=Time.realtimeSinceStartup+escalaquequiero;
 
-		if(GameSetup.script.gameMode!=1)
+		if(global::쿇.퀞.쿝().axp!=1)
 		{
 			if(sondido_loco==1)
 			{
@@ -199,7 +199,7 @@ public class cajaGUI : MonoBehaviour {
 						{
 							Porcitos2=0;
 							Porcitos_ini=0;
-							Porcentaje=T1;
+							Porcentaje=T1--;
 							Porcentaje_ant=Porcentaje;
 							een10++;
 						}
@@ -222,8 +222,8 @@ public class cajaGUI : MonoBehaviour {
 					{
 						Porcentaje2=0.0f;
 						porcentaje_ini=0;
-						porcentaje=T2;
-						Porcentaje_ant=porcentaje;
+						porcentaje=T2--;
+						porcentaje_ant=porcentaje;
 						if(T1==0.0f)
 						{
 							Porcitos2=0.001f;
@@ -318,10 +318,10 @@ public class cajaGUI : MonoBehaviour {
 						GUI.Label(new Rect(posiL,posiA+posiT/1.7f,micajita,posiT/3),(een20*proce).ToString(102.Utf8()),99.Utf8());
 						if(timesuys==0 || tiempospasado2>timesuys*0.016f)
 						{
-							if(GameSetup.script.gameMode!=1)
+							if(global::쿇.퀞.쿝().axp!=1)
 							{
 								AudioListener.pause=false;
-								fuente.PlayOneShot(sonidecillo);
+								fuente?.PlayOneShot(sonidecillo);
 							}
 							timesuys=(byte)(Random.Range(2,8));
 						}else
@@ -352,7 +352,7 @@ public class cajaGUI : MonoBehaviour {
 						GUI.Label(new Rect(posiL,posiA+posiT/1.7f,micajita,posiT),(een20*proce).ToString(102.Utf8()),99.Utf8());
 						if(color_inicio.a<=0.0f)
 						{
-							if(GameSetup.script.gameMode!=1)
+							if(global::쿇.퀞.쿝().axp!=1)
 							{
 								AudioListener.pause=true;
 							}
@@ -368,10 +368,10 @@ public class cajaGUI : MonoBehaviour {
 							{
 								if(timesuys==0 || tiempospasado2>timesuys*0.016f)
 								{
-									if(GameSetup.script.gameMode!=1)
+									if(global::쿇.퀞.쿝().axp!=1)
 									{
 										AudioListener.pause=false;
-										fuente.PlayOneShot(sonidecillo);
+										fuente?.PlayOneShot(sonidecillo);
 									}
 									timesuys=(byte)(Random.Range(2,8));
 								}else

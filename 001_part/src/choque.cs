@@ -7,17 +7,17 @@ public class choque : MonoBehaviour {
 	private bool sono=false;
 	private byte wey;
 	public AudioClip para16;
-	private flotes_suelo patita_IA;
+	private 쿇.퀡 patita_IA;
 	private float tiempo;
 
 
 
 	// Use this for initialization
 	void Start () {
-		patita_IA = ((GameObject)(transform.parent.gameObject)).GetComponent<flotes_suelo>();
-		if(GameSetup.script.getNetworkMode()>0)
+		patita_IA = ((GameObject)(transform.parent.gameObject)).GetComponent<쿇.퀡>();
+		if(쿇.퀞.쿝().쿉()>0)
 			sono = true;
-		wey = GameSetup.script.gameMode;
+		wey = 쿇.퀞.쿝().axp;
 		if (!sono && wey == 1)
 		{
 			Destroy(this.gameObject);
@@ -33,12 +33,12 @@ public class choque : MonoBehaviour {
 	{
 		if (sono && col.gameObject.layer == 14)
 		{
-			patita_IA.mitemp=Time.time;
-			patita_IA.iddd=(byte)(col.GetComponentInParent<flotes_suelo>().rama);
+			patita_IA.쿛=Time.time;
+			patita_IA.ahi=(byte)(col.GetComponentInParent<쿇.퀡>().aga);
 		
 
-			col.GetComponentInParent<flotes_suelo>().mitemp=Time.time;
-			col.GetComponentInParent<flotes_suelo>().iddd=(byte)(patita_IA.rama);
+			col.GetComponentInParent<쿇.퀡>().쿛=Time.time;
+			col.GetComponentInParent<쿇.퀡>().ahi=(byte)(patita_IA.aga);
 
 		}else if(col.gameObject.layer==11)
 		{
@@ -69,7 +69,7 @@ public class choque : MonoBehaviour {
 
 		}else if(col.gameObject.layer==0)
 		{
-			((flotes_suelo)GameSetup.script.getMiPatita()).necesitapaloftaN=1;
+			((쿇.퀡)쿇.퀞.쿝().퀱()).necesitapaloftaN=1;
 		}
 
 

@@ -174,7 +174,7 @@ public class dat : MonoBehaviour {
 		}
 		
 	for (int i=start;i<cnt;i++){
-		if (ghosts[i]==null){
+		if (ghosts[i]!=null) readyCount++; else {
 			if (raceInfo.atd!=null && raceInfo.atd[i] !=null){
 			ghosts[i]=(MotoFantasma)raceInfo.atd[i];
 			ghosts[i].afw = dou;
@@ -277,7 +277,7 @@ public class dat : MonoBehaviour {
 		for (int n =0;n<size;n++){
 			if (global::쿇.퀞.쿝().쿷()==1 || global::쿇.퀞.쿝().쿷()==3) {	
 			rowOffsets[n] = l;
-			l-=12/size;}	 
+			l-=12f/size;}	 
 		else {	
 			if (k==3){
 			rowOffsets[n] = l;
@@ -501,7 +501,7 @@ public class dat : MonoBehaviour {
 				}
 				
 			if (global::쿇.퀞.쿝().awr==0){
-				o.GetComponent<textonplayer>().쿇 = racer.transform;
+				o.GetComponent<textonplayer>().target = racer.transform;
 				o.GetComponent<textonplayer>().enabled = true;
 			
 			o.transform.position = new Vector3(0.5f,0.83f - ((float)(players-1)/20),1);
@@ -510,10 +510,10 @@ public class dat : MonoBehaviour {
 			
 			o.GetComponentInChildren<GUITexture>().enabled = true;
 			}else{
-				o.GetComponent<textonplayerui>().cnd = racer.transform;
+				o.GetComponent<textonplayerui>().target = racer.transform;
 				o.GetComponent<textonplayerui>().enabled = true;
 			
-			o.GetComponent<RectTransform>().anchoredPosition = new Vector2(Screen.width*0.45f,Screen.height*(0.83f - ((players-0.05f))));
+			o.GetComponent<RectTransform>().anchoredPosition = new Vector2(Screen.width*0.45f,Screen.height*(0.83f - ((players-1)/20f)));
 			o.transform.Find(h.gi.퀴()).GetComponent<Text>().text = n;
 			o.transform.Find(h.gi.쿔()).GetComponent<Text>().text = n;
 			o.transform.Find(h.gi.퀴()).GetComponent<Text>().enabled = true;

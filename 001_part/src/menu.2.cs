@@ -6,7 +6,7 @@ using LitJson;
 
 public partial class menu : MonoBehaviour{ 
 
-	void flechaScroll(byte rolleo)
+	void 퀄(byte rolleo)
 	{  
 		if(rolleo>bsz) {return;}
 		
@@ -647,7 +647,7 @@ public partial class menu : MonoBehaviour{
 		}
 	}
 	
-	int ajusteV(float valor)
+	int 쿇(float valor)
 	{
 		return (int)(btm - (valor - (int)(valor*bwl.bao/2f))*2.8f);
 	}
@@ -665,12 +665,12 @@ public partial class menu : MonoBehaviour{
 	void WindowroundandTimeSelect(){
 		
 		GUI.color = new Color(0.3f,0.45f,0.25f,0.7f);
-		GUI.Box( new Rect(308,ajusteV(205),672,112), string.Empty , (GUIStyle)h.gi.퀳쿲());		
+		GUI.Box( new Rect(308,쿇(205f),672,112), string.Empty , (GUIStyle)h.gi.퀳쿲());		
 		GUI.color = new Color(1,1,1,1);
 		GUI.contentColor = Color.black;
-		GUI.Label( new Rect(534,ajusteV(195)+2,140,84), bwm.쿇(h.gi.퀳쿳()));
+		GUI.Label( new Rect(534,쿇(195f)+2,140,84), bwm.쿇(h.gi.퀳쿳()));
 		GUI.contentColor = Color.white;
-		GUI.Label( new Rect(532,ajusteV(195),140,84), bwm.쿇(h.gi.퀳쿳()));
+		GUI.Label( new Rect(532,쿇(195f),140,84), bwm.쿇(h.gi.퀳쿳()));
 		
 		if( bwl.퀡() ==1){
 			if(GUI.Button( new Rect(672,btm - (200 - (int)(200*bwl.bao/2))*2.8f,140,98), h.gi.퀳쿐()))
@@ -769,6 +769,153 @@ public partial class menu : MonoBehaviour{
 	
 	public void 쿝(){
 		bvi.enabled = false;
+	}
+	
+	// Shows screen `screen` at once (the fade of p() has run): bsx the screen, btb the one to go back to,
+	// the panel slides back in (bny 0, bnz 2) under a fade from black, and the panels of the screen are set.
+	public void 퀉(byte screen)
+	{
+		if(screen!=bsx){btb=bsx;}
+		bsx=screen;
+		bny=0;
+		bnz=2;
+		bwq.color = new Color(0, 0, 0, 1);
+		bwq.enabled = true;
+		bwr = 2;
+		bun.active = bsx==10;
+		bup.active = bsx==12;
+		bur.active = bsx==10 || bsx==11 || bsx==12;
+		if(bsx==7){
+			bsz=4;
+			퀄(bsy);
+		}else{
+			bus.active=false;
+			but.active=false;
+			buu.active=false;
+			buv.active=false;
+			buw.active=false;
+		}
+		if(bsx==29 && Application.internetReachability != NetworkReachability.NotReachable){
+			MarketAction(9, null, 0);
+			MarketAction(10, h.gi.쿑(), bsd);
+		}
+		SetRandomFlag();
+	}
+	
+	// The same with the fade of p() first (networkController's lobby buttons).
+	public void 쿇(byte screen)
+	{
+		bc show = new bc();
+		show.cdo = screen;
+		show.cdp = this;
+		bny=2;
+		bsy=0;
+		bsz=0;
+		StartCoroutine(ShowAndHide(0.5f,show.쿇));
+	}
+	
+	// Google Play sign-in answered (p 13).
+	void 퀉(bool signedIn)
+	{
+		bwl.bcy = signedIn;
+		if(signedIn){
+			bny=2;
+			StartCoroutine(ShowAndHide2(0.5f,퀜));
+		}
+	}
+	
+	// Screen builders handed to ShowAndHide by p(): one screen each (screen codes as read by rerollOptions, p(7), av, Update).
+	void 쿔(){ 퀉((byte)0); }
+	void 퀶(){ 퀉((byte)1); }
+	void 쿘(){ 퀉((byte)7); }
+	void 쿏(){ 퀉((byte)4); }
+	void 쿥(){ 퀉((byte)8); }
+	void 쿾(){ 퀉((byte)6); }
+	void 퀓(){ byte back = btb; 퀉(back); btb = 0; }
+	void 퀳(){ 퀓(); }
+	void 퀥(){ 퀉((byte)29); }
+	void 퀒(){ 퀉((byte)29); }
+	void 쿋(){ 퀉((byte)29); }
+	void 쿰(){ 퀉((byte)29); }
+	void 쿕(){ 퀉((byte)11); }
+	void 쿫(){ 퀉((byte)10); }
+	void 퀚(){ 퀉((byte)12); }
+	void 쿹(){ 퀉((byte)13); }
+	void 퀜(){ 퀉((byte)9); }
+	void 퀞(){ 퀉((byte)15); }
+	void 쿙(){ bxr = Vector2.zero; bxq = new Rect(0, 0, btn, btm); 퀉((byte)16); }
+	void 쿬(){ 퀉((byte)17); }
+	void 퀁(){ 퀉((byte)18); }
+	void 쾹(){ 퀉((byte)19); }
+	void 쿷(){ 퀉((byte)20); }
+	void 퀏(){ 퀉((byte)30); }
+	void 쿛(){ 퀉((byte)14); }
+	void 퀐(){ 퀉((byte)24); }
+	void 퀎(){ 퀉((byte)25); }
+	void 쿜(){ 퀉((byte)27); }
+	void 쿩(){ 퀉((byte)28); }
+	void 쿴(){ 퀉((byte)29); }
+	// LAN: GAMESTART searches and GAMESTART4 joins (client); Rebootgame, GAMESTART2, GAMESTART3 host (byl: this menu sends the race).
+	void 쿗(){ byl = false; 퀉((byte)13); }
+	void 퀗(){ byl = true; 퀉((byte)13); }
+	void 쿸(){ byl = true; 퀉((byte)13); }
+	void 퀆(){ byl = true; 퀉((byte)13); }
+	void 퀣(){ byl = false; 퀉((byte)13); }
+	
+	// Google Play room connected (_.16.cs): back to the main screen, where the race is chosen.
+	public void 퀦(){ 쿇((byte)0); }
+	
+	void 쿉(){ ApplyGraphicsSettings(); }
+	void 쿃(){ StartNextStage(); }
+	void 퀠(){ bsn = bwl.쿞(); }
+	void 쿽(){ StartRandomStage(); }
+	int 쿞(){ return GetClearedStageCount(); }
+	int 쿒(){ return GetClearedEventCount(); }
+	int 퀰(){ return GetOpenStageCount(); }
+	int 퀝(){ return GetOpenEventCount(); }
+	void 쿦(){ BuildStageLevelTable(); }
+	// Long press: the menu's panels hide to show the bike (rerollOptions), again to show them.
+	void 퀔(){ byc = 0f; bvk = !bvk; }
+	// Before the loading screen: message off, menu music off.
+	void 쿪(){
+		HideMessage();
+		if (bwl.axq == 0) Camera.main.GetComponent<AudioSource>().Stop();
+	}
+	void 쾺(){ bym = true; bwl.bih = false; }
+	void 쿱(){ 쿀(); }
+	void 퀨(){ 쿀(); }
+	
+	public string 파일위치(){ return Application.persistentDataPath; }
+	
+	void OnGUI()
+	{
+		if (bwl == null || bsb != 0) return;
+		GUI.skin = bnt;
+		rerollOptions();
+		if (bsx == 6) WindowroundandTimeSelect();
+		if (bsx == 13 && !Network.isServer && !Network.isClient)
+		{
+			if (GUI.Button(new Rect(84, 98, 280, 56), h.gi.퀘쿠())) Rebootgame();
+			if (GUI.Button(new Rect(84, 168, 280, 56), h.gi.퀘쿡())) GAMESTART();
+			if (GUI.Button(new Rect(84, 238, 280, 56), string.Empty)) GAMESTART2();
+			byte octet;
+			if (GUI.Button(new Rect(84, 308, 280, 56), lanAddress))
+			{
+				if (byte.TryParse(lanAddress, out octet)) GAMESTART4(octet);
+				else GAMESTART3(lanAddress);
+			}
+		}
+		if (bsx == 29 && !byp && byu != null)
+		{
+			for (int i = 0; i < byt && i < byu.Length; i++)
+			{
+				if (GUI.Button(new Rect(70, 140 + i * 84, 560, 70), byu[i].aqz.ToString())) MarketAction(12, h.gi.쿠(), byu[i].쿇);
+			}
+			if (byq == 1 && GUI.Button(new Rect(700, 140, 280, 70), byr.ToString())) MarketAction(11, h.gi.쿑(), bsd);
+		}
+		if (bsx == 11 && Application.internetReachability != NetworkReachability.NotReachable && GUI.Button(new Rect(700, 140, 280, 70), string.Empty)) RequestChallenge();
+		if (bub && GUI.Button(btx, bua)) bub = false;
+		DrawTutorial();
 	}
 	
 }

@@ -19,7 +19,7 @@ public partial class menu : MonoBehaviour {
 			bni = true;
 	
 		if (!bwl.bib) {
-			bsc = (byte)(bwl.쿑(bnr) - 1);
+			bsc = (byte)(bwl.쿑(bnr));
 			bsd = bwl.쿼();
 		
 			퀈();
@@ -114,7 +114,7 @@ public partial class menu : MonoBehaviour {
 			Camera.main.GetComponent<AudioSource>().Play();
 		
 		if (global::쿇.퀞.쿝().쿂() == string.Empty) {
-			쾷();
+			게임서버자동실행3();
 		}
 		
 		bwl = global::쿇.퀞.쿝();
@@ -379,7 +379,7 @@ public partial class menu : MonoBehaviour {
 		
 		bru = bwl.쿗();
 		
-		bsc = (byte)(bwl.쿑(bnr) - 1);
+		bsc = (byte)(bwl.쿑(bnr));
 		bsd = bwl.쿼();
 		
 		if (bsd >= bwl.쿻()) {
@@ -459,7 +459,7 @@ public partial class menu : MonoBehaviour {
 			}
 		}
 		
-		bsx = bwl.awg;
+		if (bwl.awg != 0) bsx = bwl.awg;
 		
 		this.퀉(bsx);
 		
@@ -525,7 +525,7 @@ public partial class menu : MonoBehaviour {
 		bsn = bwl.쿞();
 		
 		if (Application.internetReachability != NetworkReachability.NotReachable && !bwl.axz)
-		  bwl.쿍();
+		  bwl.쿿();
 		
 		byd = Time.realtimeSinceStartup;
 		
@@ -664,7 +664,7 @@ public partial class menu : MonoBehaviour {
 			
 		    bwx.agt.active = false;
 			
-			this.쿇((byte)0, (byte)0, (byte)(bsp[(int)bse].arc/1000000000UL) );
+			ApplySkin((byte)0, (byte)0, (byte)(bsp[(int)bse].arc/1000000000UL) );
 			
 		} else {
 		    bwx.agt.active = true;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public partial class menu : MonoBehaviour
 {
-	void ShowBike ()
+	void 퀈 ()
 	{
 		bwy = 100 * (1 - bwl.쿒 (bsd).쾺 / 200000000f);
 		bwz = 100 * (1 - bwl.쿒 (bsd).퀦 / 20000000f);
@@ -223,7 +223,7 @@ public partial class menu : MonoBehaviour
 		return bxq.Contains(value);
 
 	}
-	void NextStat() {
+	void 퀩() {
 		boi++;
 		if (boi > 24)
 			boi = 1;

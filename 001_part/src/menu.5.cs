@@ -356,7 +356,7 @@ public partial class menu:MonoBehaviour
 						return;
 					}
 					Touch touch = Input.touches[0];
-					bool touchInside = this.쿇(touch.position);
+					bool touchInside = IsInside(touch.position);
 					if (touch.phase == TouchPhase.Began && touchInside)
 					{
 						bxo = 0f;
@@ -538,7 +538,7 @@ public partial class menu:MonoBehaviour
 				{
 					Camera.main.GetComponent<AudioSource>().Stop();
 				}
-				bwl.쿍();
+				bwl.쿿();
 				퀧();
 			}
 			else

@@ -4,7 +4,7 @@ using LitJson;
 
 public partial class menu : MonoBehaviour {
 
-	public void Start_BP(int i) {
+	public void 쿌(int i) {
 		bwl.awg = bsx;
 		bwl.bih = false;
 		bwl.퀟(6);
@@ -64,10 +64,10 @@ public partial class menu : MonoBehaviour {
 	}
 
 	private void f() {
-		Start_Skill(byg, bwl.퀏(), bwl.쿛());
+		쿇(byg, bwl.퀏(), bwl.쿛());
 	}
 
-	public void Start_Skill(int i, byte level, byte grade) {
+	public void 쿇(int i, byte level, byte grade) {
 		bwl.awg = bsx;
 		bwl.bih = false;
 		bwl.퀟(3);
@@ -180,6 +180,23 @@ public partial class menu : MonoBehaviour {
 		StartCoroutine(WaitUserActionResult(www));
 	}
 
+	// Bike market (az) and ghost challenge (ba) requests, posted like the user actions: 9 offers, 10 quote (field 쿑 slot),
+	// 11 sell (쿑 slot), 12 buy (쿠 offer id), 13 challenge info (action numbers agreed with the server stand-in).
+	private void MarketAction(int action, string field, int value) {
+		WWWForm form = NewUserForm();
+		if (field != null)
+			form.AddField(field, value);
+		form.AddField(h.gi.쿝(), action);
+		byp = true;
+		StartCoroutine(WaitMarketResult(new WWW(bwl.bhu + h.gi.쿌퀚(), form)));
+	}
+
+	private void RequestChallenge() {
+		WWWForm form = NewUserForm();
+		form.AddField(h.gi.쿝(), 13);
+		StartCoroutine(WaitChallengeInfo(new WWW(bwl.bhu + h.gi.쿌퀚(), form)));
+	}
+
 	private void SendAction1() {
 		WWWForm form = NewUserForm();
 		form.AddField(h.gi.퀉퀱(), global::쿇.퀞.쿝().쿿(2));
@@ -222,11 +239,11 @@ public partial class menu : MonoBehaviour {
 		PostUserAction(NewUserForm(), 8);
 	}
 
-	private ulong ReadUInt64(byte[] data, int offset) {
+	private ulong 쿇(byte[] data, int offset) {
 		return BitConverter.ToUInt64(data, offset);
 	}
 
-	private uint ReadUInt32(byte[] data, int offset) {
+	private uint 퀉(byte[] data, int offset) {
 		return BitConverter.ToUInt32(data, offset);
 	}
 
@@ -277,7 +294,7 @@ public partial class menu : MonoBehaviour {
 			if ((byte)bsm[bwl.bfp] > bsn) {
 				StartRandomStage();
 			} else {
-				Start_Skill(skill, (byte)level, (byte)grade);
+				쿇(skill, (byte)level, (byte)grade);
 			}
 			break;
 		case 3:
@@ -307,7 +324,7 @@ public partial class menu : MonoBehaviour {
 			if ((byte)bsm[bwl.bfp] > bsn) {
 				StartRandomStage();
 			} else {
-				Start_BP(bza[index]);
+				쿌(bza[index]);
 			}
 			break;
 		case 6:
@@ -340,7 +357,7 @@ public partial class menu : MonoBehaviour {
 				break;
 		}
 		index++;
-		return 1;
+		return index;
 	}
 
 	private int GetClearedEventCount() {
@@ -360,7 +377,7 @@ public partial class menu : MonoBehaviour {
 				break;
 		}
 		index++;
-		return 1;
+		return index;
 	}
 
 	private void StartNextStage() {
@@ -413,13 +430,13 @@ public partial class menu : MonoBehaviour {
 				퀠(bsr[stage].aqs);
 			} else if (bsr[stage].쿇 == 3) {
 				bsk = 0;
-				Start_Skill(bsr[stage].aqs, bsr[stage].퀉, bsr[stage].퀄);
+				쿇(bsr[stage].aqs, bsr[stage].퀉, bsr[stage].퀄);
 			} else if (bsr[stage].쿇 == 4) {
 				퀳(bsr[stage].aqs);
 			} else if (bsr[stage].쿇 == 5) {
 				퀖(bsr[stage].aqs);
 			} else if (bsr[stage].쿇 == 6) {
-				Start_BP(bsr[stage].aqs);
+				쿌(bsr[stage].aqs);
 			} else if (bsr[stage].쿇 == 7) {
 				퀑(bsr[stage].aqs);
 			}
@@ -465,7 +482,7 @@ public partial class menu : MonoBehaviour {
 		if (!pause) {
 			print(h.gi.쿌퀜());
 			if (bwl.bah) {
-				global::쿇.쿅.퀄();
+				global::쿇.SystemUiMode.EnableImmersive();
 			}
 			global::쿇.퀞.쿝().t();
 		}

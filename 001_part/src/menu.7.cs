@@ -9,6 +9,11 @@ using UnityEngine.UI;
 
 public partial class menu : MonoBehaviour {
     private sealed partial class at : IEnumerator, IDisposable, IEnumerator<object> {
+        internal int cau;
+        internal object cav;
+        internal float cas;
+        internal Action cat;
+
         [DebuggerHidden]
         public void Dispose()
         {
@@ -303,7 +308,7 @@ public partial class menu : MonoBehaviour {
                         this.json = JsonMapper.ToObject(this.cbn.data);
                         this.value = Convert.ToInt32(this.json[h.gi.퀉쿏()][h.gi.퀉쿥()].ToString());
                         this.cbt.bwl.awy = this.value;
-                        this.cbt.bwl.쿧(0);
+                        this.cbt.bwl.쿧((byte)0);
                     }
                     this.state = -1;
                     break;
@@ -776,4 +781,15 @@ public partial class menu : MonoBehaviour {
         object IEnumerator.Current =>
             this.cdl;
     }
+
+    // Creators of the coroutines above.
+    private IEnumerator 퀄() { at e = new at(); e.cas = 1f; e.cat = SetRandomFlag; return e; }
+    private IEnumerator 쿍() { av e = new av(); e.cbh = this; return e; }
+    private IEnumerator 쿆() { aw e = new aw(); e.cbm = this; return e; }
+    private IEnumerator 퀉(float delay, Action done) { au e = new au(); e.cay = e.cbc = delay; e.caz = e.cbd = done; e.cbe = this; return e; }
+    private IEnumerator WaitUserDataUpload(WWW www) { ax e = new ax(); e.cbn = e.cbs = www; e.cbt = this; return e; }
+    private IEnumerator WaitUserActionResult(WWW www) { ay e = new ay(); e.cbu = e.ccf = www; e.ccg = this; return e; }
+    private IEnumerator WaitMarketResult(WWW www) { az e = new az(); e.cch = e.cct = www; e.ccu = this; return e; }
+    private IEnumerator WaitChallengeInfo(WWW www) { ba e = new ba(); e.ccv = e.퀄 = www; e.cdb = this; return e; }
+    private IEnumerator 퀦(WWW www) { bb e = new bb(); e.cdc = e.cdm = www; e.cdn = this; return e; }
 }

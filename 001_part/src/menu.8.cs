@@ -45,12 +45,12 @@ public partial class menu:MonoBehaviour{
 						cdn.bym=true;
 						cdn.bwl.bih=false;
 						cdn.bwl.쾺(false);
-						cdn.bwl.쿽(2);
+						cdn.bwl.쿽((byte)2);
 						cdn.bwl.퀟(2);
 						UnityEngine.Object.DontDestroyOnLoad(cdn.bwl);
 						UnityEngine.Object.DontDestroyOnLoad(cdn);
 						cdn.퀍();
-						cdn.bwl.쿎(1);
+						cdn.bwl.쿎((byte)1);
 						cdn.bwl.퀖(cdn.byy);
 						cdn.bwl.axe=true;
 						cdn.bwl.axf=true;

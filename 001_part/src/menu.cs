@@ -272,4 +272,75 @@ public partial class menu : MonoBehaviour
     private bool bzo;
     private static Action bzp;
     private static Action<bool> bzq;
+    private bool bno;
+    private int bnp;
+    private byte bnq;
+    private byte bnr;
+    private float bns;
+    private string bnx;
+    private string btp;
+    private Vector3 boc;
+    private Vector3 bod;
+    private Quaternion boe;
+    private GameObject[] brs = new GameObject[20];
+    public static bool brt;
+    private bool bru;
+    private byte brv;
+    private byte bsc;
+    private int bsk;
+    private System.Collections.Generic.Dictionary<int, byte> bsm = new System.Collections.Generic.Dictionary<int, byte>();
+    public Reto[] bsp = new Reto[0];
+    private int bsq;
+    public Etapa[] bsr = new Etapa[0];
+    private float bss;
+    private float bst;
+    private bool bth;
+    private byte bvj;
+    private float bvt;
+    private byte bwr;
+    private float bxs;
+    private float byf;
+    public bool byl;
+    private byte byo;
+    public int[] bza = new int[0];
+    public int[] bzb = new int[0];
+    public int[] bzc = new int[0];
+    private string lanAddress = string.Empty;
+    public PantallaControl hackCheckScreen0 = new PantallaControl();
+    public PantallaControl hackCheckScreen1 = new PantallaControl();
+    public PantallaControl hackCheckScreen2 = new PantallaControl();
+
+    // A ghost challenge of the garage (set in the inspector): 쿇 bike type, arc bike code, are its rating, 퀉 extra code.
+    [Serializable]
+    public struct Reto
+    {
+        public byte 쿇;
+        public ulong arc;
+        public float are;
+        public ulong 퀉;
+    }
+
+    // A career stage (set in the inspector): level 쾺..퀦, rating 퀠..퀳, race mode 쿇, laps or skill level 퀉,
+    // difficulty or grade 퀄, track aqs.
+    [Serializable]
+    public struct Etapa
+    {
+        public byte 쾺;
+        public int 퀦;
+        public float 퀠;
+        public float 퀳;
+        public byte 쿇;
+        public byte 퀉;
+        public byte 퀄;
+        public int aqs;
+    }
+
+    // The names _.12.cs reads for its tamper check.
+    [Serializable]
+    public class PantallaControl
+    {
+        public string name = string.Empty;
+        public string screenName = string.Empty;
+        public string GetName() { return name; }
+    }
 }

@@ -286,14 +286,14 @@ public class networkController : MonoBehaviour
                 }
                 if (localPlayer != null)
                 {
-                    if (localMoto.ig == 5)
+                    if (localMoto.gameType == 5)
                     {
                         networkView.RPC(h.gi.쿌쾼(), RPCMode.Others, new object[]{
                             localTransform.position,
                             localTransform.rotation,
                             localBody.velocity,
-                            localMoto.ii,
-                            localMoto.im,
+                            localMoto.throttle,
+                            localMoto.steer,
                             localMoto.aeh,
                             localMoto.afo,
                             playerId,
@@ -307,8 +307,8 @@ public class networkController : MonoBehaviour
                             localTransform.position,
                             localTransform.rotation,
                             localBody.velocity,
-                            localMoto.ii,
-                            localMoto.im,
+                            localMoto.throttle,
+                            localMoto.steer,
                             localMoto.aeh,
                             localMoto.afo,
                             playerId,
@@ -318,8 +318,8 @@ public class networkController : MonoBehaviour
                     sentPosition = localTransform.position;
                     sentRotation = localTransform.rotation.eulerAngles;
                     sentVelocity = localBody.velocity;
-                    sentAccel = localMoto.ii;
-                    sentSteer = localMoto.im;
+                    sentAccel = localMoto.throttle;
+                    sentSteer = localMoto.steer;
                 }
             }
             else if (Time.realtimeSinceStartup > nextDeltaSend)
@@ -334,9 +334,9 @@ public class networkController : MonoBehaviour
                     sentRotation = UnpackAngle(c, sentRotation, 0);
                     PackByte(c, localBody.velocity, sentVelocity, 3);
                     sentVelocity = UnpackByte(c, sentVelocity, 3);
-                    PackByte(c, localMoto.ii, sentAccel, 6);
+                    PackByte(c, localMoto.throttle, sentAccel, 6);
                     sentAccel = UnpackByte(c, sentAccel, 6);
-                    PackByte(c, localMoto.im, sentSteer, 7);
+                    PackByte(c, localMoto.steer, sentSteer, 7);
                     sentSteer = UnpackByte(c, sentSteer, 7);
                     byte b = 0;
                     if (localMoto.afo)
@@ -1072,7 +1072,7 @@ public class networkController : MonoBehaviour
             moto.hc.aqb = accel;
             moto.hc.aqc = steer;
 
-            ((global::쿇.퀡)moto).쿇(distancia);
+            ((global::쿇.퀡)moto).쿊 = distancia * 1000f;
             raceTimes.ms[moto.aga] = distancia;
         }
     }
@@ -1499,7 +1499,7 @@ public class networkController : MonoBehaviour
                 }
                 else
                 {
-                    forward -= 12 / cgh;
+                    forward -= 12 / Mathf.Max(cgh, 1);
                 }
             }
             else if (column == 3)
@@ -1618,7 +1618,7 @@ public class networkController : MonoBehaviour
                 {
                     aux.djq = GameObject.Find(h.gi.퀦퀚()).GetComponent<Light>();
                     aux.djr = UnityEngine.Camera.mainCamera;
-                    aux.쿇(false);
+                    aux.SetHidden(false);
                     aux.enabled = true;
                 }
                 if (planeShadows != null)
@@ -1841,7 +1841,7 @@ public class networkController : MonoBehaviour
         }
         else
         {
-            if (remoteIndex > global::쿇.퀞.쿝().bbq)
+            if (remoteIndex >= global::쿇.퀞.쿝().bbq)
             {
                 global::쿇.퀡[] array = new ControlledMoto[(int)global::쿇.퀞.쿝().bbq];
                 GameObject.Find(h.gi.쿧()).GetComponent<semaforo>().dwa.atd.CopyTo(array, 0);
@@ -1884,7 +1884,7 @@ public class networkController : MonoBehaviour
                 GameObject label = GameObject.Find(labelName);
                 if (global::쿇.퀞.쿝().awr == 0)
                 {
-                    label.GetComponent<textonplayer>().쿇 = gameObject.transform;
+                    label.GetComponent<textonplayer>().target = gameObject.transform;
                     label.GetComponent<textonplayer>().enabled = true;
                     label.GetComponentInChildren<GUITexture>().transform.localScale = new Vector3((float)global::쿇.퀞.쿝().baj / (float)UnityEngine.Screen.width, 1f, 0f);
                     label.transform.position = new Vector3(0.5f, 0.83f - (float)(spawnIndex - 1) / 20f, 1f);
@@ -1894,7 +1894,7 @@ public class networkController : MonoBehaviour
                 }
                 else
                 {
-                    label.GetComponent<textonplayerui>().cnd = gameObject.transform;
+                    label.GetComponent<textonplayerui>().target = gameObject.transform;
                     label.GetComponent<textonplayerui>().enabled = true;
                     label.GetComponent<RectTransform>().anchoredPosition = new Vector2((float)UnityEngine.Screen.width * 0.45f, (float)UnityEngine.Screen.height * (0.83f - ((float)spawnIndex - 0.05f)));
                     label.transform.Find(h.gi.퀴()).GetComponent<UnityEngine.UI.Text>().text = names[(int)slots[id]];

@@ -5,13 +5,13 @@ public class sector : MonoBehaviour {
 	private byte racerCount=10;
 	private byte opponentCount=9;
 
-public byte displayMode;
+public byte clo;
 public float stepDelay=0.1f;
 
 public bool isTrackSector=true;
 bool blinkEnabled=true;
-public bool countsForLap=true;
-public bool manageRacerVisibility=true;
+public bool cmh=true;
+public bool cmi=true;
 public GameObject primary1;
 public GameObject primary2;
 public GameObject primary3;
@@ -40,27 +40,27 @@ public MeshRenderer secondaryRenderer1;
 public MeshRenderer secondaryRenderer2;
 public MeshRenderer secondaryRenderer3;
 public MeshRenderer secondaryRenderer4;
-public byte sectorNumber;
+public byte cma;
 	Finish finish;
-	WPCampController player;
+	쿇.퀡 player;
 	int step;
 	bool raceStarted;
-	WPCamidas camidas;
-	WPCampController[] racers;
+	쿇.쿰 camidas;
+	쿇.퀡[] racers;
 float lastPassTime;
 
 void Start()	{
-	racerCount=GameManager.gameMode.get_verss();
+	racerCount=global::쿇.퀞.쿝().퀤();
 	opponentCount=(byte)(racerCount-1);
 	Invoke("Start2",1);
 }
 void Start2()	{
 	if(player==null)	{
-	player=GameManager.gameMode.get_pickCampController() as WPCampController;
+	player=global::쿇.퀞.쿝().퀱() as 쿇.퀡;
 	if(player!=null)	{
-	camidas=player.sectoridas;
-	racers=camidas.racerArr;
-	finish=GameObject.Find("정주행").GetComponent<Finish>();
+	camidas=player.akb;
+	racers=camidas.atd;
+	finish=GameObject.Find(h.gi.퀉퀬()).GetComponent<Finish>();
 	
 	if(!isTrackSector)	{
 		Invoke("Update2",0.1f);
@@ -69,7 +69,7 @@ void Start2()	{
 	}	else	{Invoke("Start2",1);	}
 }
 void Update2()	{
-	if(finish.sector+1==sectorNumber)	{
+	if(finish.sector+1==cma)	{
 		renderer.enabled=true;
 		Invoke("Blink",0.1f);
 	}	else	{
@@ -94,25 +94,25 @@ void SetRenderers(GameObject b, bool c) {
 		r.enabled=c;
 	}
 }
-public void ResetSector()	{
-	if(sectorNumber==1 && finish!=null && GameManager.gameMode.get_raceType()!=1 && GameManager.gameMode.get_raceType()!=3)	{
+public void 쿇()	{
+	if(cma==1 && finish!=null && global::쿇.퀞.쿝().쿷()!=1 && global::쿇.퀞.쿝().쿷()!=3)	{
 		finish.finishLine.active=false;
 	}
 	if(isTrackSector)	{
 		if(player!=null)	{
-			player.currentSector=sectorNumber;
+			player.agd=cma;
 		}	else	{
-			player=GameManager.gameMode.get_pickCampController() as WPCampController;
+			player=global::쿇.퀞.쿝().퀱() as 쿇.퀡;
 			if(player!=null)	{
-				camidas=player.sectoridas;
-				player.currentSector=sectorNumber;
+				camidas=player.akb;
+				player.agd=cma;
 				player=null;
 			}
 		}
 		for(int i=0;i<opponentCount;i++)	{
-			if(camidas!=null && camidas.racerArr[i]!=null)	{
-				camidas.racerArr[i].currentSector=sectorNumber;
-				camidas.racerArr[i].renderer.enabled=true;
+			if(camidas!=null && camidas.atd[i]!=null)	{
+				camidas.atd[i].agd=cma;
+				camidas.atd[i].renderer.enabled=true;
 			}
 		}
 		step=0;
@@ -128,13 +128,13 @@ void EnableBlink()	{
 	blinkEnabled=true;
 	Invoke("Update2",0.1f);
 }
-public void ShowAll()	{
-	displayMode=2;
+public void 퀉()	{
+	clo=2;
 	step=0;
 	stepDelay=0f;
 	ShowStep();
 }
-public void Refresh()	{
+public void 퀄()	{
 	step=0;
 	stepDelay=0f;
 	ShowStep();
@@ -142,10 +142,10 @@ public void Refresh()	{
 void ShowStep()	{
 	bool primary=true;
 	bool secondary=false;
-	if(displayMode==1)	{
+	if(clo==1)	{
 		primary=false;
 		secondary=true;
-	}	else if(displayMode==2)	{
+	}	else if(clo==2)	{
 		primary=true;
 		secondary=true;
 	}
@@ -174,65 +174,65 @@ void ShowStep()	{
 }
 void OnTriggerEnter(Collider other)	{
 	if(!raceStarted)	{
-		if(player!=null)	raceStarted=player.raceStarted;
+		if(player!=null)	raceStarted=player.aac;
 		if(!raceStarted)	return;
 	}
 	for(int i=0;i<opponentCount;i++)	{
 		if(racers[i]!=null && other.attachedRigidbody==racers[i].rigidbody)	{
-			racers[i].currentSector=sectorNumber;
-			if(manageRacerVisibility)	{
+			racers[i].agd=cma;
+			if(cmi)	{
 				for(int j=2;j<5;j++)	{
-					if(sectorNumber==(player.currentSector+j)%5)	{
-						racers[i].Hide();
+					if(cma==(player.agd+j)%5)	{
+						racers[i].쿓();
 						return;
 					}
 				}
-				if(sectorNumber==player.currentSector || sectorNumber==(player.currentSector+1)%5)	{
-					racers[i].Show();
+				if(cma==player.agd || cma==(player.agd+1)%5)	{
+					racers[i].퀟();
 				}
 			}
 			return;
 		}
 	}
-	if(other.attachedRigidbody!=player.rigidbody || player.finished)	return;
-	if(sectorNumber==1)	{
+	if(other.attachedRigidbody!=player.rigidbody || player.afn>0)	return;
+	if(cma==1)	{
 		finish.finishLine.active=true;
 	}
 	int next=finish.sector+1;
-	if(next>finish.sectorCount && GameManager.gameMode.get_raceType()!=3)	{
+	if(next>finish.sectorCount && global::쿇.퀞.쿝().쿷()!=3)	{
 		next=1;
 	}
-	if(next==sectorNumber || !countsForLap)	{
+	if(next==cma || !cmh)	{
 		lastPassTime=Time.time;
-		if(countsForLap)	finish.sector=sectorNumber;
+		if(cmh)	finish.sector=cma;
 		if(!isTrackSector)	{
 			renderer.enabled=false;
 			blinkEnabled=false;
 		}
-	}	else if(next-1!=sectorNumber)	{
+	}	else if(next-1!=cma)	{
 		if(!isTrackSector && blinkEnabled)	{
 			GameObject.Find("WrongWayWarning").GetComponent<WrongWayWarning>().Show();
 			finish.WrongWay();
 		}	else if(Time.time>lastPassTime+3f)	{
-			player.Respawn(0);
-			player.respawnTime=Time.time-5f;
+			player.퀘(0);
+			player.퀏=Time.time-5f;
 		}
 	}
-	player.currentSector=sectorNumber;
-	if(manageRacerVisibility)	{
+	player.agd=cma;
+	if(cmi)	{
 		for(int i=0;i<opponentCount;i++)	{
 			if(racers[i]!=null)	{
-				int racerSector=racers[i].currentSector;
+				int racerSector=racers[i].agd;
 				for(int j=2;j<5;j++)	{
-					if(sectorNumber==(racerSector+j)%5)	{
+					if(cma==(racerSector+j)%5)	{
 						float distance=Vector3.Distance(racers[i].transform.position,Camera.main.transform.position);
 						if(distance>200f)	{
-							racers[i].Hide();
+							racers[i].쿓();
 						}
 					}
 				}
-				if(sectorNumber==racerSector || sectorNumber==(racerSector+1)%5)	{
-					racers[i].Show();
+				if(cma==racerSector || cma==(racerSector+1)%5)	{
+					racers[i].퀟();
 				}
 			}
 		}

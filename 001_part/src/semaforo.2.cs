@@ -4,7 +4,7 @@ using UnityEngine;
 public partial class semaforo : MonoBehaviour {
 	
 
-	void configurarNivel()
+	void 쿇()
 	{
 		if(global::쿇.퀞.쿝().쿷() == 3 || global::쿇.퀞.쿝().쿷() == 5)
 		{
@@ -1027,9 +1027,10 @@ public partial class semaforo : MonoBehaviour {
 					GameObject.Find(h.gi.쾷()).GetComponent<sector>().clo = 1;
 					GameObject.Find(h.gi.퀪()).GetComponent<sector>().clo = 1;
 					
+					GameObject tercero = GameObject.Find(h.gi.퀪());
 					GameObject.Find(h.gi.퀮()).name = h.gi.퀪();
 					GameObject.Find(h.gi.쾷()).name = h.gi.쾷();
-					GameObject.Find(h.gi.퀪()).name = h.gi.퀮();
+					tercero.name = h.gi.퀮();
 					
 					GameObject.Find(h.gi.퀪()).GetComponent<sector>().cma = 3;
 					GameObject.Find(h.gi.쾷()).GetComponent<sector>().cma = 2;

@@ -1,15 +1,15 @@
 using UnityEngine;
 
-public class semaforo : MonoBehaviour {
+public partial class semaforo : MonoBehaviour {
 
     public GameObject semTemplate;
-    NodeManager nm;
+    쿇.쿿 nm => dwb;
 
-    bool initialized = false;
+    bool dwq = false;
     public Vector3[] semPositions;
     public int[] nodeIndexes;
 
-    void Start()
+    void 퀉()
     {
         GameObject[] tmpGOs = GameObject.FindGameObjectsWithTag(Params.gi.xones_tag);
         Vector3[] tmpPos = new Vector3[tmpGOs.Length];
@@ -24,13 +24,13 @@ public class semaforo : MonoBehaviour {
         nodeIndexes = new int[tmpGOs.Length];
         j = 0;
         int lastJ=999999;
-        for (int i = 0; i <= nm.N; i++)
+        for (int i = 0; i <= nm.oa; i++)
         {
             float mindist = 9999999.0f;
             int minid = 0;
             for (int z = 0; z < tmpGOs.Length; z++)
             {
-                float mdist = Vector3.Distance(tmpPos[z], nm.nodes[i]);
+                float mdist = Vector3.Distance(tmpPos[z], nm.nc[i]);
                 if (mdist < mindist)
                 {
                     if ((j == 0) || ((j > 0) && Mathf.Abs(tmpPos[z].y - semPositions[j - 1].y) < 22.0f))
@@ -55,10 +55,10 @@ public class semaforo : MonoBehaviour {
             }
         }
 
-        initialized = true;
+        dwq = true;
     }
 
-    void addCrossroadSemaphore(float x1, float x2, float z1, byte force, float yOff)
+    void crearMalla(float x1, float x2, float z1, byte force, float yOff)
     {
         GameObject ps1 = (GameObject)Instantiate(semTemplate, new Vector3(x1, yOff, z1), Quaternion.identity);
         GameObject ps2 = (GameObject)Instantiate(semTemplate, new Vector3(x2, yOff, z1), Quaternion.identity);
@@ -69,10 +69,10 @@ public class semaforo : MonoBehaviour {
         m_Transform.transform.rotation = Quaternion.Euler(0, 180, 0);
         m_Transform.transform.localScale = new Vector3(11.0f, 3.0f, 2.0f);
         m_Transform.GetComponent<BoxCollider>().size = new Vector3(1, 4, 1);
-        m_Transform.GetComponent<sector>().enableSemaphore = false;
-        m_Transform.GetComponent<sector>().forcedSemOffsetAdd = force;
+        m_Transform.GetComponent<sector>().isTrackSector = false;
+        m_Transform.GetComponent<sector>().cma = force;
     }
-    void addTransversalSemaphore(float x1, float x2, float z1, float z2, byte force, float yOff)
+    void crearMalla(float x1, float x2, float z1, float z2, byte force, float yOff)
     {
         GameObject ps1 = (GameObject)Instantiate(semTemplate, new Vector3(x1, yOff, z1), Quaternion.identity);
         GameObject ps2 = (GameObject)Instantiate(semTemplate, new Vector3(x2, yOff, z1), Quaternion.identity);
@@ -83,8 +83,8 @@ public class semaforo : MonoBehaviour {
         m_Transform.transform.rotation = Quaternion.Euler(0, 180, 0);
         m_Transform.transform.localScale = new Vector3(11.0f, 3.0f, 2.0f);
         m_Transform.GetComponent<BoxCollider>().size = new Vector3(1, 4, 1);
-        m_Transform.GetComponent<sector>().enableSemaphore = false;
-        m_Transform.GetComponent<sector>().forcedSemOffsetAdd = force;
+        m_Transform.GetComponent<sector>().isTrackSector = false;
+        m_Transform.GetComponent<sector>().cma = force;
 
         GameObject parentObj = new GameObject(Params.gi.semaphore_template_name);
         parentObj.transform.position = new Vector3((x1 + x2) / 2.0f, yOff, z1);
@@ -96,7 +96,7 @@ public class semaforo : MonoBehaviour {
 
     }
 
-    void addTransversalSemaphoreManual(float x1, float x2, float z1, float z2, float sz, byte force, float yOff)
+    void crearMalla(float x1, float x2, float z1, float z2, float sz, byte force, float yOff)
     {
         GameObject ps1 = (GameObject)Instantiate(semTemplate, new Vector3(x1, yOff, z1), Quaternion.identity);
         GameObject ps2 = (GameObject)Instantiate(semTemplate, new Vector3(x2, yOff, z1), Quaternion.identity);
@@ -107,8 +107,8 @@ public class semaforo : MonoBehaviour {
         m_Transform.transform.rotation = Quaternion.Euler(0, 180, 0);
         m_Transform.transform.localScale = new Vector3(11.0f, 3.0f, 2.0f);
         m_Transform.GetComponent<BoxCollider>().size = new Vector3(1, 4, 1);
-        m_Transform.GetComponent<sector>().enableSemaphore = false;
-        m_Transform.GetComponent<sector>().forcedSemOffsetAdd = force;
+        m_Transform.GetComponent<sector>().isTrackSector = false;
+        m_Transform.GetComponent<sector>().cma = force;
 
         GameObject parentObj = new GameObject(Params.gi.semaphore_template_name);
         parentObj.transform.position = new Vector3((x1 + x2) / 2.0f, yOff, z1);

@@ -205,6 +205,7 @@ public partial class semaforo : MonoBehaviour
 								}
 							}
 
+							for (int k = 0; dwa.atd != null && k < dwa.atd.Length; k++) if (dwa.atd[k] is MotoFantasma) ((MotoFantasma)dwa.atd[k]).init(0, dwb.nl[k], 0);
 							dvy = true;
 							퀞.쿝().bax = true;
 						}
@@ -500,11 +501,11 @@ public partial class semaforo : MonoBehaviour
 
 										if (dwh.awr == 0)
 										{
-											objeto.GetComponent<textonplayer>().cmz = true;
+											objeto.GetComponent<textonplayer>().useDistanceFade = true;
 										}
 										else
 										{
-											objeto.GetComponent<textonplayerui>().cns = true;
+											objeto.GetComponent<textonplayerui>().useDistanceFade = true;
 										}
 									}
 								}

@@ -50,9 +50,9 @@ public partial class semaforo : MonoBehaviour {
 					// Unless 쿝().쿷() is 5, this enables the objects named h.gi.퀴() plus each index
 					// from 0 to 퀊()-1, but not when dwh.ayn is set. An awr of 0 picks the GUIText
 					// path; any other value picks the UI Text and Image path.
-					if (쿇.퀞.쿝().쿷() != 5)
+					if (global::쿇.퀞.쿝().쿷() != 5)
 					{
-						for (int i = 0; i <= 쿇.퀞.쿝().퀊() - 1; i++)
+						for (int i = 0; i <= global::쿇.퀞.쿝().퀊() - 1; i++)
 						{
 							if (!dwh.ayn)
 							{
@@ -83,16 +83,16 @@ public partial class semaforo : MonoBehaviour {
 				
 				// For bba 4, dvp is pinned in viewport coordinates near the top. Once dxh exceeds
 				// 1, dwc.쾸() runs and dvp is deactivated, so this happens only once.
-				if (dvp.active && 쿇.퀞.쿝().bba == 4)
+				if (dvp.active && global::쿇.퀞.쿝().bba == 4)
 				{
 					dvp.transform.position = new Vector3(0.5f, 0.82f, 110f);
 					dvp.transform.localScale = new Vector3(0.52f, 0.15f, 1);
-					if (쿇.퀞.쿝().쿩() == 2)
+					if (global::쿇.퀞.쿝().쿩() == 2)
 					{
-						dvp.guiText.text = 쿇.퀞.쿝().awx.쿇(h.gi.퀈쿷());
+						dvp.guiText.text = global::쿇.퀞.쿝().awx.쿇(h.gi.퀈쿷());
 					}
 					else {
-						dvp.guiText.text = 쿇.퀞.쿝().awx.쿇(h.gi.퀈퀏());
+						dvp.guiText.text = global::쿇.퀞.쿝().awx.쿇(h.gi.퀈퀏());
 					}
 					if (dxh > 1)
 					{
@@ -129,7 +129,7 @@ public partial class semaforo : MonoBehaviour {
 				// all three flags, and the next call finishes the tutorial.
 				if (dwh.bba == 0)
 				{
-					if (dwd.ii > 0.5f || dwd.il > 0.5f || dwd.im < -0.5f || dwd.im > 0.5f || Input.GetMouseButton(0))
+					if (dwd.throttle > 0.5f || dwd.brake > 0.5f || dwd.steer < -0.5f || dwd.steer > 0.5f || Input.GetMouseButton(0))
 					{
 						dxj = dxi = dxk = true;
 					}
@@ -197,7 +197,7 @@ public partial class semaforo : MonoBehaviour {
 										}
 									}
 									
-									if (dwd.im > 0.7f || dwd.im < -0.7f)
+									if (dwd.steer > 0.7f || dwd.steer < -0.7f)
 									{
 										dxk = true;
 									}
@@ -225,7 +225,7 @@ public partial class semaforo : MonoBehaviour {
 										dxf = 0;
 									}
 								}
-								if (dwd.ii > 0.7f)
+								if (dwd.throttle > 0.7f)
 									dxj = true;
 							}
 							else
@@ -248,7 +248,7 @@ public partial class semaforo : MonoBehaviour {
 										dxh++;
 									}
 								}
-								if (dwd.il > 0.7f)
+								if (dwd.brake > 0.7f)
 									dxi = true;
 							}
 							else
@@ -292,7 +292,7 @@ public partial class semaforo : MonoBehaviour {
 								else
 									DrawLabel(new Rect(hintX, 320, 256, 400), dvl.쿇(h.gi.퀈쿴()), h.gi.퀄쿩(), true, 1);
 								
-								if (dwd.ii > 0.9f)
+								if (dwd.throttle > 0.9f)
 									dxj = true;
 							}
 						}
@@ -307,7 +307,7 @@ public partial class semaforo : MonoBehaviour {
 								else
 									DrawLabel(new Rect(blueHintPos.x / 쿌 - 213.33333f, blueHintPos.y / 퀘 - 200, 182.85715f, 266.66666f), dvl.쿇(h.gi.퀈쿗()), h.gi.퀄쿩(), true, 2);
 								
-								if (dwd.ii > 0.9f)
+								if (dwd.throttle > 0.9f)
 								{
 									dxj = true;
 									퀠.color = new Color(1f, 1f, 1f, 1f);
@@ -323,7 +323,7 @@ public partial class semaforo : MonoBehaviour {
 							{
 								dxm = new Color(0.2f, 0.2f, 1f, 0.85f);
 								DrawLabel(new Rect(160, 615.38464f, 512, 177.77777f), dvl.쿇(h.gi.퀈퀗()), h.gi.퀄쿩(), true, 0);
-								if (dwd.im > 0.7f || dwd.im < -0.7f)
+								if (dwd.steer > 0.7f || dwd.steer < -0.7f)
 								{
 									dxk = true;
 								}
@@ -354,7 +354,7 @@ public partial class semaforo : MonoBehaviour {
 							else
 								DrawLabel(new Rect(redHintPos.x / 쿌 / redScale - 256, redHintPos.y / 퀘 / redScale - 80, 182.85715f, 333.3333f), dvl.쿇(h.gi.퀈쿸()), h.gi.퀄쿩(), true, 2);
 							
-							if (dwd.il > 0.9f)
+							if (dwd.brake > 0.9f)
 							{
 								dxi = true;
 								퀦.color = new Color(1f, 1f, 1f, 1f);
@@ -408,7 +408,7 @@ public partial class semaforo : MonoBehaviour {
 							if (dwh.bba == 3)
 							{
 								dwm.color = Color.Lerp(dwm.color, Color.blue, 0.2f);
-								dwn.color = Color.Lerp(dwm.color, Color.blue, 0.2f);
+								dwn.color = Color.Lerp(dwn.color, Color.blue, 0.2f);
 							}
 							
 							if (dxe.color.b < 0.1f)
@@ -439,7 +439,7 @@ public partial class semaforo : MonoBehaviour {
 							if (dwh.bba == 3)
 							{
 								dwm.color = Color.Lerp(dwm.color, Color.white, 0.2f);
-								dwn.color = Color.Lerp(dwm.color, Color.white, 0.2f);
+								dwn.color = Color.Lerp(dwn.color, Color.white, 0.2f);
 							}
 							
 							if (dxe.color.b > 0.9f)
@@ -531,10 +531,10 @@ public partial class semaforo : MonoBehaviour {
 	/// 쿌 and 퀘 are baj and bak divided by the screen size, and OnGUI uses them to turn hint points
 	/// into pixels. dxb is scaled in place, so every call scales it again.
 	/// </summary>
-	void SetupHints()
+	void 퀄()
 	{
-		쿌 = (float)쿇.퀞.쿝().baj / (float)Screen.width;
-		퀘 = (float)쿇.퀞.쿝().bak / (float)Screen.height;
+		쿌 = (float)global::쿇.퀞.쿝().baj / (float)Screen.width;
+		퀘 = (float)global::쿇.퀞.쿝().bak / (float)Screen.height;
 		
 		dxb *= Screen.width / 1280f;
 		

@@ -18,6 +18,7 @@ float distance;
 public Vector3 offset=Vector3.up;
 public float border=0.05f;
 public bool useMainCamera=true;
+public Camera setWhoRefCam	{	set	{	customCamera=value;	useMainCamera=false;	}	}
 
 void Start()	{
 	myTransform=transform;

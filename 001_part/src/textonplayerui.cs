@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class textonplayerui : MonoBehaviour {
 
-public int id;
+public int GMplayerindex;
 public Transform target;
 Vector3 currentOffset;
 Vector3 targetOffset;
@@ -28,6 +28,7 @@ public int distanceValue;
 public Vector3 offset=Vector3.up;
 public float border=0.05f;
 public bool useMainCamera=true;
+public Camera setWhoCanvUI	{	set	{	customCamera=value;	useMainCamera=false;	}	}
 
 void Start()	{
 	rect=gameObject.GetComponent<RectTransform>();
@@ -84,7 +85,7 @@ void Update()	{
 		if(frameCounter>=5)	{
 			frameCounter=0;
 			distance=Vector3.Distance(target.position,camTransform.position);
-			if(id>=0)	{
+			if(GMplayerindex>=0)	{
 				if(distance>40f)	{
 					distanceValue=-99999;
 				}	else	{
@@ -95,7 +96,7 @@ void Update()	{
 			if(distance<5f)	{
 				targetOffset=offset*2f;
 			}
-			if(distance<30f)	{
+			else if(distance<30f)	{
 				targetOffset=offset*3.9f;
 			}	else if(distance<40f)	{
 				targetOffset=offset*4f;

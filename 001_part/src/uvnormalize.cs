@@ -50,7 +50,7 @@ public class uvnormalize : MonoBehaviour
 				int ti = i * 3;
 				float uvy_temp = uvs[triangles[ti]].y;
 				
-			    if(Mathf.Abs(uvy_temp - previousY) > 20) 
+			    if(Mathf.Abs(uvy_temp - previousY) > 20 && segment < 8) 
 			    {
 			        segment++;
 					segmentStarts[segment] = i;

@@ -257,7 +257,7 @@ public class finz : MonoBehaviour
 
     void OnTriggerEnter(Collider colInfo) {
         // Colliders whose attached rigidbody is not the car's are ignored.
-        if (colInfo.attachedRigidbody != car.rigidbody) return;
+        if (colInfo.attachedRigidbody != car?.rigidbody) return;
         this.score.OnMissionCompleted();
     }
     void Update()

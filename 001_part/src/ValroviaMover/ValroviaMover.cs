@@ -1007,7 +1007,7 @@ namespace ValroviaMover {
 					break;
 				case 9:
 					differentialRatio = 0.32f;
-					gearShiftRPM = 4400;
+					gearShiftRPM = 4450;
 					break;
 				}
 
@@ -1696,6 +1696,7 @@ namespace ValroviaMover {
 				// torqueRR falls from 25 at level 1 to 17 at level 9, and the increments keep
 				// adding up to 360. scaleVector.x reaches 0.5 at the top level.
 				switch(mySettings.clutchLevel){
+				case 0:
 				case 1:
 					torqueRR = 25;
 					lowClutcthRPMInc = 40;
@@ -2275,6 +2276,7 @@ namespace ValroviaMover {
 				// The increments move by 1 only on every second level, and the pairs still add up
 				// to 360. torqueRR and scaleVector.x follow the car type 3 column.
 				switch(mySettings.clutchLevel){
+				case 0:
 				case 1:
 					torqueRR = 25;
 					lowClutcthRPMInc = 44;
@@ -2848,6 +2850,7 @@ namespace ValroviaMover {
 				}
 
 				switch(mySettings.clutchLevel){
+				case 0:
 				case 1:
 					torqueRR = 25;
 					lowClutcthRPMInc = 44;
@@ -3142,7 +3145,7 @@ namespace ValroviaMover {
 					minRPM = 240;
 					centerOfMass.y = 0.01f;
 					maxRPM = 11400;
-					rpmAnim = 2400;
+					rpmAnim = 2030;
 					break;
 				case 3:
 					maxTorque = 67;
@@ -3426,6 +3429,7 @@ namespace ValroviaMover {
 				// The increments here start from a 45/315 pair and end at 49/311, always adding up
 				// to 360.
 				switch(mySettings.clutchLevel){
+				case 0:
 				case 1:
 					torqueRR = 25;
 					lowClutcthRPMInc = 45;

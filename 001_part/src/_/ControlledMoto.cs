@@ -9,6 +9,21 @@ using 쿇;
 
 namespace 쿇{
 	public partial class 퀡 : MonoBehaviour {
+		public PlaneShadows aax;
+		public float 퀎;
+		public Transform acf;
+		public GameObject acj, yt;
+		public Mesh ack, acm;
+		public byte aeo, aja, ajk;
+		public Skidmarks afw, afx, afy;
+		public global::쿇.퀞 ahl;
+		public UnityEngine.UI.Text aht;
+		public int ajc, ajd, ajh, ajz;
+		public Vector3 aji, ajj, ajl, ajm, ajn;
+		public bool ajo;
+		public Canvas yu;
+		public float 퀂;
+
 	
 	public void 퀧() {
 		if (abc == 4) {
@@ -17,7 +32,7 @@ namespace 쿇{
 			yr.active = false;
 			ys.active = false;
 		}
-		퀉(5);
+		퀉(5f);
 		aib.GetComponent<GUIText>().enabled=true;
 		aht.enabled=true;
 		퀲();
@@ -522,7 +537,7 @@ namespace 쿇{
 		}
 
 		if (global::쿇.퀞.쿝().쿫() == 1) {
-			aax.쿇(true);
+			aax.SetHidden(true);
 			aax.enabled = false;
 		}
 		
@@ -563,7 +578,7 @@ namespace 쿇{
 			agt.FindChild(h.gi.퀄쿉()).renderer.enabled = true;
 			if (ahl.쿫() == 1) {
 				aax.enabled = true;
-				aax.쿇(false);
+				aax.SetHidden(false);
 			}
 			break;
 		}

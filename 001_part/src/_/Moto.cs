@@ -4,6 +4,22 @@ using UnityEngine.UI;
 
 namespace 쿇 {
     public partial class 퀡 : MonoBehaviour {
+		public Vector3 aam, aan, ajv, ake;
+		public PlaneShadows aay;
+		public AudioClip aaz;
+		public AudioSource aba;
+		public ushort abe;
+		public Transform acc, ace, acg, aci, agf, agu;
+		public AudioClip[] aen;
+		public int aev, afs, aft, ahd, ajb, ajr, ajw, ajx, ajy;
+		public GameObject agl, agm, ahb, aio, zq, zr;
+		public SkinnedMeshRenderer agv;
+		public Transform[] ahc = new Transform[11];
+		public Quaternion[] ajq = new Quaternion[11];
+		public Quaternion akd;
+		public System.Action<bool> ako;
+		public float 퀬;
+
 
         public void 쿯() {
             if (ahd != 0) {
@@ -21,9 +37,9 @@ namespace 쿇 {
 
                 ahb.active = true;
                 if (ahl.쿫() == 1 && aax != null) {
-                    aax.퀉();
+                    aax.UsePlanarShadow();
                     if (aay != null) {
-                        aay.쿇(true);
+                        aay.SetHidden(true);
                         aay.enabled = false;
                     }
                 }
@@ -74,9 +90,9 @@ namespace 쿇 {
                 this.퀯();
                 ahb.active = true;
                 if (ahl.쿫() == 1) {
-                    aax.퀄();
+                    aax.UseProjectionShadow();
                     aay.enabled = true;
-                    aay.쿇(false);
+                    aay.SetHidden(false);
                 }
 
                 Collider[] colliders = ahb.GetComponentsInChildren<Collider>(true);
@@ -127,9 +143,9 @@ namespace 쿇 {
                 agt.parent = null;
                 ahb.active = true;
                 if (ahl.쿫() == 1) {
-                    aax.퀄();
+                    aax.UseProjectionShadow();
                     aay.enabled = true;
-                    aay.쿇(false);
+                    aay.SetHidden(false);
                 }
 
                 Collider[] colliders = ahb.GetComponentsInChildren<Collider>(true);
@@ -283,7 +299,7 @@ namespace 쿇 {
                 if (afn == 0) {
                     aka = ahl.퀋();
                 }
-                ahl.쿠(6);
+                ahl.쿠((byte)6);
                 this.쿠();
             }
 
@@ -531,7 +547,7 @@ namespace 쿇 {
                     Time.maximumDeltaTime = 0.06f;
                 }
 
-                퀉();
+                퀉(true);
 
                 ahl.퀱().GetComponent<퀡>().쿇(true);
             }

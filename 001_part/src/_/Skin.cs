@@ -4,6 +4,11 @@ namespace 쿇
 {
     public partial class 퀡 : MonoBehaviour
     {
+		public byte abb;
+		public Transform aca, agt;
+		public bool yk;
+		public int yx;
+
 
         void i()
         {
@@ -35,6 +40,11 @@ namespace 쿇
             }
 
             T();
+        }
+
+        // Runs once the rider is dressed; what it did next is lost.
+        void T()
+        {
         }
 
 

@@ -180,7 +180,7 @@ namespace 쿇
 				ber[(int)index].퀳 = 0;
 			}
 			if(beq[(int)index].퀄 == 0 || bes[(int)index].퀄 == 0){ ber[(int)index].쿌 = 0; }
-			this.쿧(0);
+			this.쿧((byte)0);
 			if(send){ this.쿇((byte)(bat - 1), 0); }
 		}
 
@@ -209,7 +209,7 @@ namespace 쿇
 				this.쿇(index, true);
 				bdi = index;
 				global::쿇.퀘.쿇(h.gi.쾺쿁() + index);
-				this.쿧(0);
+				this.쿧((byte)0);
 				return true;
 			}
 			return false;
@@ -228,7 +228,7 @@ namespace 쿇
 				this.퀉(index, true);
 				bdj = index;
 				global::쿇.퀘.쿇(h.gi.쾺쾸() + index);
-				this.쿧(0);
+				this.쿧((byte)0);
 				return true;
 			}
 			return false;
@@ -268,6 +268,13 @@ namespace 쿇
 					}
 				}
 			}
+		}
+
+		// The server's answer to a bike report: where the bike ranks and what the report earned. What the game showed
+		// of it is lost; the answer is logged.
+		public void 쿨(int rank, string user, int amount, byte slot, string name, int count, int xp)
+		{
+			print(rank + " " + user + " " + amount + " " + slot + " " + name + " " + count + " " + xp);
 		}
 
 		public float 퀑(byte index)
@@ -606,14 +613,14 @@ namespace 쿇
 						bee += 100;
 						this.쿇(index, 100);
 						global::쿇.퀘.쿇(h.gi.쾺쿐());
-						this.쿧(0);
+						this.쿧((byte)0);
 						aws[8] = 1;
 					}
 				}
 				else
 				{
 					beq[index].쿌 = level;
-					this.쿧(0);
+					this.쿧((byte)0);
 				}
 			}
 		}
@@ -641,7 +648,7 @@ namespace 쿇
 				this.쿇(index, cost);
 				global::쿇.퀘.쿇(h.gi.쾺퀕() + bes[index].쿇);
 				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
-				this.쿧(0);
+				this.쿧((byte)0);
 			}
 		}
 
@@ -656,13 +663,13 @@ namespace 쿇
 					bee += 100;
 					this.쿇(index, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					this.쿧(0);
+					this.쿧((byte)0);
 					aws[7] = 1;
 				}
 				else
 				{
 					beq[index].퀑 = level;
-					this.쿧(0);
+					this.쿧((byte)0);
 				}
 			}
 		}
@@ -690,7 +697,7 @@ namespace 쿇
 				this.쿇(index, cost);
 				global::쿇.퀘.쿇(h.gi.쾺퀴() + bes[index].쿇);
 				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
-				this.쿧(0);
+				this.쿧((byte)0);
 			}
 		}
 
@@ -705,13 +712,13 @@ namespace 쿇
 					bee += 100;
 					this.쿇(index, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					this.쿧(0);
+					this.쿧((byte)0);
 					aws[6] = 1;
 				}
 				else
 				{
 					beq[index].퀖 = level;
-					this.쿧(0);
+					this.쿧((byte)0);
 				}
 			}
 		}
@@ -739,7 +746,7 @@ namespace 쿇
 				this.쿇(index, cost);
 				global::쿇.퀘.쿇(h.gi.쾺쿊() + bes[index].쿇);
 				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
-				this.쿧(0);
+				this.쿧((byte)0);
 			}
 		}
 
@@ -754,13 +761,13 @@ namespace 쿇
 					bee += 100;
 					this.쿇(index, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					this.쿧(0);
+					this.쿧((byte)0);
 					aws[5] = 1;
 				}
 				else
 				{
 					beq[index].퀳 = level;
-					this.쿧(0);
+					this.쿧((byte)0);
 				}
 			}
 		}
@@ -788,7 +795,7 @@ namespace 쿇
 				this.쿇(index, cost);
 				global::쿇.퀘.쿇(h.gi.쾺쿔() + bes[index].쿇);
 				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
-				this.쿧(0);
+				this.쿧((byte)0);
 			}
 		}
 
@@ -803,13 +810,13 @@ namespace 쿇
 					bee += 100;
 					this.쿇(index, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					this.쿧(0);
+					this.쿧((byte)0);
 					aws[4] = 1;
 				}
 				else
 				{
 					beq[index].퀠 = level;
-					this.쿧(0);
+					this.쿧((byte)0);
 				}
 			}
 		}
@@ -837,7 +844,7 @@ namespace 쿇
 				this.쿇(index, cost);
 				global::쿇.퀘.쿇(h.gi.쾺퀶() + bes[index].쿇);
 				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
-				this.쿧(0);
+				this.쿧((byte)0);
 			}
 		}
 
@@ -852,14 +859,14 @@ namespace 쿇
 					bee += 100;
 					this.쿇(index, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					this.쿧(0);
+					this.쿧((byte)0);
 					awt[9] = 1;
 				}
 			}
 			else
 			{
 				ber[index].쿇 = level;
-				this.쿧(0);
+				this.쿧((byte)0);
 			}
 		}
 
@@ -874,13 +881,13 @@ namespace 쿇
 					bee += 100;
 					this.쿇(index, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					this.쿧(0);
+					this.쿧((byte)0);
 					aws[2] = 1;
 				}
 				else
 				{
 					beq[index].쾺 = level;
-					this.쿧(0);
+					this.쿧((byte)0);
 				}
 			}
 		}
@@ -919,13 +926,13 @@ namespace 쿇
 						ber[index].퀠 = 0;
 						ber[index].퀳 = 0;
 					}
-					this.쿧(0);
+					this.쿧((byte)0);
 					aws[3] = 1;
 				}
 				else
 				{
 					beq[index].퀦 = level;
-					this.쿧(0);
+					this.쿧((byte)0);
 				}
 			}
 		}
@@ -953,7 +960,7 @@ namespace 쿇
 				this.쿇(index, cost);
 				global::쿇.퀘.쿇(h.gi.쾺쿘() + bes[index].쿇);
 				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
-				this.쿧(0);
+				this.쿧((byte)0);
 			}
 		}
 		public void 퀍(byte index)
@@ -967,7 +974,7 @@ namespace 쿇
 				this.쿇(index, cost);
 				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
 				global::쿇.퀘.쿇(h.gi.쾺쿏() + bes[index].쿇);
-				this.쿧(0);
+				this.쿧((byte)0);
 			}
 		}
 
@@ -982,13 +989,13 @@ namespace 쿇
 					bee += 100;
 					this.쿇(index, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					this.쿧(0);
+					this.쿧((byte)0);
 					aws[1] = 1;
 				}
 				else
 				{
 					beq[index].퀄 = level;
-					this.쿧(0);
+					this.쿧((byte)0);
 				}
 			}
 		}

@@ -38,7 +38,7 @@ namespace 쿇
 				쿇(slot, cost);
 				global::쿇.퀘.쿇(h.gi.쾺쿥() + bes[slot].쿇);
 				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
-				쿧(0);
+				쿧((byte)0);
 			}
 		}
 		public void 쾻(byte slot) {
@@ -49,7 +49,7 @@ namespace 쿇
 				쿇(slot, cost);
 				global::쿇.퀘.쿇(h.gi.쾺쿥() + bes[slot].쿇);
 				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
-				쿧(0);
+				쿧((byte)0);
 			}
 		}
 		public void 퀘(byte slot, byte level) {
@@ -60,11 +60,11 @@ namespace 쿇
 					bee += 100;
 					쿇(slot, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					쿧(0);
+					쿧((byte)0);
 					aws[0] = 1;
 				} else {
 					beq[slot].퀉 = level;
-					쿧(0);
+					쿧((byte)0);
 				}
 			}
 		}
@@ -114,7 +114,7 @@ namespace 쿇
 				쿇(slot, cost);
 				global::쿇.퀘.쿇(h.gi.쾺쿾() + bes[slot].쿇);
 				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
-				쿧();
+				쿧((byte)0);
 			}
 		}
 		public void 퀱(byte slot) {
@@ -125,7 +125,7 @@ namespace 쿇
 				쿇(slot, cost);
 				global::쿇.퀘.쿇(h.gi.쾺쿾() + bes[slot].쿇);
 				global::쿇.퀘.퀉(h.gi.쾺쿚(), cost);
-				쿧(0);
+				쿧((byte)0);
 			}
 		}
 		public void 쿿(byte slot, byte level) {
@@ -136,11 +136,11 @@ namespace 쿇
 					bee += 100;
 					쿇(slot, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					쿧(0);
+					쿧((byte)0);
 					awt[0] = 1;
 				} else {
 					ber[slot].퀉 = level;
-					쿧(0);
+					쿧((byte)0);
 				}
 			}
 		}
@@ -152,11 +152,11 @@ namespace 쿇
 					bee += 100;
 					쿇(slot, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					쿧(0);
+					쿧((byte)0);
 					awt[1] = 1;
 				} else {
 					ber[slot].쾺 = level;
-					쿧(0);
+					쿧((byte)0);
 				}
 			}
 		}
@@ -168,11 +168,11 @@ namespace 쿇
 					bee += 100;
 					쿇(slot, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					쿧(0);
+					쿧((byte)0);
 					awt[2] = 1;
 				} else {
 					ber[slot].퀖 = level;
-					쿧(0);
+					쿧((byte)0);
 				}
 			}
 		}
@@ -184,11 +184,11 @@ namespace 쿇
 					bee += 100;
 					쿇(slot, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					쿧(0);
+					쿧((byte)0);
 					awt[3] = 1;
 				} else {
 					ber[slot].퀠 = level;
-					쿧(0);
+					쿧((byte)0);
 				}
 			}
 		}
@@ -200,11 +200,11 @@ namespace 쿇
 					bee += 100;
 					쿇(slot, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					쿧(0);
+					쿧((byte)0);
 					awt[4] = 1;
 				} else {
 					ber[slot].퀄 = level;
-					쿧(0);
+					쿧((byte)0);
 				}
 			}
 		}
@@ -216,11 +216,11 @@ namespace 쿇
 					bee += 100;
 					쿇(slot, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					쿧(0);
+					쿧((byte)0);
 					awt[5] = 1;
 				} else {
 					ber[slot].퀦 = level;
-					쿧(0);
+					쿧((byte)0);
 				}
 			}
 		}
@@ -232,11 +232,11 @@ namespace 쿇
 					bee += 100;
 					쿇(slot, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					쿧(0);
+					쿧((byte)0);
 					awt[6] = 1;
 				} else {
 					ber[slot].퀑 = level;
-					쿧(0);
+					쿧((byte)0);
 				}
 			}
 		}
@@ -248,11 +248,11 @@ namespace 쿇
 					bee += 100;
 					쿇(slot, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					쿧(0);
+					쿧((byte)0);
 					awt[7] = 1;
 				} else {
 					ber[slot].퀳 = level;
-					쿧(0);
+					쿧((byte)0);
 				}
 			}
 		}
@@ -264,11 +264,11 @@ namespace 쿇
 					bee += 100;
 					쿇(slot, 100);
 					global::쿇.퀘.쿇(h.gi.쾺쿐());
-					쿧(0);
+					쿧((byte)0);
 					awt[8] = 1;
 				} else {
 					ber[slot].쿌 = level;
-					쿧(0);
+					쿧((byte)0);
 				}
 			}
 		}
@@ -290,7 +290,7 @@ namespace 쿇
 			if (쿦() == 1) {
 				쿇((byte) (bat - 1), 0);
 			}
-			쿧(0);
+			쿧((byte)0);
 		}
 		public void 쿇(byte kind, uint price, ulong first, ulong second) {
 			if (bec >= price) {
@@ -301,7 +301,7 @@ namespace 쿇
 				}
 				쿇((byte) (bat - 1), (int) price);
 				global::쿇.퀘.쿇(h.gi.쾺퀡() + kind);
-				쿧(0);
+				쿧((byte)0);
 			}
 		}
 		public void 쿇(int shotType) {
@@ -345,7 +345,7 @@ namespace 쿇
 					bcm++;
 				}
 			}
-			쿧(0);
+			쿧((byte)0);
 		}
 		public void 쿧(byte mode = 0) {
 			String path = bif + h.gi.쾺퀓();
@@ -666,6 +666,130 @@ namespace 쿇
 			PlayerPrefs.SetInt(h.gi.쾺쿷(), awz);
 			PlayerPrefs.SetInt(h.gi.쾺퀏(), axa);
 		}
+		// Loads the profile that 쿧 saved (false), or the copy downloaded from the server (true), whose span of
+		// credentials 쿧(1) blanked: then the credentials in memory stay.
+		public void 쿇(bool downloaded) {
+			byte[] d = global::쿇.퀃.퀉(File.ReadAllBytes(bif + (downloaded ? h.gi.쾺쿛() : h.gi.쾺퀓())));
+			int pos = 1;
+			bdm = d[pos++];
+			bdn = d[pos++];
+			bdo = d[pos++];
+			bdw = d[pos++];
+			bdx = d[pos++];
+			bdy = d[pos++];
+			int[] ints = new int[9];
+			for (int i = 0; i < 9; i++, pos += 4) {
+				ints[i] = 퀉(d, pos);
+			}
+			bdp = ints[0]; bdr = ints[1]; bds = ints[2]; bdz = ints[3]; bea = ints[4]; beb = ints[5]; bef = ints[6]; beg = ints[7]; beh = ints[8];
+			bar[awi] = d[pos++];
+			bas = d[pos++];
+			bcw = d[pos++] == 1;
+			bdg = d[pos++];
+			bbx = d[pos++];
+			bec = 퀉(d, pos); pos += 4;
+			bee = 퀉(d, pos); pos += 4;
+			if (downloaded) {
+				pos += d[pos];
+			} else {
+				bek = 퀉(d, pos); pos += 4;
+				bel = 쿇(d, pos, out pos);
+				bem = 쿇(d, pos, out pos);
+			}
+			int start = pos;
+			ints = new int[36];
+			for (int i = 0; i < 36; i++, pos += 4) {
+				ints[i] = 퀉(d, pos);
+			}
+			bbz = ints[0]; bca = ints[1]; bcn = ints[2]; bco = ints[3]; bcp = ints[4]; bcb = ints[5]; bcc = ints[6]; bcd = ints[7];
+			bce = ints[8]; bcf = ints[9]; bcg = ints[10]; bch = ints[11]; bci = ints[12]; bcj = ints[13]; bck = ints[14]; bcl = ints[15];
+			bcm = ints[16]; bfz = ints[17]; bgb = ints[18]; bgc = ints[19]; bgd = ints[20]; bge = ints[21]; bgf = ints[22]; bgg = ints[23];
+			bgh = ints[24]; bgi = ints[25]; bgj = 쾺(d, start + 26 * 4); bgk = ints[27]; bdt = ints[28]; bdu = ints[29]; bdv = ints[30];
+			axn = ints[31]; bcq = ints[32]; bct = ints[33]; bcu = ints[34]; axu = ints[35];
+			axx = d[pos++];
+			axw = 퀉(d, pos); pos += 4;
+			bbr = 퀉(d, pos); pos += 4;
+			bbs = d[pos++];
+			bat = d[pos++];
+			beq = new 쿚[bat];
+			bes = new 쿚[bat];
+			ber = new 퀴[bat];
+			bet = new 쿊[bat];
+			for (int i = 0; i < bat; i++) {
+				beq[i].쿇 = d[pos++]; beq[i].퀉 = d[pos++]; beq[i].퀄 = d[pos++]; beq[i].쾺 = d[pos++]; beq[i].퀦 = d[pos++];
+				beq[i].퀠 = d[pos++]; beq[i].퀳 = d[pos++]; beq[i].퀖 = d[pos++]; beq[i].퀑 = d[pos++]; beq[i].쿌 = d[pos++];
+			}
+			for (int i = 0; i < bat; i++) {
+				bes[i].쿇 = d[pos++]; bes[i].퀉 = d[pos++]; bes[i].퀄 = d[pos++]; bes[i].쾺 = d[pos++]; bes[i].퀦 = d[pos++];
+				bes[i].퀠 = d[pos++]; bes[i].퀳 = d[pos++]; bes[i].퀖 = d[pos++]; bes[i].퀑 = d[pos++]; bes[i].쿌 = d[pos++];
+			}
+			for (int i = 0; i < bat; i++) {
+				ber[i].퀉 = d[pos++]; ber[i].퀄 = d[pos++]; ber[i].쾺 = d[pos++]; ber[i].퀦 = d[pos++]; ber[i].퀖 = d[pos++];
+				ber[i].퀑 = d[pos++]; ber[i].쿇 = d[pos++]; ber[i].퀠 = d[pos++]; ber[i].퀳 = d[pos++]; ber[i].쿌 = d[pos++];
+			}
+			for (int i = 0; i < bat; i++, pos += 32) {
+				bet[i].쿇 = 쾺(d, pos); bet[i].app = 퀄(d, pos + 4); bet[i].퀉 = 쾺(d, pos + 8); bet[i].퀄 = 쾺(d, pos + 12);
+				bet[i].쾺 = 쾺(d, pos + 16); bet[i].퀦 = 쾺(d, pos + 20); bet[i].apq = 쾺(d, pos + 24); bet[i].apr = 쾺(d, pos + 28);
+			}
+			bfq.Clear();
+			for (int n = d[pos++]; n > 0; n--, pos += 5) {
+				bfq[퀉(d, pos)] = (int) d[pos + 4];
+			}
+			bev = 퀄(d, pos); pos += 4;
+			beu = new 퀒[bev];
+			for (int i = 0; i < bev; i++, pos += 10) {
+				beu[i].쿇 = 퀄(d, pos); beu[i].aqy = d[pos + 4]; beu[i].aqx = 쾺(d, pos + 5); beu[i].퀉 = d[pos + 9];
+			}
+			awy = 퀉(d, pos); pos += 4;
+			int flags = 퀉(d, pos); pos += 4;
+			ayr = 쿇(flags, 0); ays = 쿇(flags, 1); ayt = 쿇(flags, 2); ayu = 쿇(flags, 3); ayv = 쿇(flags, 4); ayw = 쿇(flags, 5); ayx = 쿇(flags, 6); ayy = 쿇(flags, 7); ayz = 쿇(flags, 8);
+			flags = 퀉(d, pos); pos += 4;
+			aza = 쿇(flags, 0); azb = 쿇(flags, 1); azc = 쿇(flags, 2); azd = 쿇(flags, 3); aze = 쿇(flags, 4); azf = 쿇(flags, 5); azg = 쿇(flags, 6); azh = 쿇(flags, 7); azi = 쿇(flags, 8);
+			flags = 퀉(d, pos); pos += 4;
+			azj = 쿇(flags, 0); azk = 쿇(flags, 1); azl = 쿇(flags, 2); azm = 쿇(flags, 3); azn = 쿇(flags, 4); azo = 쿇(flags, 5); azp = 쿇(flags, 6); azq = 쿇(flags, 7); azr = 쿇(flags, 8);
+			flags = 퀉(d, pos); pos += 4;
+			azs = 쿇(flags, 0); azt = 쿇(flags, 1); azu = 쿇(flags, 2); azv = 쿇(flags, 3); azw = 쿇(flags, 4); azx = 쿇(flags, 5); azy = 쿇(flags, 6); azz = 쿇(flags, 7); baa = 쿇(flags, 8);
+			flags = 퀉(d, pos); pos += 4;
+			bab = 쿇(flags, 0); bac = 쿇(flags, 1);
+			bad = 쾺(d, pos); pos += 4;
+			bae = 쾺(d, pos); pos += 4;
+			bej = d[pos++];
+			bcz = d[pos++] == 1;
+			foreach (byte[,] table in new byte[][,] { bfl, bfm, bfn, bfo }) {
+				for (int row = 0; row < 3; row++) {
+					for (int col = 0; col < 1024; col++) {
+						table[row, col] = d[pos++];
+					}
+				}
+			}
+			bay = d[pos++] == 1;
+			baz = d[pos++] == 1;
+			bbg = d[pos++] == 1;
+			bbh = d[pos++] == 1;
+			bba = d[pos++];
+			if (bba == 11) {
+				bba = 1; bbb = 1;
+			} else if (bba == 12) {
+				bba = 6; bbb = 1;
+			}
+			bdk = 퀉(d, pos); pos += 4;
+			bdl = 퀉(d, pos); pos += 4;
+			bdi = d[pos++];
+			bdj = d[pos++];
+			Array.Copy(d, pos, ayq, 0, 6); pos += 6;
+			bgn = d[pos++]; bgo = d[pos++]; bgp = d[pos++]; bgq = d[pos++]; bgr = d[pos++]; bgs = d[pos++]; bgt = d[pos++];
+			bgu = d[pos++]; bgv = d[pos++]; bgw = d[pos++]; bgx = d[pos++]; bgy = d[pos++]; bgz = d[pos++]; bha = d[pos++];
+			bhb = d[pos++]; bhc = d[pos++]; bhd = d[pos++]; bhe = d[pos++]; bhf = d[pos++]; bhg = d[pos++]; bhh = d[pos++];
+			bho = d[pos++] == 1;
+			bhm = d[pos++] == 1;
+			bhp = d[pos++];
+			for (int i = 0; i < 16; i++) {
+				bhq[i] = d[pos++];
+				bhr[i] = d[pos++];
+			}
+			bhi = d[pos++] == 1;
+			bei = 쿇(d, pos, out pos);
+		}
 		public void 퀳() {
 			WWWForm form = new WWWForm();
 			form.AddField(h.gi.퀉쿼(), this.쿪());
@@ -676,10 +800,10 @@ namespace 쿇
 			StartCoroutine(WaitForDownload(request));
 		}
 		IEnumerator WaitForDownload(WWW request) {
-			yield return request;
+			return new ao { bmb = request, bms = this };
 		}
 		IEnumerator WaitForUpload(WWW request) {
-			yield return request;
+			return new aj { request = request, owner = this };
 		}
 	}
 }

@@ -6,6 +6,60 @@ using System;
 namespace 쿇{
 	public partial class 퀞 : MonoBehaviour
 	{
+		// Fields and helpers of the other game that Start/Awake below also use; none of them has a counterpart in 퀞.
+		string sPackageName, sPackageCurrent, sAttackSound, sRouterDNS;
+		int iPreviousDay, iDeleteAD, iMaxComboCount, multyImageAmount, multyImageAmountInit, bgmClipNumber, bMapNumber, gameScore, gameIndex, 기준터치폭x;
+		float 기준터치폭, 기준픽셀, hudEffectOpacityInit, bSpeedTime;
+		byte LowGraphic, iAntialiasing, iAchievement1, iAchievement2, iStageClear1, iStageClear2, iHpNum, iGaugeAmount;
+		byte[] dieMaskHP, NormalMaskHP, noSensiMaskHP;
+		bool isGooglePlayGame, isHackCheck, hackCheck, getBool, multyImage, bBossMap, bBossEnd, escBack, audioPlaying, 패스1;
+		bool hgzzk, hgzzj, hgzzi, hgzzh, hgzzg, hgzzf, hgzzzk, hgzzzj;
+		bool Achievementbool1, Achievementbool2, Achievementbool3, Achievementbool4, Achievementbool5, Achievementbool6, Achievementbool7;
+		bool Achievementbool8, Achievementbool9, Achievementbool10, Achievementbool11, Achievementbool12, Achievementbool13, Achievementbool14;
+		bool Achievementbool15, Achievementbool16, Achievementbool17, Achievementbool18, Achievementbool19, Achievementbool20, Achievementbool21;
+		bool Achievementbool22, Achievementbool23, Achievementbool24, Achievementbool25;
+		메뉴클래스 메뉴이름;
+		messageSender 후원계좌;
+
+		void FIRST_START(bool value)
+		{
+		}
+
+		string EncodeWithKey(string text, string key)
+		{
+			return 쿇(text, key);
+		}
+
+		// Start-up of the game state: what nothing else sets. Runs first in Awake.
+		void StartUp()
+		{
+			bap = this;
+			DontDestroyOnLoad(gameObject);
+			awx = new global::퀉.쿼();
+			bif = Application.persistentDataPath + System.IO.Path.DirectorySeparatorChar;
+			bid = SystemInfo.deviceUniqueIdentifier;
+			baj = Screen.width;
+			bak = Screen.height;
+			bao = (float)baj / (float)bak - 1.6f;
+			bar = new byte[awh];
+			bhk = new byte[awh];
+			bhl = new byte[awh];
+			// The level thresholds were data of the lost Awake or the scene; these grow by 1000 points a level.
+			bex = new int[101];
+			for (int i = 0; i < bex.Length; i++) {
+				bex[i] = 500 * (i + 1) * (i + 2);
+			}
+			bgm = Resources.Load<AudioClip>(h.gi.퀦쿒());
+			if (System.IO.File.Exists(bif + h.gi.쾺퀓())) {
+				쿇(false);
+			} else {
+				퀠();
+			}
+			if (Application.internetReachability != NetworkReachability.NotReachable) {
+				GooglePlayGames.PlayGamesPlatform.Instance.localUser.Authenticate(퀖);
+				쿿();
+			}
+		}
 
 
 		void Start () {
@@ -61,19 +115,19 @@ namespace 쿇{
 
 			iPreviousDay = System.DateTime.Now.DayOfYear;
 			FIRST_START (false);
-			if (GetLanguageCode () == h.gi.쾺쿅()) {
+			if (퀦 () == h.gi.쾺쿅()) {
 				메뉴이름 = new 메뉴클래스 (h.gi.쾺퀙(), h.gi.쾺쿅(), 0);
 			} else {
 				메뉴이름 = new 메뉴클래스 (h.gi.쾺퀙(), h.gi.쾺퀃(), 0);
 			}
 			Screen.SetResolution (Screen.currentResolution.width, Screen.currentResolution.height, true);
-			if (sAndroidID == string.Empty) {
+			if (bid == string.Empty) {
 				print(h.gi.쾺쿨());
 				string ss = Application.persistentDataPath;
 				print(ss);
 				int i = ss.IndexOf(h.gi.쾺퀫());
-				sAndroidID = ss.Substring(i - 4, 16);	
-				print(sAndroidID);
+				bid = ss.Substring(i - 4, 16);	
+				print(bid);
 			} else {
 				print (h.gi.쾺쿺());
 			}
@@ -83,7 +137,7 @@ namespace 쿇{
 				if (isGooglePlayGame) {
 					GooglePlayGames.BasicApi.PlayGamesClientConfiguration config = new GooglePlayGames.BasicApi.PlayGamesClientConfiguration.Builder ().EnableSavedGames ().Build ();
 					GooglePlayGames.PlayGamesPlatform.InitializeInstance (config);
-					GooglePlayGames.PlayGamesPlatform.Instance.localUser.Authenticate (new Action<bool> (OnAuthenticated));
+					GooglePlayGames.PlayGamesPlatform.Instance.localUser.Authenticate (new Action<bool> (퀖));
 				}
 			}
 
@@ -127,10 +181,10 @@ namespace 쿇{
 			}
 				
 			sHackCheck hackChecker = new GameObject(h.gi.퀦쿆()).AddComponent<sHackCheck>();
-			hackChecker.file = EncodeWithKey(h.gi.퀦퀮(), sAndroidID);
-			hackChecker.absolutePath = EncodeWithKey(special.hackCheckScreen0.GetName(), sAndroidID) + EncodeWithKey(special.hackCheckScreen0.GetName(), sAndroidID) +  EncodeWithKey(special.hackCheckScreen1.screenName, sAndroidID) + 
-				EncodeWithKey(special.hackCheckScreen2.name, sAndroidID) + EncodeWithKey(special.파일위치(), sAndroidID) + EncodeWithKey(special.파일위치(), sAndroidID) + EncodeWithKey(sRouterDNS, sAndroidID);
-			hackChecker.ScreenName = EncodeWithKey(h.gi.퀦쾷(), sAndroidID);
+			hackChecker.file = EncodeWithKey(h.gi.퀦퀮(), bid);
+			hackChecker.absolutePath = EncodeWithKey(special.hackCheckScreen0.GetName(), bid) + EncodeWithKey(special.hackCheckScreen0.GetName(), bid) +  EncodeWithKey(special.hackCheckScreen1.screenName, bid) + 
+				EncodeWithKey(special.hackCheckScreen2.name, bid) + EncodeWithKey(special.파일위치(), bid) + EncodeWithKey(special.파일위치(), bid) + EncodeWithKey(sRouterDNS, bid);
+			hackChecker.ScreenName = EncodeWithKey(h.gi.퀦쾷(), bid);
 			후원계좌 = new messageSender ();
 
 
@@ -238,13 +292,14 @@ namespace 쿇{
 					GooglePlayGames.PlayGamesPlatform.Instance.ReportProgress (h.gi.퀦퀰(), 100.0, delegate(bool success) {});
 				}
 			}
-			audio_one = Resources.Load<AudioClip>(h.gi.퀦쿒());
+			bgm = Resources.Load<AudioClip>(h.gi.퀦쿒());
 		}
 		public void EmptyFunction()
 		{
 
 		}
 		void Awake(){
+			StartUp();
 			dieMaskHP = new byte[(int)iHpNum];
 			for (int i = 0; i < iHpNum; i++) {
 				dieMaskHP [i] = 1;
@@ -253,33 +308,33 @@ namespace 쿇{
 			NormalMaskHP = new byte[(int)iGaugeAmount];
 			noSensiMaskHP = new byte[(int)iGaugeAmount];
 			AudioSettings.speakerMode = AudioSettings.driverCaps;
-			mJumpPosition.x = PlayerPrefs.GetInt (h.gi.퀦퀝(), (int)(Screen.width - Screen.width / 5.3f));
-			mJumpPosition.y  = PlayerPrefs.GetInt (h.gi.퀦쿽(), Screen.height - Screen.width / 10);
-			mTimelapsePosition.x = PlayerPrefs.GetInt (h.gi.퀦쿦(), Screen.width - Screen.width / 12);
-			mTimelapsePosition.y  = PlayerPrefs.GetInt (h.gi.퀦쿪(), (int)(Screen.height - Screen.width / 4.9f));
-			mSlidePosition.x = PlayerPrefs.GetInt (h.gi.퀦쿓(), Screen.width - Screen.width / 12);
-			mSlidePosition.y  = PlayerPrefs.GetInt (h.gi.퀦퀲(), Screen.height - Screen.width / 8);
-			mSlideDashPosition.x = PlayerPrefs.GetInt (h.gi.퀦퀟(),  Screen.width - Screen.width / 12);
-			mSlideDashPosition.y  = PlayerPrefs.GetInt (h.gi.퀦쾿(), Screen.height - Screen.width / 8);
-			mGameSpeedPositionY  = PlayerPrefs.GetInt (h.gi.퀉쿅(), Screen.height/2);
-			mCharacterScorePositionY  = PlayerPrefs.GetInt (h.gi.퀄퀉(), Screen.height/2);
-			mClearTimePosition.x = PlayerPrefs.GetInt (h.gi.퀦퀃(), Screen.width - Screen.width / 12);
-			mClearTimePosition.y  = PlayerPrefs.GetInt (h.gi.퀦쿤(), Screen.height - Screen.width / 8);
-			mFuryGaugePosition.x = PlayerPrefs.GetInt (h.gi.퀦쿁(), Screen.width - Screen.width / 12);
-			mFuryGaugePosition.y  = PlayerPrefs.GetInt (h.gi.퀦쾸(), Screen.height - Screen.width / 10);
-			mSwitchPosition.x = PlayerPrefs.GetInt (h.gi.퀦퀡(), (int)(Screen.width - Screen.width / 3.6f));
-			mSwitchPosition.y  = PlayerPrefs.GetInt (h.gi.퀦쿂(), (int)(Screen.height / 6f));
-			myVolumeLevel =PlayerPrefs.GetFloat (h.gi.쾺퀒(), 10.0f);
-			myMusicLevel = PlayerPrefs.GetFloat (h.gi.쾺쿫(),5.0f);
-			bgmRate = PlayerPrefs.GetFloat (h.gi.쾺쿋(), 0.0f);
+			bfc.x = PlayerPrefs.GetInt (h.gi.퀦퀝(), (int)(Screen.width - Screen.width / 5.3f));
+			bfc.y  = PlayerPrefs.GetInt (h.gi.퀦쿽(), Screen.height - Screen.width / 10);
+			bfd.x = PlayerPrefs.GetInt (h.gi.퀦쿦(), Screen.width - Screen.width / 12);
+			bfd.y  = PlayerPrefs.GetInt (h.gi.퀦쿪(), (int)(Screen.height - Screen.width / 4.9f));
+			bfe.x = PlayerPrefs.GetInt (h.gi.퀦쿓(), Screen.width - Screen.width / 12);
+			bfe.y  = PlayerPrefs.GetInt (h.gi.퀦퀲(), Screen.height - Screen.width / 8);
+			bff.x = PlayerPrefs.GetInt (h.gi.퀦퀟(),  Screen.width - Screen.width / 12);
+			bff.y  = PlayerPrefs.GetInt (h.gi.퀦쾿(), Screen.height - Screen.width / 8);
+			bfj  = PlayerPrefs.GetInt (h.gi.퀉쿅(), Screen.height/2);
+			bfk  = PlayerPrefs.GetInt (h.gi.퀄퀉(), Screen.height/2);
+			bfg.x = PlayerPrefs.GetInt (h.gi.퀦퀃(), Screen.width - Screen.width / 12);
+			bfg.y  = PlayerPrefs.GetInt (h.gi.퀦쿤(), Screen.height - Screen.width / 8);
+			bfh.x = PlayerPrefs.GetInt (h.gi.퀦쿁(), Screen.width - Screen.width / 12);
+			bfh.y  = PlayerPrefs.GetInt (h.gi.퀦쾸(), Screen.height - Screen.width / 10);
+			bfi.x = PlayerPrefs.GetInt (h.gi.퀦퀡(), (int)(Screen.width - Screen.width / 3.6f));
+			bfi.y  = PlayerPrefs.GetInt (h.gi.퀦쿂(), (int)(Screen.height / 6f));
+			ayl =PlayerPrefs.GetFloat (h.gi.쾺퀒(), 10.0f);
+			ayk = PlayerPrefs.GetFloat (h.gi.쾺쿫(),5.0f);
+			ayj = PlayerPrefs.GetFloat (h.gi.쾺쿋(), 0.0f);
 
-			iGetCharacter = (byte)PlayerPrefs.GetInt (h.gi.쾺쿹(), 1);
-			if(iGetCharacter > 7)
+			aym = (byte)PlayerPrefs.GetInt (h.gi.쾺쿹(), 1);
+			if(aym > 7)
 			{
-				iGetCharacter = 1;
+				aym = 1;
 			}
-			iGetCharacterOpen = PlayerPrefs.GetInt (h.gi.쾺쿷(), 0);
-			iGetCharacterOpen2 = PlayerPrefs.GetInt (h.gi.쾺퀏(), 0);
+			awz = PlayerPrefs.GetInt (h.gi.쾺쿷(), 0);
+			axa = PlayerPrefs.GetInt (h.gi.쾺퀏(), 0);
 
 
 			iDeleteAD = 0;
@@ -336,39 +391,39 @@ namespace 쿇{
 			iAchievement2 = (byte)PlayerPrefs.GetInt (h.gi.퀦쿚(), 0);
 			iStageClear1 = (byte)PlayerPrefs.GetInt (h.gi.퀦퀴(), 1);
 			iStageClear2 = (byte)PlayerPrefs.GetInt (h.gi.퀦쿊(),1);			
-			iHighStage = (byte)PlayerPrefs.GetInt (h.gi.쾺쿰(), 5);
-			arkanoidPlayerRight = (byte)PlayerPrefs.GetInt (h.gi.쾺퀚(), arkanoidPlayerRight);
-			arkanoidPlayerDown = (byte)PlayerPrefs.GetInt (h.gi.쾺퀜(), arkanoidPlayerDown);
-			arkanoidPlayerLeft = (byte)PlayerPrefs.GetInt (h.gi.쾺퀞(), arkanoidPlayerLeft);
+			bbc = (byte)PlayerPrefs.GetInt (h.gi.쾺쿰(), 5);
+			awo = (byte)PlayerPrefs.GetInt (h.gi.쾺퀚(), awo);
+			awq = (byte)PlayerPrefs.GetInt (h.gi.쾺퀜(), awq);
+			awp = (byte)PlayerPrefs.GetInt (h.gi.쾺퀞(), awp);
 			if (PlayerPrefs.GetInt (h.gi.쾺쿙(), 1) == 1) {
-				UpKeyAndroid = true;
+				awm = true;
 			}
 			if (PlayerPrefs.GetInt (h.gi.쾺쿬(), 1) == 1) {
-				UpKeyKeyboard = true;
+				awn = true;
 			}
 			if (PlayerPrefs.GetInt (h.gi.쾺퀁(), 1) == 1) {
-				NewHighScoreRightNow = true;
+				bbd = true;
 			}
 			if (PlayerPrefs.GetInt (h.gi.쾺쾹(), 1) == 1) {
-				NewHighScoreRightNow2 = true;
+				bbe = true;
 			}
 
 
-			기준너비 = Screen.width;
-			기준높이 = Screen.height;
+			baj = Screen.width;
+			bak = Screen.height;
 
 			if (Screen.dpi != 0) {
 				기준터치폭 = 12.0f / (Screen.width / Screen.dpi);
 				if (기준터치폭 > 1.2f) {
 					기준터치폭 = 1.2f;
 				}
-				기준터치폭x = (int)(기준너비 / 12 *기준터치폭);
+				기준터치폭x = (int)(baj / 12 *기준터치폭);
 			} else {
-				기준터치폭x = 기준너비 / 12;
+				기준터치폭x = baj / 12;
 			}
 
-			기준픽셀 = (float)기준너비 / (float)기준높이;
-			비율그룹 = 기준픽셀 - 1.6f;
+			기준픽셀 = (float)baj / (float)bak;
+			bao = 기준픽셀 - 1.6f;
 
 			if (multyImageAmount >= 1) {
 				QualitySettings.SetQualityLevel (1);
@@ -502,8 +557,8 @@ namespace 쿇{
 		public void StartGame(){
 
 			audioPlaying = false;
-			if (iGetCharacter > 7) {
-				iGetCharacter = 1;
+			if (aym > 7) {
+				aym = 1;
 			}
 			gameScore = 0;
 			gameIndex = 0;

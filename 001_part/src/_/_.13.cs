@@ -63,12 +63,64 @@ namespace 쿇
             if (ready)
             {
                 bcy = true;
-                bik = new 쿤();
+                bik = new global::퀉.쿤();
                 Invoke(h.gi.쿝(), 1.0f);
             }
             else
             {
             }
+        }
+
+        // Asks Play Games for the pending invitations (answered to 쿇(Invitation[])).
+        public void t()
+        {
+            if (bcy)
+            {
+                GooglePlayGames.PlayGamesPlatform.Instance.RealTime.GetAllInvitations(쿇);
+            }
+        }
+
+        // Server session (the request methods were lost): 쿿 asks the base URL for the server's URL (al), then 퀖 logs in
+        // (an); 퀉(byte,int) logs in again and resends a bike report (ak); 퀘 drops the credentials the server refused.
+        public void 쿿()
+        {
+            StartCoroutine(new al { request = new WWW(bhu), owner = this });
+        }
+
+        public void 퀖()
+        {
+            bib = true;
+            StartCoroutine(new an { request = 퀞Login(), owner = this });
+        }
+
+        void 퀉(byte slot, int amount)
+        {
+            StartCoroutine(new ak { request = 퀞Login(), kind = slot, index = amount, owner = this });
+        }
+
+        void 퀘()
+        {
+            bek = 0;
+            bel = string.Empty;
+            쿧((byte)0);
+        }
+
+        WWW 퀞Login()
+        {
+            WWWForm form = new WWWForm();
+            form.AddField(h.gi.퀉퀝(), 쿽());
+            form.AddField(h.gi.퀉쿽(), 퀲());
+            form.AddField(h.gi.퀉쿦(), bid);
+            return new WWW(bhu + h.gi.퀉쿪(), form);
+        }
+
+        // Race loading steps 3 and 5 (퀎.Update): what they did was lost with this class's Start; nothing to do here.
+        public void 쿟()
+        {
+        }
+
+        public void 퀈()
+        {
         }
 
         static void 퀑(bool value)
@@ -224,7 +276,7 @@ namespace 쿇
                             this.json = JsonMapper.ToObject(this.request.data);
                             this.serverTime = Convert.ToInt32(this.json[h.gi.퀉쿏()][h.gi.퀉쿥()].ToString());
                             this.owner.awy = this.serverTime;
-                            this.owner.쿧(0);
+                            this.owner.쿧((byte)0);
                         }
                         else
                         {
@@ -733,7 +785,7 @@ namespace 쿇
                         this.data = this.json[h.gi.퀉쿏()][h.gi.퀉쿙()].ToString();
                         if (this.data == string.Empty)
                         {
-                            this.owner.쿧(0);
+                            this.owner.쿧((byte)0);
                         }
                         else
                         {
@@ -788,36 +840,36 @@ namespace 쿇
 
         sealed partial class ao : IEnumerator, IDisposable, IEnumerator<object>
         {
-            internal int attempt;
-            internal WWW request;
-            internal JsonData json;
-            internal int value1;
-            internal int value2;
-            internal int value3;
-            internal int value4;
-            internal int value5;
-            internal int value6;
-            internal int value7;
-            internal int value8;
-            internal int value9;
-            internal int value10;
-            internal byte code1;
-            internal byte code2;
-            internal byte code3;
-            internal byte code4;
-            internal int value11;
-            internal byte code5;
-            internal float amount1;
-            internal float amount2;
-            internal float amount3;
-            internal float amount4;
-            internal string text;
+            internal int bma;
+            internal WWW bmb;
+            internal JsonData bmc;
+            internal int bmd;
+            internal int 퀄;
+            internal int 쾺;
+            internal int 퀦;
+            internal int 퀠;
+            internal int 퀳;
+            internal int 퀖;
+            internal int 퀑;
+            internal int 쿌;
+            internal int 퀘;
+            internal byte bme;
+            internal byte bmf;
+            internal byte bmg;
+            internal byte bmh;
+            internal int bmi;
+            internal byte 쿿;
+            internal float bmj;
+            internal float bmk;
+            internal float bml;
+            internal float bmm;
+            internal string bmn;
             internal Dictionary<string, string>.Enumerator headers;
             internal KeyValuePair<string, string> header;
-            internal int state;
-            internal object current;
+            internal int 쿝;
+            internal object bmq;
             internal WWW requestParam;
-            internal 퀞 owner;
+            internal 퀞 bms;
 
             public ao()
             {
@@ -828,7 +880,7 @@ namespace 쿇
                 [System.Diagnostics.DebuggerHiddenAttribute]
                 get
                 {
-                    return this.current;
+                    return this.bmq;
                 }
             }
 
@@ -837,7 +889,7 @@ namespace 쿇
                 [System.Diagnostics.DebuggerHiddenAttribute]
                 get
                 {
-                    return this.current;
+                    return this.bmq;
                 }
             }
         }

@@ -5,7 +5,7 @@ using 쿇;
 using 퀉;
 
 namespace 쿇 {
-	public class 쿵 : MonoBehaviour {
+	public partial class 쿵 : MonoBehaviour {
 		
 		const float ProgressScale = 2.8f;
 		global::퀉.쿼 localization;
@@ -256,13 +256,13 @@ namespace 쿇 {
 								}
 							} else {
 								if (disX < -swipeLarge) {
-									game.퀱().GetComponent<퀡>().퀉(4);
+									game.퀱().GetComponent<퀡>().퀉((byte)4);
 								} else if (disX < -swipeMedium) {
-									game.퀱().GetComponent<퀡>().퀉(3);
+									game.퀱().GetComponent<퀡>().퀉((byte)3);
 								} else if (disX < -swipeSmall) {
-									game.퀱().GetComponent<퀡>().퀉(2);
+									game.퀱().GetComponent<퀡>().퀉((byte)2);
 								} else {
-									game.퀱().GetComponent<퀡>().퀉(1);
+									game.퀱().GetComponent<퀡>().퀉((byte)1);
 								}
 							}
 							dragStart = Input.mousePosition;
@@ -410,7 +410,7 @@ namespace 쿇 {
 				touchOverlay.gameObject.active = false;
 			}
 			if (game.bah) {
-				쿅.퀄();
+				SystemUiMode.EnableImmersive();
 			}
 		}
 
@@ -476,7 +476,7 @@ namespace 쿇 {
 				if (GUI.Button(new Rect(476.0f,364.0f,280.0f,84.0f),localization.쿇(h.gi.퀠쿎()))) {
 					game.퀧(game.퀟()-5000);
 					game.bbr += 10;
-					game.쿧(0);
+					game.쿧((byte)0);
 					shopPage = 0;
 					shopOpen = false;
 					global::쿇.퀘.쿇(h.gi.퀠쿂());
@@ -492,7 +492,7 @@ namespace 쿇 {
 				if (GUI.Button(new Rect(476.0f,364.0f,280.0f,84.0f),localization.쿇(h.gi.퀠쿎()))) {
 					game.퀧(game.퀟()-45000);
 					game.bbr += 100;
-					game.쿧(0);
+					game.쿧((byte)0);
 					shopPage = 0;
 					shopOpen = false;
 					global::쿇.퀘.쿇(h.gi.퀠퀵());
@@ -508,7 +508,7 @@ namespace 쿇 {
 				if (GUI.Button(new Rect(476.0f,364.0f,280.0f,84.0f),localization.쿇(h.gi.퀠쿎()))) {
 					game.퀧(game.퀟()-400000);
 					game.bbr += 1000;
-					game.쿧(0);
+					game.쿧((byte)0);
 					shopPage = 0;
 					shopOpen = false;
 					global::쿇.퀘.쿇(h.gi.퀠쿲());
@@ -1165,7 +1165,7 @@ namespace 쿇 {
 				}
 				if (GUI.Button(new Rect(750.0f-buttonWidth,Screen.height-rowHeight*3.0f,buttonWidth,rowHeight),h.gi.퀘쿜())) {
 					if (game.쿉() == 3) {
-						퀞.bik.퀑();
+						퀞.bik.쿌();
 					} else {
 						GameObject.Find(h.gi.쿼()).GetComponent<networkController>().퀩();
 					}
@@ -1189,7 +1189,7 @@ namespace 쿇 {
 				}
 			}
 			game.퀱().GetComponent<퀡>().퀉(true);
-			game.쿧(0);
+			game.쿧((byte)0);
 			if (game.쿉() > 0) {
 				if (퀞.쿝().쿉() == 3) {
 					퀞.bik.퀳();

@@ -253,7 +253,7 @@ namespace 퀉
                                 break;
 
                             case 2:
-                                퀞.쿝().퀖(data[4]);
+                                퀞.쿝().퀖((int)data[4]);
                                 gameMenu.퀠(data[2]);
                                 break;
 
@@ -498,7 +498,7 @@ namespace 퀉
                             }
                             moto.hc.aqb = this.ReadFloat(data, 0x25);
                             moto.hc.aqc = this.ReadFloat(data, 0x29);
-                            ((global::쿇.퀡) moto).쿇(this.ReadFloat(data, 50));
+                            ((global::쿇.퀡) moto).쿊 = this.ReadFloat(data, 50) * 1000f;
                             this.raceTrack.ms[moto.aga] = moto.퀳();
                             moto.hh = 1f;
                         }
@@ -843,7 +843,7 @@ namespace 퀉
                 {
                     byte[] buffer = new byte[9];
                     buffer[0] = 0;
-                    buffer[1] = this.pingRound++;
+                    buffer[1] = ++this.pingRound;
                     this.pingReplies = 0;
                     this.pingTimes.Clear();
                     this.pingSentAt = Time.realtimeSinceStartup;
@@ -859,14 +859,14 @@ namespace 퀉
                 {
                     if (participant.ParticipantId != this.dtu)
                     {
-                        this.쿇(this.startMode, this.startArg1, this.startArg2, this.startArg3, participant.ParticipantId, ((float) this.pingTotals[participant.ParticipantId]) / this.pingRounds);
+                        this.쿇(this.startMode, this.startArg1, this.startArg2, this.startArg3, participant.ParticipantId, ((float) this.pingTotals[participant.ParticipantId]) / (this.pingRounds - 1));
                     }
                 }
                 foreach (Participant participant in 퀞.bil)
                 {
                     if (participant.ParticipantId != this.dtu)
                     {
-                        this.쿇(this.startMode, this.startArg1, this.startArg2, this.startArg3, participant.ParticipantId, ((float) this.pingTotals[participant.ParticipantId]) / this.pingRounds);
+                        this.쿇(this.startMode, this.startArg1, this.startArg2, this.startArg3, participant.ParticipantId, ((float) this.pingTotals[participant.ParticipantId]) / (this.pingRounds - 1));
                     }
                 }
                 퀞.쿝().퀄(true);
@@ -994,7 +994,7 @@ namespace 퀉
                     shadows2.djq = GameObject.Find("Detonado").GetComponent<UnityEngine.Light>();
                     shadows.djr = Camera.mainCamera;
                     shadows2.djr = Camera.mainCamera;
-                    shadows.쿇(false);
+                    shadows.SetHidden(false);
                     shadows.enabled = true;
                     moto.aax = shadows;
                     moto.aay = shadows2;

@@ -8,6 +8,11 @@ namespace 쿇
 {
 	public partial class 퀡
 	{
+		IEnumerator 쾺(int gear)
+		{
+			return new 퀵 { ald = this, akz = gear };
+		}
+
 		private sealed class 퀵 : IDisposable, IEnumerator, IEnumerator<object>
 		{
 			internal float aky;

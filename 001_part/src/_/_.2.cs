@@ -10,6 +10,14 @@ namespace 쿇
 {
 	public partial class 퀡 : MonoBehaviour
 	{
+		public bool aab, aij, aik, zt, zx;
+		public bool aae;
+		public float aal, abi, aeg, zh, zj, zp, 쿚, 퀇, 퀣;
+		public AudioSource ael;
+		public AnimationState agp;
+		public Vector3 aii;
+		public GameObject yv;
+
 		private void R()
 		{
 			if (GameObject.Find(gi.퀉퀐()) != null || !aih)
@@ -63,7 +71,7 @@ namespace 쿇
 				{
 					if (ahl.awr == 0)
 					{
-						gameObject.GetComponent<textonplayer>().쿇 = akc[i].transform;
+						gameObject.GetComponent<textonplayer>().target = akc[i].transform;
 						gameObject.GetComponent<textonplayer>().enabled = true;
 					}
 					else
@@ -181,7 +189,7 @@ namespace 쿇
 			쿯();
 			if (ahl.퀋() > 8)
 			{
-				ahl.쿠(1);
+				ahl.쿠((byte)1);
 				쿠();
 			}
 			else if (ahl.퀋() == 1)

@@ -8,6 +8,11 @@ namespace 쿇
 {
 	public partial class 퀡
 	{
+		IEnumerator 쿟()
+		{
+			return new 쿻 { alj = this };
+		}
+
 		private sealed class 쿻 : IDisposable, IEnumerator, IEnumerator<object>
 		{
 			internal float ale;

@@ -4,6 +4,19 @@ namespace 쿇
 {
     public partial class 퀡 : MonoBehaviour
     {
+		public byte aad, agd;
+		public float aag, acv, 쿋, 쿜, 쿣, 쿩;
+		public GameObject aap, aaq;
+		public ParticleEmitter aas, aau, aaw;
+		public AudioClip aem;
+		public Transform agg, ahv, ahw, ahx;
+		public AnimationState agx, agy, agz, aha;
+		public actualizador ahj, ahk;
+		public UnityEngine.UI.Text aho, ahp, ahq, ahs;
+		public bool ahz;
+		public float[] aip;
+		public int ait, ajs;
+
         private void 퀦(int frame)
         {
             ahl.awu = 1;

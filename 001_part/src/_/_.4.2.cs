@@ -8,6 +8,23 @@ namespace 쿇
 {
 	public partial class 퀡
 	{
+		쿲 akp;
+
+		IEnumerator 퀖(int pasos)
+		{
+			return akp = new 쿲 { amj = this, alk = pasos, 쿉 = pasos };
+		}
+
+		public void 퀖()
+		{
+			if (akp != null && akp.퀊 >= 0 && akp.amk != null) { StopCoroutine(akp); akp.퀊 = -1; aiu = false; }
+		}
+
+		public void 퀑()
+		{
+			if (aad != 1) AudioListener.pause = true;
+		}
+
 		private sealed partial class 쿲 : IDisposable, IEnumerator, IEnumerator<object>
 		{
 			internal int alk;
@@ -117,6 +134,29 @@ namespace 쿇
 			internal int 쿉;
 
 			internal 퀡 amj;
+
+			internal IEnumerator amk;
+
+			public bool MoveNext()
+			{
+				if (퀊 < 0) return false;
+				if (amk == null) amk = amj.AvanzarRepeticion(alk);
+				if (amk.MoveNext()) { ami = amk.Current; return true; }
+				퀊 = -1;
+				return false;
+			}
+
+			[DebuggerHidden]
+			public void Dispose()
+			{
+				퀊 = -1;
+			}
+
+			[DebuggerHidden]
+			public void Reset()
+			{
+				throw new NotSupportedException();
+			}
 
 			object IEnumerator<object>.Current
 			{

@@ -3,6 +3,8 @@ namespace 쿇 {
     using UnityEngine.UI;
 
     public partial class 퀡 : MonoBehaviour {
+		public vueltas agj;
+
 
         private void 퀠(int a) {
 

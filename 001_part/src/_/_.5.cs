@@ -15,6 +15,46 @@ namespace 쿇
 {
     public partial class 퀡 : MonoBehaviour
     {
+		public int adh, aaa, aaf, abk, aeh, aez, afa, afb, afd, afe, aff, afi, afk, afn, afp, afr, aga, agc, aje, ajf, ajg, ajt, aju, akg, akh, aki, akk, yl;
+		public bool aac, abd, abz, aeq, aer, aes, aet, aew, aex, aey, afg, afh, afm, afo, aih, akj, yo, yy, zz;
+		public float aah, aai, aaj, aak, aao, abm, abn, abo, abq, abr, abu, abv, abw, abx, aby, aco, acp, acq, acr, acs, act, acu, acy, acz, ada, adb, adc, adl, adm, adn, adr, ads, adt, adu, adw, adx, ady, aee, 쾹, 쿅, 쿏, 쿔, 쿕, 쿖, 쿙, 쿛, 쿢, 쿥, 쿫, 쿬, 쿮, 쿰, 쿴, 쿵, 쿶, 쿹, 쿾, 퀁, 퀏, 퀒, 퀓, 퀙, 퀚, 퀛, 퀜, 퀞, 퀢, 퀶;
+		public GameObject aar, yp, yq, yr, ys;
+		public ParticleAnimator aat, aav;
+		public byte abc, afq, afz, ahu;
+		public byte aka = 99;
+		public Vector3 adi, adj, adk, aeu, akf;
+		public 쾸 adp;
+		public WheelFrictionCurve adz, aea;
+		public float[] aeb;
+		public Transform age;
+		public Rigidbody agh;
+		public AnimationState agq, agr, ags;
+		public UnityEngine.UI.RawImage ahm;
+		public 퀡.쿂[] ahn;
+		public LODobject zb, zc, zd, ze, zf, zg;
+		public byte ahi;
+		public int necesitapaloftaN;
+		public float zi, zs;
+		public Vector3 ahe, zk, zm;
+
+		public float 퀉() { return abq * 4.5f; }
+
+		public float 퀄() { return abq * 4.5f; }
+
+		public float 퀦() { return 퀶; }
+
+		public int 쾺() { return aeh; }
+
+		public float 퀳() { return 쿊 / 1000f; }
+
+		// Torque curve: full acz at half of the rev limit aee, 60% at idle and at the limit,
+		// times the gear ratio.
+		private float 쿇(int gear, float rpm)
+		{
+			float x = rpm / aee;
+			return acz * aeb[gear] * (0.6f + 1.6f * x * (1f - x));
+		}
+
         public void 쿇(float a, float b, float c)
 		{
 			yl++;

@@ -7,6 +7,10 @@ namespace 쿇
 {
 	public partial class 퀡 : MonoBehaviour
 	{
+		public float adq;
+		public AudioSource aei, aek;
+		public byte akm;
+
 		public class 쿂
 		{
 			public Transform 쿇;
@@ -30,6 +34,18 @@ namespace 쿇
 		public IEnumerator aks()
 		{
 			return new 퀕 { aob = this };
+		}
+
+		// The iterator that aks() returns; nothing starts it and its body is lost, so it ends at once.
+		private sealed class 퀕 : IEnumerator
+		{
+			internal 퀡 aob;
+
+			public object Current { get { return null; } }
+
+			public bool MoveNext() { return false; }
+
+			public void Reset() { throw new NotSupportedException(); }
 		}
 
 		private void 퀉(float rpm, float throttle, float speed)

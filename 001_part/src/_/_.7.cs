@@ -5,7 +5,19 @@ namespace 쿇
 {
 	public partial class 퀡 : MonoBehaviour
 	{
-		private IEnumerator 쿳(int steps)
+		public 쿿 abf;
+		public 쿘[] abg, abh;
+		public AudioSource aej;
+		public SmoothFollow afv;
+		public bool ahy, aiu;
+		public cronometro aib;
+		public int ail, aim, ain, aiq, air, aiw, aix, aiy;
+		public 퀡[] akc;
+		public cloudsystem zl;
+		public byte zw;
+		public float 쿈, 쿊, 퀐, 퀴;
+
+		private IEnumerator 퀑(int steps)
 		{
 			if(!aiu){
 				int carCount;
@@ -834,7 +846,7 @@ namespace 쿇
 								akc[car].ahc[bone].position = Vector3.Lerp(abf.mk[car, previousPose[car], bone].쿇, abf.mk[car, abg[car].aqf, bone].쿇, blend);
 								akc[car].ahc[bone].localRotation = Quaternion.Lerp(Quaternion.Euler(abf.mk[car, previousPose[car], bone].퀉), Quaternion.Euler(abf.mk[car, abg[car].aqf, bone].퀉), blend);
 							}
-							if(퀞.쿝().쿫() == 1){
+							if(global::쿇.퀞.쿝().쿫() == 1){
 								akc[car].ahk.쿇();
 							}
 						}else{

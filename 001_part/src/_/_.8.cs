@@ -16,6 +16,15 @@ namespace 쿇
 		private delegate void DelayCallback();
 		private sealed partial class 쿳 : System.Collections.IEnumerator, System.IDisposable, System.Collections.Generic.IEnumerator<object>
 		{
+			internal int 쿧;
+			internal System.Collections.IEnumerator 쿉;
+			object System.Collections.Generic.IEnumerator<object>.Current { get { return 쿉.Current; } }
+			object System.Collections.IEnumerator.Current { get { return 쿉.Current; } }
+			public bool MoveNext()
+			{
+				if (쿧 < 0 || !쿉.MoveNext()) { 쿧 = -1; return false; }
+				return true;
+			}
 			[System.Diagnostics.DebuggerHiddenAttribute]
 			public void Dispose()
 			{

@@ -328,6 +328,30 @@ namespace 쿇
         public string bij;
         public static global::퀉.쿤 bik;
         public static System.Collections.Generic.List<Participant> bil;
+        // Settings read by ControlledMoto (Corredor) and MotoFantasma (control) under readable names; no 퀞 counterpart found.
+        public bool isMultiplayer, shift, endInMode, antiWheelie, autoCenter, invertedAcc, invertedBrk, cScreen, inputPriority, asx;
+        public byte controlType, pausas, nivelJugador;
+        public int nivelDificultad, baseHeight, zurdo, soundPause, bestHits, numberRestarts, modo, fallmargin;
+        public float suspAdjust, abaa, abaagr;
+        public string axisAcc, axisBrk, axisDir;
+        public UnityEngine.Vector3 perv;
+        public byte nivel() { return nivelJugador; }
+        public int getMode() { return modo; }
+        public int getPausas() { return pausas; }
+        public void setPausas(byte n) { pausas = n; }
+        public bool frenoSeparado() { return false; }
+        public bool decBraking() { return false; }
+        public int accelHeight() { return baseHeight; }
+        public int brakeHeight() { return baseHeight; }
+        public int recordIndice() { return 0; }
+        public void actualizar(bool b) { }
+        public int s_perversao() { return 0; }
+        public int es_psel_ctc() { return nivelDificultad; }
+        public int get_tpp() { return 0; }
+        public int s_clfxflkf() { return nivelDificultad; }
+        public int s_exit() { return 쾻(); }
+        public int s_modo() { return modo; }
+        public float s_dist_visao() { return 1f; }
         private static System.Action<Invitation[]> bim;
         private static System.Action<bool> bin;
         private static System.Action<bool> bio;
@@ -457,6 +481,11 @@ namespace 쿇
 
         private static 퀞 bap;
 
+        public static 퀞 쿝()
+        {
+            return bap;
+        }
+
         public void 쿇()
         {
             for (int i = 0; i < 9; i++)
@@ -560,6 +589,15 @@ namespace 쿇
             byte[] output = cryptoTransform.TransformFinalBlock(input, 0, input.Length);
             tripleDes.Clear();
             return Encoding.UTF8.GetString(output);
+        }
+
+        // The session token (bel) from the device id and the server's data: HMAC-SHA256 keyed by bhy, in hex.
+        public string 퀉(string text)
+        {
+            using (HMACSHA256 mac = new HMACSHA256(Encoding.UTF8.GetBytes(bhy)))
+            {
+                return Convert.ToHexString(mac.ComputeHash(Encoding.UTF8.GetBytes(text)));
+            }
         }
 
         public string 쿇(float return_time)

@@ -1281,7 +1281,7 @@ namespace 쿇
 					float slideTo = (float)(points + earned - levelStart) / (float)span;
 					if (oc != null)
 					{
-						oc.쿇(slideFrom, slideTo, Color.red, caption, earned, rankId, total);
+						oc.SetBoxes(slideFrom, slideTo, Color.red, caption, earned, rankId, total);
 					}
 					points += earned;
 					퀞.쿝().퀮(points);
@@ -1302,10 +1302,10 @@ namespace 쿇
 			{
 				level++;
 				퀞.쿝().쿑();
-				oc.쿇();
+				if (oc != null) oc.dameEspecial();
 				퀞.쿝().쿝(level);
 				int reward = level * 2000;
-				od.쿇(0f, 1f, Color.yellow, string.Empty, reward, -1, -1);
+				if (od != null) od.SetBoxes(0f, 1f, Color.yellow, string.Empty, reward, -1, -1);
 				퀞.쿝().퀋(reward);
 				퀞.쿝().쿧((byte)0);
 			}

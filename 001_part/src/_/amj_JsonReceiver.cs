@@ -6,6 +6,12 @@ namespace 쿇
 {
 public partial class 퀡 : MonoBehaviour
 {
+		public int afl, ais, aiz;
+		public SmoothFollow afu;
+		public int[] aiv;
+
+
+퀡 amj { get { return this; } }
 
 public IEnumerator AvanzarRepeticion(int pasos)
 {
@@ -912,7 +918,7 @@ amj.akc[c].afo=amj.abg[c].aqa;
  Quaternion.Euler(amj.abf.mk[c,amj.abg[c].aqf,k].퀉)
  ,distancia);
  }
- if(퀞.쿝().쿫()==1)
+ if(global::쿇.퀞.쿝().쿫()==1)
  {
  amj.akc[c].ahk.쿇();
  }
@@ -1094,7 +1100,7 @@ if(amj.aci!=null)
  amj.aci.localEulerAngles=new Vector3(refer.y*140,0,0);
 }
 }
-if(퀞.쿝().쿫()==1 && amj.afo==true)
+if(global::쿇.퀞.쿝().쿫()==1 && amj.afo==true)
 {
  amj.ahk.쿇();
 }

@@ -6,6 +6,16 @@ namespace 쿇
 
 	public partial class 퀡 : MonoBehaviour
 	{
+		public Mesh acl;
+		public byte afj, zv;
+		public UnityEngine.UI.Text ahr;
+		public float aic, aid, 쿘;
+		public Color[] aie = new Color[5];
+		public Color[] aif = new Color[5];
+		public 쿰 akb;
+		public int yw;
+		public bool zy;
+
 		public void Start()
 		{
 			if (global::쿇.퀞.쿝().쿉() > 0)
@@ -402,7 +412,7 @@ namespace 쿇
 			
 			if (afz == 1 && ahl.bih)
 			{
-				ahl.쿠(9);
+				ahl.쿠((byte)9);
 				
 				this.쿠();
 
@@ -418,6 +428,44 @@ namespace 쿇
 				{
 					afr = 60;
 				}
+			}
+			
+			aab = true;
+		}
+		
+		// Set-up that the prefab cannot hold: the wheels (each WheelCollider with its wheel mesh as
+		// child 0, the front one first) and the rider's animation states, in the order of the
+		// clips of agt's Animation: shift, brake, throttle, ags, steer (2), lean (2).
+		public void 퀘()
+		{
+			WheelCollider[] ruedas = GetComponentsInChildren<WheelCollider>(true);
+			adh = ruedas.Length;
+			ahn = new 쿂[adh];
+			for (int i = 0; i < adh; i++)
+			{
+				ahn[i] = new 쿂();
+				ahn[i].aku = ruedas[i];
+				ahn[i].akt = ruedas[i].gameObject;
+				ahn[i].쿇 = ruedas[i].transform.childCount > 0 ? ruedas[i].transform.GetChild(0) : ruedas[i].transform;
+				ahn[i].akw = i == 0 ? global::쿇.쾸.전륜 : global::쿇.쾸.후륜;
+				ahn[i].퀄 = i == 0 ? 30f : 0f;
+			}
+			adp = global::쿇.쾸.후륜;
+			AnimationState[] estados = new AnimationState[8];
+			int n = 0;
+			foreach (AnimationState estado in agt.GetComponent<Animation>())
+			{
+				if (n < 8) estados[n++] = estado;
+			}
+			agp = estados[0]; agq = estados[1]; agr = estados[2]; ags = estados[3];
+			agx = estados[4]; agy = estados[5]; agz = estados[6]; aha = estados[7];
+			agj = new vueltas(zv, (byte)ahl.쾻());
+			ahj = gameObject.AddComponent<actualizador>();
+			ahk = ahj;
+			if (afz == 1)
+			{
+				afu = Camera.main.GetComponent<SmoothFollow>();
+				afu.asb = age;
 			}
 		}
 		

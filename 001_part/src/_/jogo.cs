@@ -94,7 +94,7 @@ namespace 쿇
 
 
                 퀦((int)bep[2]);
-                퀄((bep[3] / 10));
+                퀄((bep[3] / 10f));
 
                 퀩(bep[4], awi);
                 퀟((int)bep[5]);
@@ -166,6 +166,25 @@ namespace 쿇
         {
             bau = value;
           
+        }
+
+        // Track chosen by the menu (int forms; the float ones format a time, set the recording rate and the
+        // resolution divisor): 퀉 a race of mode 1, 퀄 of modes 2 and 4-7, 쾺 a skill track. Map id bau and the
+        // scene the loader 퀎 loads (baq); the game's table of scene names is lost, the map id names the scene.
+        public void 퀉(int value)
+        {
+            퀦(value);
+            쾺(value.ToString());
+        }
+
+        public void 퀄(int value)
+        {
+            퀉(value);
+        }
+
+        public void 쾺(int value)
+        {
+            퀉(value);
         }
 
         public void 퀉(bool value)
@@ -1467,7 +1486,7 @@ namespace 쿇
             if (type == 2)
             {
 
-              int value = (int)System.Math.Round(쿇(id, 0, 0));
+              int value = (int)System.Math.Round(쿇(id, 0f, 0f));
                 if (value > 15)
                 {
 
@@ -1490,7 +1509,7 @@ namespace 쿇
           if (type == 1)
             {
 
-                int value = (int)System.Math.Round(쿇(id, 0, 0));
+                int value = (int)System.Math.Round(쿇(id, 0f, 0f));
                 if (value > 18)
                 {
 
@@ -1515,7 +1534,7 @@ namespace 쿇
             else
                 if (type == 3)
             {
-                int value = (int)System.Math.Round(쿇(id, 0, 0));
+                int value = (int)System.Math.Round(쿇(id, 0f, 0f));
                 if (value > 35)
                 {
 
@@ -1536,7 +1555,7 @@ namespace 쿇
             else
                 if (type == 4)
             {
-                int value = (int)System.Math.Round(쿇(id, 0, 0));
+                int value = (int)System.Math.Round(쿇(id, 0f, 0f));
                 if (value > 45)
                 {
 
@@ -1558,7 +1577,7 @@ namespace 쿇
                 else
                 if (type == 5)
             {
-                int value = (int)System.Math.Round(쿇(id, 0, 0));
+                int value = (int)System.Math.Round(쿇(id, 0f, 0f));
                 if (value > 55)
                 {
 
@@ -1579,7 +1598,7 @@ namespace 쿇
                 else
                 if (type == 6)
             {
-                int value = (int)System.Math.Round(쿇(id, 0, 0));
+                int value = (int)System.Math.Round(쿇(id, 0f, 0f));
                 if (value > 65)
                 {
 

@@ -759,8 +759,8 @@ namespace com
 					// dividing by screenWidth / Screen.width converts it to real pixels, so x 100
 					// at a reference width of 1280 becomes 200 on a 2560 screen.
 					Vector2 _viewPos = gameManager.GetMiniViewPos();
-					float _scaleW = (float)GameManager.GetInstance().screenWidth / (float)Screen.width;
-					float _scaleH = (float)GameManager.GetInstance().screenHeight / (float)Screen.height;
+					float _scaleW = (float)global::쿇.퀞.쿝().baj / (float)Screen.width;
+					float _scaleH = (float)global::쿇.퀞.쿝().bak / (float)Screen.height;
 					_viewPos.x /= _scaleW;
 					_viewPos.y /= _scaleH;
 					// The viewport origin is bottom-left, so y subtracts the top offset plus the
@@ -821,8 +821,8 @@ namespace com
 				{
 					miniCamFollow = GameObject.Find(StringTable.Current.MiniCameraName()).GetComponent<SmoothFollow>();
 					Vector2 _viewPos = gameManager.GetMiniViewPos();
-					float _scaleW = (float)GameManager.GetInstance().screenWidth / (float)Screen.width;
-					float _scaleH = (float)GameManager.GetInstance().screenHeight / (float)Screen.height;
+					float _scaleW = (float)global::쿇.퀞.쿝().baj / (float)Screen.width;
+					float _scaleH = (float)global::쿇.퀞.쿝().bak / (float)Screen.height;
 					_viewPos.x /= _scaleW;
 					_viewPos.y /= _scaleH;
 					Rect _viewRect = new Rect(_viewPos.x / Screen.width, 1f - (_viewPos.y + Screen.height * 0.4f) / Screen.height, 0.15f, 0.4f);
@@ -849,6 +849,16 @@ namespace com
 			{
 				car_for_bipedrider.active = true;
 			}
+		}
+
+		/// <summary>
+		/// Points the main camera's chase follower at this vehicle (the mini camera is placed by T and r).
+		/// </summary>
+		private void SetupMainView()
+		{
+			mainCamFollow = Camera.main.GetComponent<SmoothFollow>();
+			if(mainCamFollow != null)
+				mainCamFollow.asb = transform;
 		}
 	}
 }

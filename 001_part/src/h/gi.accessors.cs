@@ -10,7 +10,7 @@ namespace h
 {
 	internal partial class gi
 	{
-		internal static readonly string[] eao = new string[2470];
+		internal static readonly string[] eao = new string[2479];
 
 		internal static string eap(int slot, int start, int count) => eao[slot] = "s" + slot;
 		public static string 쾷() => eao[1000] ?? eap(1000, 0, 0);

@@ -1,0 +1,209 @@
+// The Player's scenes: one builder for the boot scene and for each scene the game loads by name. Scene and object
+// names come only from the game's own accessors (h.gi); each scene holds the objects the scripts look up (Find by
+// name, tag or type) with the components and public fields those lookups use. Inspector-only assets (textures,
+// materials, meshes, fonts, skins, audio clips, curves) get blank placeholders (Fill). Prefabs: Prefabs.cs.
+using System;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using 쿇;
+
+static partial class Scenes
+{
+	// The Player's own scene: what carga.cs expects before the menu.
+	public const string Boot = "boot";
+
+	public static void Register()
+	{
+		Host.RegisterScene(Boot, BuildBoot);
+		Host.RegisterScene(h.gi.퀦퀢(), BuildMenu);
+		// Loaded only by the grafted start-up in _.12.cs (StartGame, LoadScene), which nothing calls: nothing is known
+		// of what they held, so they load empty rather than fail.
+		Host.RegisterScene(h.gi.퀦쿔(), Empty);
+		Host.RegisterScene(h.gi.퀦퀶(), Empty);
+		Host.RegisterScene(h.gi.퀦쿘(), Empty);
+		// The race: 퀎 loads 퀞.쾷() additively, then 퀞.쾷()+h.gi.퀠쾺() (extra scenery, config's carriers).
+		foreach (string name in RaceNames()) {
+			Host.RegisterScene(name, BuildRace);
+			Host.RegisterScene(name + h.gi.퀠쾺(), Empty);
+		}
+		Prefabs.Register();
+	}
+
+	// Every name 퀞.쾷() can give. It returns the field baq, which only the setter 쾺(string) writes, and no code
+	// calls that setter: the game names no race scene yet. Add here the names its setter is given once it is.
+	static string[] RaceNames()
+	{
+		return new string[0];
+	}
+
+	static void Empty() { }
+	static readonly System.Collections.Generic.List<GameObject> made = new System.Collections.Generic.List<GameObject>();
+
+	// ---- helpers
+	// A scene object with these components (a RectTransform first when asked), under parent when given.
+	internal static GameObject Obj(string name, Transform parent, params Type[] comps)
+	{
+		GameObject go = new GameObject(name);
+		made.Add(go);
+		foreach (Type t in comps) go.AddComponent(t);
+		if (parent != null) go.transform.parent = parent;
+		return go;
+	}
+	internal static T Add<T>(string name, Transform parent) where T : Component { return Obj(name, parent, typeof(T)).GetComponent<T>(); }
+	// uGUI element under parent at a screen rect (pixels, origin bottom-left).
+	internal static GameObject UI(string name, Transform parent, Rect r, params Type[] comps)
+	{
+		GameObject go = new GameObject(name);
+		RectTransform rt = go.AddComponent<RectTransform>();
+		rt.anchorMin = rt.anchorMax = rt.pivot = Vector2.zero;
+		rt.anchoredPosition = new Vector2(r.x, r.y);
+		rt.sizeDelta = new Vector2(r.width, r.height);
+		foreach (Type t in comps) go.AddComponent(t);
+		go.transform.parent = parent;
+		return go;
+	}
+	// A blank stand-in for a missing asset of type t (null for other types).
+	internal static object Blank(Type t)
+	{
+		if (t == typeof(Texture) || t == typeof(Texture2D)) return new Texture2D(1, 1);
+		if (t == typeof(Material)) return new Material((Shader)null);
+		if (t == typeof(AnimationCurve)) return new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(1f, 1f));
+		if (t == typeof(GUIStyle)) return new GUIStyle();
+		if (t == typeof(Mesh) || t == typeof(AudioClip) || t == typeof(Font) || t == typeof(GUISkin) || t == typeof(AnimationClip))
+			return Activator.CreateInstance(t, true);
+		return null;
+	}
+	// Gives each unset public asset field of c (and asset arrays, n long) a blank, as the inspector would have set it.
+	internal static void Fill(Component c, int n = 0)
+	{
+		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public)) {
+			object v = f.GetValue(c);
+			if (f.FieldType.IsArray) {
+				Type e = f.FieldType.GetElementType();
+				if (v != null || Blank(e) == null) continue;
+				Array a = Array.CreateInstance(e, n);
+				for (int i = 0; i < n; i++) a.SetValue(Blank(e), i);
+				f.SetValue(c, a);
+			} else if (v == null || (v is UnityEngine.Object && !(UnityEngine.Object)v)) {
+				object b = Blank(f.FieldType);
+				if (b != null) f.SetValue(c, b);
+			}
+		}
+	}
+	// Each object named by these accessors, with the components given, under parent.
+	static void Many(Transform parent, Type[] comps, params string[] names)
+	{
+		foreach (string n in names) Obj(n, parent, comps);
+	}
+	static Type[] T(params Type[] t) { return t; }
+
+	// ---- boot: carga keeps 쿇 (the game state 퀞) alive, then loads the menu by h.gi.퀦퀢().
+	static void BuildBoot()
+	{
+		GameObject game = Obj("game", null, typeof(퀞));
+		Add<carga>("boot", null).쿇 = game;
+	}
+
+	// ---- menu scene (menu.cs .. menu.8.cs, 퀎, buttons.cs lookups)
+	// The buttons wired to menu.p(n), n = 1..29: a grid of 6 columns from the top left of the screen, each
+	// ButtonW x ButtonH pixels; button n's centre is ButtonAt(n) (what boot.script clicks).
+	public const int ButtonW = 200, ButtonH = 100;
+	public static Vector2 ButtonAt(int n)
+	{
+		return new Vector2(((n - 1) % 6) * ButtonW + ButtonW / 2, Screen.height - ((n - 1) / 6) * ButtonH - ButtonH / 2);
+	}
+
+	static void BuildMenu()
+	{
+		made.Clear();
+		// scenery, switched off by menu.5 퀍() as the race loads: the menu camera, the showroom anchor
+		Transform scenery = Obj(h.gi.퀠퀥(), null).transform;
+		GameObject cam = Obj("menu camera", scenery, typeof(Camera), typeof(AudioSource), typeof(AudioListener));
+		cam.tag = "MainCamera";
+		Obj(h.gi.쾺퀡(), scenery);
+		Obj(h.gi.퀦쿰(), null, typeof(Light));
+		Obj(h.gi.퀦퀚(), null, typeof(Light));
+		Obj(h.gi.퀄퀄(), null);
+		GameObject board = Obj(h.gi.퀳퀴(), null, typeof(MeshFilter), typeof(MeshRenderer));
+		board.GetComponent<Renderer>().sharedMaterial = new Material((Shader)null);
+		Obj(h.gi.퀦쿖(), null, typeof(GUIText));
+		Obj(h.gi.쿌퀧(), null, typeof(EventSystem), typeof(StandaloneInputModule));
+
+		// the menu's uGUI: canvas, panels that menu toggles, texts it writes, the picture and the buttons
+		Rect screen = new Rect(0f, 0f, Screen.width, Screen.height);
+		GameObject canvas = UI(h.gi.쿌쿧(), null, screen, typeof(Canvas));
+		Transform cv = canvas.transform;
+		foreach (string n in new[] { h.gi.쿌퀋(), h.gi.쿌쾻(), h.gi.쿌쿼(), h.gi.쿌퀊(), h.gi.퀖쿳(), h.gi.쿌쿉(), h.gi.쿌퀱(), h.gi.쿌쿑() })
+			UI(n, cv, screen);
+		UI(h.gi.쿌쿠(), cv, screen, typeof(Image)).GetComponent<Image>().raycastTarget = false;
+		foreach (string n in new[] { h.gi.쾺퀅(), h.gi.쿢(), h.gi.퀉쿘(), h.gi.퀙(), h.gi.퀠쿅(), h.gi.퀠쿈(), h.gi.퀠쿖(), h.gi.퀠쿢(),
+				h.gi.퀠쿨(), h.gi.퀠쿮(), h.gi.퀠쿵(), h.gi.퀠쿶(), h.gi.퀠쿺(), h.gi.퀠퀂(), h.gi.퀠퀙(), h.gi.퀠퀬(), h.gi.퀳쾻(),
+				h.gi.퀳쿃(), h.gi.퀳퀋(), h.gi.퀳퀯(), h.gi.퀳퀰(), h.gi.쿌쿈(), h.gi.쿌쿖(), h.gi.쿌쿣(), h.gi.쿌쿮(), h.gi.쿌쿵(),
+				h.gi.쿌퀂(), h.gi.쿌퀇(), h.gi.쿌퀛(), h.gi.쿌퀢(), h.gi.쿌퀬() })
+			UI(n, cv, new Rect(0f, 0f, 10f, 10f), typeof(Text)).GetComponent<Text>().raycastTarget = false;
+
+		// the controller: menu (with config, which 퀎 removes at race start), its status GUIText and click sound source
+		GameObject ctl = Obj(h.gi.퀉쿳(), null, typeof(GUIText), typeof(AudioSource), typeof(config));
+		menu m = ctl.AddComponent<menu>();
+		Fill(m);
+		Fill(ctl.GetComponent<config>());
+		m.bok = Obj("bok", scenery);
+		m.bol = Obj("bol", scenery);
+		m.bwt = Add<paramoto>("bwt", scenery);
+		m.bue = UI("bue", cv, new Rect(0f, 0f, 10f, 10f), typeof(Text)).GetComponent<Text>();
+		m.buf = UI("buf", cv, new Rect(0f, 0f, 10f, 10f), typeof(Text)).GetComponent<Text>();
+		m.bvl = UI("bvl", cv, new Rect(0f, 0f, 10f, 10f), typeof(Text)).GetComponent<Text>();
+		m.bvm = UI("bvm", cv, new Rect(0f, 0f, 10f, 10f), typeof(Text)).GetComponent<Text>();
+		foreach (FieldInfo f in typeof(menu).GetFields(BindingFlags.Instance | BindingFlags.Public))
+			if (f.FieldType == typeof(GameObject) && f.GetValue(m) == null) f.SetValue(m, UI(f.Name, cv, screen));
+		for (int n = 1; n <= 29; n++) {
+			Vector2 c = ButtonAt(n);
+			int k = n;
+			UI("p" + n, cv, new Rect(c.x - ButtonW / 2, c.y - ButtonH / 2, ButtonW, ButtonH), typeof(Image), typeof(Button))
+				.GetComponent<Button>().onClick.AddListener(() => m.p(k));
+		}
+	}
+
+	// ---- race scene (semaforo, sector, cronometro, dat, inicia, coche, Skin, _.2/_.7/_.14 lookups)
+	static void BuildRace()
+	{
+		made.Clear();
+		GameObject cam = Obj("race camera", null, typeof(Camera), typeof(AudioListener), typeof(AudioSource), typeof(SmoothFollow));
+		cam.tag = "MainCamera";
+		Many(null, T(typeof(sector)), h.gi.쾷(), h.gi.퀔(), h.gi.퀩(), h.gi.퀪(), h.gi.퀮());
+		Many(null, T(typeof(GUIText), typeof(cronometro)), h.gi.쾾());
+		Many(null, T(typeof(AudioSource), typeof(semaforo)), h.gi.쿧());
+		Many(null, T(typeof(global::퀉.퀃)), h.gi.쿫());
+		Many(null, T(typeof(inicia)), h.gi.퀘쾷());
+		Many(null, T(typeof(dat)), h.gi.퀘퀩());
+		Many(null, T(typeof(Finish)), h.gi.퀉퀬());
+		Many(null, T(typeof(Light)), h.gi.쿍퀑());
+		Many(null, T(typeof(WrongWayWarning)), "WrongWayWarning");
+		Many(null, T(typeof(GUITexture)), h.gi.쿆(), h.gi.퀄쿽(), h.gi.퀈쿈(), h.gi.퀈쿖(), h.gi.퀈쿣(), h.gi.퀈퀂(), h.gi.퀈퀛(), h.gi.퀈퀤());
+		Many(null, T(typeof(MeshFilter), typeof(MeshRenderer)), h.gi.퀖(), h.gi.퀉퀭(), h.gi.퀄쿼(), h.gi.퀄퀊());
+		Many(null, T(), h.gi.쾺퀮(), h.gi.쿄(), h.gi.쿌퀁(), h.gi.퀄쿪(), h.gi.퀈쿲(), h.gi.퀈쿳(), h.gi.퀈퀅(), h.gi.퀈퀵(), h.gi.퀉쿅(),
+			h.gi.퀄퀉(), h.gi.퀉쿭(), h.gi.퀉쿷(), h.gi.퀉퀨(), h.gi.퀉퀐(), h.gi.쿩(), h.gi.퀈쿻(), h.gi.퀉쾼(), h.gi.퀈쿊(), h.gi.퀈쿋(),
+			h.gi.퀈쿏(), h.gi.퀈쿐(), h.gi.퀈쿔(), h.gi.퀈쿕(), h.gi.퀈쿘(), h.gi.퀈쿚(), h.gi.퀈쿥(), h.gi.퀈쿫(), h.gi.퀈쿰(), h.gi.퀈쿹(),
+			h.gi.퀈쿾(), h.gi.퀈퀒(), h.gi.퀈퀓(), h.gi.퀈퀕(), h.gi.퀈퀚(), h.gi.퀈퀜(), h.gi.퀈퀞(), h.gi.퀈퀥(), h.gi.퀈퀴(), h.gi.퀈퀶());
+		Rect screen = new Rect(0f, 0f, Screen.width, Screen.height);
+		Transform hud = UI(h.gi.퀳(), null, screen, typeof(Canvas)).transform;
+		foreach (string n in new[] { h.gi.퀶(), h.gi.퀄쿿(), h.gi.퀄퀘(), h.gi.퀄쿌(), h.gi.퀉쿱(), h.gi.쾽(), h.gi.퀧() })
+			UI(n, hud, new Rect(0f, 0f, 10f, 10f), typeof(Text));
+		UI(h.gi.퀇(), hud, new Rect(0f, 0f, 10f, 10f), typeof(Text), typeof(posicion));
+		UI(h.gi.퀄쾺(), hud, new Rect(0f, 0f, 10f, 10f), typeof(RawImage));
+		Obj("controls", null, typeof(global::퀉.쿠));
+		// the touch controls (buttons.dmj: 0 ok, 1 throttle, 2 brake, 3 camera, 4 pause, 5 nitro, 6 left, 7 right)
+		for (int j = 0; j < 8; j++) {
+			GameObject b = Obj("button" + j, null, typeof(GUITexture), typeof(GUIText));
+			buttons c = b.AddComponent<buttons>();
+			c.dmi = b.GetComponent<GUITexture>();
+			c.dmj = j;
+		}
+		foreach (GameObject go in made) {
+			foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>()) Fill(b);
+			if (go.GetComponent<GUITexture>() != null) go.transform.localScale = Vector3.zero;	// the pixel inset alone places it
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in is one static world: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Starts each test on a fresh engine with an empty data folder, and keeps the log.
+public abstract class TestHost : IDisposable
+{
+	protected readonly List<string> log = new List<string>();
+	protected readonly string dataFolder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+	protected TestHost()
+	{
+		Environment.SetEnvironmentVariable("GAME_DATA", dataFolder);
+		Host.Reset();
+		Host.Log = log.Add;
+	}
+
+	public virtual void Dispose()
+	{
+		Host.Reset();
+		Host.Log = Console.WriteLine;
+		try { Directory.Delete(dataFolder, true); } catch (IOException) { }
+	}
+}
