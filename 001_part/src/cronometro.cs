@@ -25,7 +25,7 @@ public partial class cronometro : MonoBehaviour
 	{
 		if (dnd || dnr) return;
 		dng = (int)((Time.time - dmv) * 100f);
-		if (reloj != null) reloj.text = string.Format("{0}:{1:00}.{2:00}", dng / 6000, dng / 100 % 60, dng % 100);
+		if (reloj != null) reloj.text = global::쿇.퀞.쿝().퀉(dng / 100f);
 	}
 
 	public void 퀦()
