@@ -349,6 +349,7 @@ namespace 쿇
 		}
 		public void 쿧(byte mode = 0) {
 			String path = bif + h.gi.쾺퀓();
+			if (bep.Length < 1024 * 14) { bep = new byte[1024 * 14]; }	// 퀄(string) leaves a shared replay's data in the save buffer
 			int pos = 0;
 			bep[pos++] = 57;
 			bep[pos++] = (byte) bdm;
