@@ -61,17 +61,20 @@ namespace GameServer
 			return new Reply { Body = Encoding.UTF8.GetBytes("http://127.0.0.1:" + Port + "/" + h.gi.쾺쿯()) };
 		}
 
-		// Login: by device id; makes the user on first sight, issues a fresh token.
+		// Login: by name and secret when a secret is sent (the user on a new device: it moves there), else by device
+		// id; makes the user on first sight, issues a fresh token.
 		Reply Login(Form f)
 		{
-			string device = f[h.gi.퀉쿦()] ?? "";
-			User u = users.Values.FirstOrDefault(x => x.Device == device);
+			string device = f[h.gi.퀉쿦()] ?? "", name = f[h.gi.퀉퀝()] ?? "", secret = f[h.gi.퀉쿽()] ?? "";
+			User u = secret.Length == 0 ? null : users.Values.FirstOrDefault(x => x.Name == name && x.Secret == secret);
+			if (u != null) u.Device = device;
+			else u = users.Values.FirstOrDefault(x => x.Device == device);
 			if (u == null) {
 				u = new User { Id = users.Count + 1, Device = device };
 				users[u.Id] = u;
 			}
-			u.Name = f[h.gi.퀉퀝()] ?? u.Name;
-			u.Secret = f[h.gi.퀉쿽()] ?? u.Secret;
+			u.Name = name;
+			u.Secret = secret;
 			u.Token = Convert.ToHexString(RandomNumberGenerator.GetBytes(8));
 			u.Key = game.퀉(u.Device + u.Token);
 			u.Issued = DateTime.UtcNow;
@@ -171,8 +174,7 @@ namespace GameServer
 
 		static Reply Bytes(byte[] b) { return new Reply { Body = b, Type = "application/octet-stream" }; }
 
-		// Profile backup: 쾺퀥 1 keeps the posted blob, 2 answers the profile as the server knows it (퀞's ao),
-		// 3 answers the kept blob (퀞's ai).
+		// Profile backup: 쾺퀥 1 keeps the posted blob (퀞's 쿧(1)), 2 answers the profile as the server knows it (퀞's 퀳, ao).
 		Reply Backup(Form f)
 		{
 			User u = Session(f);
@@ -182,7 +184,6 @@ namespace GameServer
 				f.Files.TryGetValue(h.gi.퀉쾻(), out u.Backup);
 				return Json(new JsonData());
 			}
-			if (op == 3) return Bytes(u.Backup ?? new byte[0]);
 			if (op != 2) return new Reply { Status = 400 };
 			JsonData j = Session(u);
 			string[] levels = { h.gi.퀉퀱(), h.gi.퀦쿬(), h.gi.퀦퀁() }, points = { h.gi.퀲(), h.gi.퀦쾹(), h.gi.퀦쿷() };
