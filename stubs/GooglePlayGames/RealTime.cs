@@ -2,7 +2,8 @@
 // inside this process by RealTimeHub (a static in-memory hub): AcceptInvitation joins the room named by the
 // invitation id; when RealTimeHub.RoomSize participants have joined, each gets OnRoomSetupProgress and
 // OnRoomConnected(true). Messages go to the listener of the target participant. Every callback is queued and runs
-// on the main thread (UnityEngine.MainThreadQueue.Pump). A loopback relay between two processes is not done here.
+// on the main thread (UnityEngine.MainThreadQueue.Pump), with PlayGamesPlatform.Instance set to the receiving
+// member's platform (two users in one process answer as themselves). Between two processes: RealTimeRelay.cs.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -63,6 +64,18 @@ namespace GooglePlayGames.BasicApi.Multiplayer
 		internal static readonly Dictionary<string, List<Member>> rooms = new Dictionary<string, List<Member>>();
 		static int s_next;
 
+		// Stand-in only: runs before each callback with its listener (a test with two users in one process may switch game state).
+		public static Action<RealTimeMultiplayerListener> Delivering;
+
+		static void Deliver(Member y, Action<RealTimeMultiplayerListener> call)
+		{
+			MainThreadQueue.Post(() => {
+				if (y.client != null) PlayGamesPlatform.Instance = y.client.platform;
+				if (Delivering != null) Delivering(y.listener);
+				call(y.listener);
+			});
+		}
+
 		internal static Member Join(string roomId, RealTimeClient client, RealTimeMultiplayerListener listener, string displayName)
 		{
 			List<Member> room;
@@ -74,20 +87,20 @@ namespace GooglePlayGames.BasicApi.Multiplayer
 				foreach (Member x in room) x.participant.IsConnectedToRoom = true;
 				foreach (Member x in room.ToArray()) {
 					Member y = x;
-					MainThreadQueue.Post(() => y.listener.OnRoomSetupProgress(100f));
-					MainThreadQueue.Post(() => y.listener.OnRoomConnected(true));
+					Deliver(y, l => l.OnRoomSetupProgress(100f));
+					Deliver(y, l => l.OnRoomConnected(true));
 				}
 			} else if (room.Count > RoomSize) {
 				m.participant.IsConnectedToRoom = true;
 				string[] ids = { m.participant.ParticipantId };
 				foreach (Member x in room.ToArray()) {
 					Member y = x;
-					if (y == m) { MainThreadQueue.Post(() => y.listener.OnRoomConnected(true)); }
-					else MainThreadQueue.Post(() => y.listener.OnPeersConnected(ids));
+					if (y == m) { Deliver(y, l => l.OnRoomConnected(true)); }
+					else Deliver(y, l => l.OnPeersConnected(ids));
 				}
 			} else {
 				float pct = 100f * room.Count / RoomSize;
-				MainThreadQueue.Post(() => listener.OnRoomSetupProgress(pct));
+				Deliver(m, l => l.OnRoomSetupProgress(pct));
 			}
 			return m;
 		}
@@ -101,7 +114,7 @@ namespace GooglePlayGames.BasicApi.Multiplayer
 				Member y = x;
 				byte[] copy = (byte[])data.Clone();
 				string sender = from.participant.ParticipantId;
-				MainThreadQueue.Post(() => y.listener.OnRealTimeMessageReceived(reliable, sender, copy));
+				Deliver(y, l => l.OnRealTimeMessageReceived(reliable, sender, copy));
 			}
 		}
 
@@ -114,11 +127,11 @@ namespace GooglePlayGames.BasicApi.Multiplayer
 			string[] ids = { m.participant.ParticipantId };
 			foreach (Member x in room.ToArray()) {
 				Member y = x;
-				MainThreadQueue.Post(() => y.listener.OnPeersDisconnected(ids));
-				MainThreadQueue.Post(() => y.listener.OnParticipantLeft(m.participant));
+				Deliver(y, l => l.OnPeersDisconnected(ids));
+				Deliver(y, l => l.OnParticipantLeft(m.participant));
 			}
 			if (room.Count == 0) rooms.Remove(roomId);
-			MainThreadQueue.Post(() => m.listener.OnLeftRoom());
+			Deliver(m, l => l.OnLeftRoom());
 		}
 	}
 }
@@ -129,9 +142,13 @@ namespace GooglePlayGames
 
 	public partial class RealTimeClient : IRealTimeMultiplayerClient
 	{
-		readonly PlayGamesPlatform platform;
+		internal readonly PlayGamesPlatform platform;
 		string roomId;
 		RealTimeHub.Member self;
+		// joined through the relay of another process (RealTimeRelay.cs): the room as its last callback gave it
+		internal RealTimeMultiplayerListener remoteListener;
+		internal Participant remoteSelf;
+		internal List<Participant> remoteRoom = new List<Participant>();
 		internal RealTimeClient(PlayGamesPlatform platform) { this.platform = platform; }
 
 		public void AcceptInvitation(string invitationId, RealTimeMultiplayerListener listener)
@@ -144,18 +161,20 @@ namespace GooglePlayGames
 				return;
 			}
 			roomId = invitationId;
+			if (RealTimeRelay.Remote(this)) { remoteListener = listener; RealTimeRelay.SendJoin(roomId, platform.userName); return; }
 			self = RealTimeHub.Join(roomId, this, listener, platform.userName);
 		}
 
 		public void ShowWaitingRoomUI() { Debug.Log("PlayGames: ShowWaitingRoomUI (no UI in the stand-in)"); }
 
-		public void SendMessageToAll(bool reliable, byte[] data) { if (self != null) RealTimeHub.Send(roomId, self, null, reliable, data); }
+		public void SendMessageToAll(bool reliable, byte[] data) { if (remoteSelf != null) RealTimeRelay.SendData(null, reliable, data); else if (self != null) RealTimeHub.Send(roomId, self, null, reliable, data); }
 
-		public void SendMessage(bool reliable, string participantId, byte[] data) { if (self != null) RealTimeHub.Send(roomId, self, participantId, reliable, data); }
+		public void SendMessage(bool reliable, string participantId, byte[] data) { if (remoteSelf != null) RealTimeRelay.SendData(participantId, reliable, data); else if (self != null) RealTimeHub.Send(roomId, self, participantId, reliable, data); }
 
 		public List<Participant> GetConnectedParticipants()
 		{
 			List<Participant> list = new List<Participant>();
+			if (remoteSelf != null) list.AddRange(remoteRoom);
 			List<RealTimeHub.Member> room;
 			if (self != null && RealTimeHub.rooms.TryGetValue(roomId, out room))
 				foreach (RealTimeHub.Member m in room) if (m.participant.IsConnectedToRoom) list.Add(m.participant);
@@ -163,11 +182,12 @@ namespace GooglePlayGames
 			return list;
 		}
 
-		public Participant GetSelf() { return self == null ? null : self.participant; }
+		public Participant GetSelf() { return remoteSelf ?? (self == null ? null : self.participant); }
 
 		public void LeaveRoom()
 		{
 			Debug.Log("PlayGames: LeaveRoom");
+			if (remoteSelf != null) { RealTimeRelay.SendLeave(); remoteSelf = null; }
 			if (self != null) RealTimeHub.Leave(roomId, self);
 			self = null;
 		}
