@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+using 쿇;
+
+// 쿿 (ghosts and replays) in the Player's race scene: dat makes the recorder as the scene starts; the player's
+// bike comes from the Player's prefab. The recorder's Invoke of i() names a hidden method: the tests call i().
+public class ReplayTests : TestHost
+{
+	쿿 rec;
+	퀡 bike;
+
+	void Race(int mode)
+	{
+		Scenes.Register();
+		Host.LoadScene(Scenes.Boot);
+		Host.Frame();
+		퀞 g = 퀞.쿝();
+		g.쾺("track");
+		g.쿎((byte)1);
+		g.퀟(mode);
+		g.쿁((byte)1);
+		Host.RegisterScene("track", () => typeof(Scenes).GetMethod("BuildRace", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+		Host.LoadScene("track");
+		Host.Frames(2);
+		rec = GameObject.Find(h.gi.퀌()).GetComponent<쿿>();
+		GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(h.gi.퀉퀎()), Vector3.zero, Quaternion.identity);
+		bike = go.GetComponent<퀡>();
+		if (bike.akb == null) bike.akb = go.AddComponent<쿰>();
+		g.쿇((MonoBehaviour)bike);
+		Call(rec, "i");
+	}
+
+	// The game's file names join persistentDataPath and hidden parts with no separator: the files land beside the folder.
+	public override void Dispose()
+	{
+		base.Dispose();
+		foreach (string f in Directory.GetFiles(Path.GetDirectoryName(dataFolder), Path.GetFileName(dataFolder) + "*")) File.Delete(f);
+	}
+
+	static object Call(object o, string name, params object[] a)
+	{
+		return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(o, a);
+	}
+
+	// Records n frames of the player's bike moving along z from the start line (z 177: the ghost writer stores only
+	// runs that begin there), as the bike's step does.
+	void Record(int n, float speed)
+	{
+		Transform[] parts = new Transform[11];
+		for (int i = 0; i < n; i++) {
+			bike.transform.localPosition = new Vector3(1f, 0.5f, 177f + i * speed);
+			bike.transform.localRotation = Quaternion.Euler(0f, i, 0f);
+			rec.쿇(1, bike.gameObject, 0.1f * (i % 5), 1f, 2, false, 0f, 1, 0, 0f, 0f, parts, (ushort)(i * 3), (ushort)(1000 + i), 1, 0f, 0f, 0f, 0f, 0, 0f, i, false);
+		}
+	}
+
+	// A finish is a record when faster than the best ghost (nq[0]); in ranked modes when it ranks above the last
+	// ghost slot; never in mode 4.
+	[Theory]
+	[InlineData(1, 50f, 0, true)]
+	[InlineData(1, 70f, 0, false)]
+	[InlineData(1, 60f, 0, false)]
+	[InlineData(5, 70f, 0, true)]
+	[InlineData(5, 50f, 1, false)]
+	[InlineData(4, 10f, 0, false)]
+	public void AFinishIsARecordOnlyWhenItBeatsTheBest(int mode, float time, byte rank, bool record)
+	{
+		Race(mode);
+		rec.nq[0] = 60f;
+		Assert.Equal(record, rec.쿇(time, 0f, 0, rank));
+	}
+
+	// Mode 1, no championship: a record replaces the local ghost file, which 퀠(0) loads as slot 0's rival;
+	// a slower finish keeps the old ghost (its run goes to a dated copy only).
+	[Fact]
+	public void ARecordIsStoredAsTheLocalGhostAndASlowerFinishIsNot()
+	{
+		Race(1);
+		rec.퀦(0);
+		Record(30, 0.5f);
+		Assert.True(rec.쿇(40f, 0f, 0, 0));
+		rec.쾺();
+		Assert.True(rec.퀠(0));
+		Assert.Equal(40f, rec.nq[0]);
+		Assert.True(rec.nl[0] > 0);
+		Assert.False(rec.쿇(45f, 0f, 0, 0));
+		rec.쾺();
+		Assert.True(rec.퀠(0));
+		Assert.Equal(40f, rec.nq[0]);
+	}
+
+	[Fact]
+	public void ARecordedRunSavedAndLoadedGivesTheSameFrames()
+	{
+		Race(1);
+		rec.퀦(0);
+		Record(40, 0.5f);
+		rec.쿇(20f, 0f, 0, 0);
+		퀞.쿝().baz = true;
+		rec.쿝();
+		Host.Frames(12);
+		string path = 퀞.쿝().bhj;
+		Assert.False(퀞.쿝().awk);
+		Assert.True(File.Exists(path));
+		쿘[] before = new 쿘[40];
+		for (int b = 1; b <= 40; b++) before[b - 1] = rec.쿇(1, b);
+		// load it into a fresh race
+		rec.ni[1] = 0;
+		Assert.True(rec.쿇(path));
+		Assert.Equal(40, rec.퀖(1));
+		for (int b = 1; b <= 40; b++) {
+			쿘 f = rec.쿇(1, b);
+			Assert.True(Vector3.Distance(before[b - 1].쿇, f.쿇) < 0.02f, "frame " + b + ": " + before[b - 1].쿇 + " / " + f.쿇);
+			Assert.InRange(Mathf.DeltaAngle(before[b - 1].apy.eulerAngles.y, f.apy.eulerAngles.y), -1f, 1f);	// whole degrees
+			Assert.Equal(before[b - 1].aqi, f.aqi);
+		}
+	}
+}
