@@ -92,6 +92,21 @@ public class ReplayTests : TestHost
 		Assert.Equal(40f, rec.nq[0]);
 	}
 
+	// Points past the level's threshold: one level up and level*2000 coins; short of it: no change.
+	[Theory]
+	[InlineData(-1, 1, 2000)]
+	[InlineData(1000000, 0, 0)]
+	public void PointsPastTheThresholdLevelUpWithACoinReward(int threshold, int level, int reward)
+	{
+		Race(1);
+		퀞 g = 퀞.쿝();
+		int coins = g.bec;
+		g.bex = new int[] { threshold, 1000000, 1000000 };
+		rec.퀠();
+		Assert.Equal(level, g.퀰());
+		Assert.Equal(coins + reward, g.bec);
+	}
+
 	[Fact]
 	public void ARecordedRunSavedAndLoadedGivesTheSameFrames()
 	{
