@@ -56,12 +56,15 @@ static class Prefabs
 			w.GetComponent<WheelCollider>().radius = 0.33f;
 			Scenes.Obj("mesh", w.transform, typeof(MeshFilter), typeof(MeshRenderer));
 		}
-		Scenes.Obj("shadow", t, typeof(PlaneShadows));
+		Shadow(t, go.GetComponent<Renderer>());
 		Scenes.Obj(h.gi.퀄퀖(), t, typeof(ParticleEmitter), typeof(ParticleAnimator));
 		Scenes.Obj(h.gi.퀄퀑(), t, typeof(ParticleEmitter), typeof(ParticleAnimator));
 		Scenes.Obj(h.gi.퀋(), t, typeof(ParticleEmitter));
 		Scenes.Obj(h.gi.쿔(), t);
 		Scenes.Obj(h.gi.퀘퀔(), t, typeof(MeshFilter), typeof(MeshRenderer));
+		// the crash marker (shown by 퀘, hidden on respawn) and the body whose layer 쿦/쿪 switch
+		Scenes.Obj(h.gi.퀄퀰(), t).SetActive(false);
+		Scenes.Obj("mesh", Scenes.Obj(h.gi.퀄퀴(), t).transform);
 		퀡 b = (퀡)go.AddComponent(kind);
 		b.afz = 0;
 		// rider
@@ -72,14 +75,37 @@ static class Prefabs
 		for (int i = 1; i < 11; i++) Scenes.Obj("bone" + i, rag.transform, typeof(Rigidbody));
 		rag.SetActive(false);
 		Scenes.Obj(h.gi.퀄쿉(), rider.transform, typeof(MeshFilter), typeof(MeshRenderer));
-		Scenes.Obj("shadow", rider.transform, typeof(PlaneShadows));
 		b.agt = rider.transform;
 		b.agu = Scenes.Obj("agu", rider.transform, typeof(SkinnedMeshRenderer)).transform;
+		Shadow(rider.transform, b.agu.GetComponent<Renderer>());
+		b.aax = go.GetComponentInChildren<PlaneShadows>();
 		Rig(b, t);
+		Tune(b);
 		// the ghost marks under age
 		Scenes.Obj(h.gi.퀄퀠(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
 		Scenes.Obj(h.gi.퀄퀳(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
 		return go;
+	}
+
+	// PlaneShadows under parent: it clones model, follows its own renderer (the anchor) and switches its luzfalsa.
+	static void Shadow(Transform parent, Renderer model)
+	{
+		PlaneShadows s = Scenes.Obj("shadow", parent, typeof(MeshFilter), typeof(MeshRenderer), typeof(luzfalsa), typeof(PlaneShadows)).GetComponent<PlaneShadows>();
+		s.modelRenderer = model;
+		s.anchorRenderer = s.GetComponent<Renderer>();
+	}
+
+	// The inspector's tuning that the physics step (_.5.cs) reads and no code sets: values of the Player's own
+	// choosing for a light bike (wheels of radius acy, rear-driven, 6 gears, rev limit aee, idle adq).
+	static void Tune(퀡 b)
+	{
+		b.GetComponent<Rigidbody>().mass = 150f;
+		b.aeb = new[] { 0f, 15f, 10f, 7.5f, 6f, 5f, 4.3f };
+		b.aee = 9000f; b.adq = 1000f; b.aal = 6000f; b.aeg = 0.2f; b.acz = b.ada = 30f; b.acy = 0.33f;
+		b.adb = 500f; b.adc = 2f; b.adl = 30f; b.abk = 3; b.acu = 0.05f; b.act = 1f; b.acs = 1000f;
+		b.aco = b.acq = 0.1f; b.acp = b.acr = -0.1f; b.adm = 330f; b.adn = 30f;
+		b.adr = b.ads = b.adt = b.adu = b.adw = b.adx = b.ady = 1f; b.aai = b.aak = 1f;
+		b.쿙 = 100f; b.쿬 = 20f; b.쿹 = 10f; b.쿰 = 5f; b.쾹 = 10f; b.퀁 = 4000f; b.쿴 = 100f;
 	}
 
 	// Gives each unset public engine reference of c (GameObject, Transform or an engine component) a child object
