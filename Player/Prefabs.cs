@@ -31,13 +31,13 @@ static class Prefabs
 		foreach (string p in paths) Host.RegisterResource(p, make);
 	}
 
-	// notifica: its GUITexture cgv and GUIText cgw
+	// notifica: its GUITexture cgv and GUIText cgw on two children (쿇 sets their local depth; the root slides)
 	static GameObject Notice()
 	{
-		GameObject go = new GameObject("notifica", typeof(GUITexture), typeof(GUIText));
+		GameObject go = new GameObject("notifica");
 		notifica n = go.AddComponent<notifica>();
-		n.cgv = go.GetComponent<GUITexture>();
-		n.cgw = go.GetComponent<GUIText>();
+		n.cgv = Scenes.Obj("cgv", go.transform, typeof(GUITexture)).GetComponent<GUITexture>();
+		n.cgw = Scenes.Obj("cgw", go.transform, typeof(GUIText)).GetComponent<GUIText>();
 		go.transform.localScale = Vector3.zero;
 		Scenes.Fill(n);
 		return go;
@@ -46,7 +46,7 @@ static class Prefabs
 	// A bike (퀡 as ControlledMoto or MotoFantasma), as coche.cs 퀘() and Start read it: WheelColliders front then rear,
 	// each with its wheel mesh as child 0; the rider agt with an Animation of 8 clips, the ragdoll (11 Rigidbodies)
 	// and the head; the named effect children; PlaneShadows on the bike and under the rider.
-	static GameObject Bike(Type kind)
+	internal static GameObject Bike(Type kind)
 	{
 		GameObject go = new GameObject("bike", typeof(Rigidbody), typeof(AudioSource), typeof(MeshFilter), typeof(MeshRenderer), typeof(BoxCollider));
 		Transform t = go.transform;

@@ -13,8 +13,8 @@ namespace 쿇{
 		public AdEventParameter Parameter;
 
 		// Java getters and JSON keys of the three strings: hidden strings of their own (h.gi's eao and eap).
-		static string Getter(int n) => h.gi.eao[2473 + n] ?? h.gi.eap(2473 + n, 0, 0);
-		static string Key(int n) => h.gi.eao[2476 + n] ?? h.gi.eap(2476 + n, 0, 0);
+		internal static string Getter(int n) => h.gi.eao[2473 + n] ?? h.gi.eap(2473 + n, 0, 0);
+		internal static string Key(int n) => h.gi.eao[2476 + n] ?? h.gi.eap(2476 + n, 0, 0);
 
 		protected 퀮(string first, string second, string third, AdEventParameter parameter) {
 			First = first;

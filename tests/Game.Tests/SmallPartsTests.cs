@@ -1,0 +1,165 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using 쿇;
+
+// Issues 13-15: the race HUD helpers, the ad events, the race bootstrap and the vehicle set-up.
+public class SmallPartsTests : TestHost
+{
+	// The Player start: boot, then the menu (the game state 퀞 alive).
+	static void Boot()
+	{
+		Scenes.Register();
+		Host.LoadScene(Scenes.Boot);
+		Host.Frames(3);
+	}
+
+	[Fact]
+	public void NoticeSlidesInHoldsThenLeavesAndDestroysItself()
+	{
+		Boot();
+		GameObject go = (GameObject)Object.Instantiate(Resources.Load(h.gi.쿥()), new Vector3(0.5f, 1.07f, 220f), Quaternion.identity);
+		bool hidden = false;
+		go.GetComponent<notifica>().쿇("n", 0f, 1f, 5f, () => hidden = true);
+		Host.Frames(150);
+		Assert.InRange(go.transform.position.y, 0.93f, 0.941f);
+		Assert.False(hidden);
+		Host.Frames(160);
+		Assert.True(hidden);
+		Assert.False(go);
+	}
+
+	[Fact]
+	public void XpBoxRollsOverOneLevelExactly()
+	{
+		Boot();
+		cajaGUI box = new GameObject("box").AddComponent<cajaGUI>();
+		box.SetBoxes(0.5f, 0.3f, 0.1f, 0.5f, 0.5f, 1.3f, Color.red, 0f, 0f, "t", 0, 4);
+		Host.Frames(240);
+		string[] labels = GuiLog.Drawn.Where(e => e.Kind == "Label").Select(e => e.Text).ToArray();
+		Assert.Contains("5", labels);
+		Assert.Contains("6", labels);
+		Assert.DoesNotContain("4", labels);
+		Assert.DoesNotContain("7", labels);
+	}
+}
+
+public class AdEventTests
+{
+	static 퀮 Make(string kind)
+	{
+		switch (kind) {
+		case "code": return new AdCodeEvent("n", 42, "a", "b", "c", null);
+		case "data": return new AdDataEvent("a", "b", "c", null);
+		case "error": return new AdErrorEvent("a", "b", "c", null);
+		case "reward": return new AdRewardEvent("coins", "50", "", "a", "b", "c", null);
+		default: return new AdTypeEvent(AdTypeEvent.AdKind.Secondary, "a", "b", "c", null);
+		}
+	}
+
+	static 퀮 FromJson(string kind, 퀠 json)
+	{
+		switch (kind) {
+		case "code": return new AdCodeEvent(json);
+		case "data": return new AdDataEvent(json);
+		case "error": return new AdErrorEvent(json);
+		case "reward": return new AdRewardEvent(json);
+		default: return new AdTypeEvent(json);
+		}
+	}
+
+	[Theory]
+	[InlineData("code")]
+	[InlineData("data")]
+	[InlineData("error")]
+	[InlineData("reward")]
+	[InlineData("type")]
+	public void EventReadFromItsJsonWritesTheSameJson(string kind)
+	{
+		string text = Make(kind).쿇().ToString();
+		퀮 back = FromJson(kind, new 퀠(text));
+		Assert.Equal("a", back.First);
+		Assert.Equal(text, back.쿇().ToString());
+	}
+
+	[Fact]
+	public void EventsBuiltFromTheJavaCallbackObject()
+	{
+		AndroidJavaObject kind = new AndroidJavaObject("kind");
+		kind.Answers[a.d.퀉쾷()] = 2;
+		AndroidJavaObject java = new AndroidJavaObject("event");
+		for (int i = 0; i < 3; i++) java.Answers[퀮.Getter(i)] = "s" + i;
+		java.Answers[a.d.퀉쿋()] = "coins";
+		java.Answers[a.d.퀉퀜()] = "50";
+		java.Answers[a.d.퀉쿹()] = 7;
+		java.Answers[a.d.퀉퀓()] = kind;
+		AdRewardEvent reward = new AdRewardEvent(java);
+		Assert.Equal(new[] { "s0", "s1", "s2", "coins", "50" }, new[] { reward.First, reward.Second, reward.Third, reward.Name, reward.Value });
+		Assert.Equal(7, new AdCodeEvent(java).Code);
+		Assert.Same(AdTypeEvent.AdKind.Secondary, new AdTypeEvent(java).AdType);
+		kind.Answers[a.d.퀉쾷()] = 9;
+		Assert.Same(AdTypeEvent.AdKind.Default, new AdTypeEvent(java).AdType);
+	}
+
+	[Fact]
+	public void AdExceptionsCarryTheirDetails()
+	{
+		Assert.Contains("x", new AdModuleException("x").Message);
+		Assert.Contains("y", new AdDisplayException("y").Message);
+		string m = new AdClickException("first", "second").Message;
+		Assert.Contains("first", m);
+		Assert.Contains("second", m);
+	}
+}
+
+public class VehicleSetupTests : TestHost
+{
+	// A car of type 1 in the race, four gears (user slot 0), set up by its Start.
+	ValroviaMover.ValroviaMover Car(int engineLevel)
+	{
+		ValroviaMover.CarsLoader.getInstance().userSettings[0] = new ValroviaMover.CarSettingsComp { engineLevel = engineLevel };
+		ValroviaMover.ValroviaMover car = null;
+		Host.Build(() => {
+			GameObject go = new GameObject("car", typeof(Rigidbody));
+			new GameObject(ValroviaMover.Language.txtExtra()).transform.parent = go.transform;
+			car = go.AddComponent<ValroviaMover.ValroviaMover>();
+			car.carType = 1;
+			car.carInRace = 1;
+			car.totalMarchas = 4;
+			car.wheelRadius = 0.3f;
+			car.wheelMass = 10f;
+		});
+		Host.Frames(1);
+		Assert.DoesNotContain(log, l => l.Contains("Exception"));
+		return car;
+	}
+
+	[Fact]
+	public void EngineUpgradeRaisesTheSetUpTorque()
+	{
+		float stock = Car(0).maxTorque;
+		float tuned = Car(3).maxTorque;
+		Assert.True(stock > 0f);
+		Assert.True(tuned > stock);
+	}
+}
+
+public class RaceStartTests : TestHost
+{
+	[Fact]
+	public void IniciaJuegoLabelsTheRidersAndSpawnsThePlayerBike()
+	{
+		Scenes.Register();
+		Host.LoadScene(Scenes.Boot);
+		Host.Frames(3);
+		Host.Build(Scenes.RaceStart);
+		Host.Frames(2);
+		GameStrings.StringTable s = GameStrings.StringTable.Instance;
+		GameObject root = GameObject.Find(s.UIRootName());
+		Assert.Equal(퀞.쿝().퀤() + 1, root.GetComponentsInChildren<textonplayerui>().Length);
+		Assert.Equal(-1, GameObject.Find(s.LocalPlayerLabelName()).GetComponent<textonplayerui>().GMplayerindex);
+		ControlledMoto bike = IniciaJuego.motojugador.GetComponent<ControlledMoto>();
+		Assert.Equal(1, bike.afz);
+		Assert.False(GameObject.Find("IniciaJuego").GetComponent<IniciaJuego>().enabled);
+	}
+}
