@@ -7,6 +7,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using UnityEngine;
+using UnityEngine.UI;
 
 static class Program
 {
@@ -33,6 +34,19 @@ static class Program
 
 	static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 
+	// What the last frame drew (GUI), then the active uGUI: panels (RectTransforms that are no Button, Text or Image)
+	// by name and the Texts that hold text.
+	static void ShowScreen()
+	{
+		foreach (GuiLog.Entry e in GuiLog.Drawn) Host.Log("  " + e);
+		string panels = "";
+		foreach (RectTransform rt in UnityEngine.Object.FindObjectsOfType<RectTransform>())
+			if (rt.GetComponent<Graphic>() == null && rt.GetComponent<Selectable>() == null) panels += " " + rt.name;
+		Host.Log("  uGUI panels:" + panels);
+		foreach (Text t in UnityEngine.Object.FindObjectsOfType<Text>())
+			if (!string.IsNullOrEmpty(t.text)) Host.Log("  Text " + t.name + " text=" + t.text);
+	}
+
 	// Runs one command; false ends the run.
 	static bool Run(string[] c)
 	{
@@ -47,7 +61,7 @@ static class Program
 		case "tilt": Host.SetTilt(new Vector3(F(c[1]), F(c[2]), F(c[3]))); break;
 		case "touch": Host.TouchDown(int.Parse(c[1]), F(c[2]), F(c[3])); Host.Frame(); break;
 		case "untouch": Host.TouchUp(int.Parse(c[1])); Host.Frame(); break;
-		case "screen": foreach (GuiLog.Entry e in GuiLog.Drawn) Host.Log("  " + e); break;
+		case "screen": ShowScreen(); break;
 		case "quit": return false;
 		default: Host.Log("unknown command: " + c[0]); break;
 		}

@@ -31,11 +31,29 @@ static partial class Scenes
 		Prefabs.Register();
 	}
 
-	// Every name 퀞.쾷() can give. It returns the field baq, which only the setter 쾺(string) writes, and no code
-	// calls that setter: the game names no race scene yet. Add here the names its setter is given once it is.
+	// Every name 퀞.쾷() can give: the menu's track setters (퀞.퀉/퀄/쾺(int)) name the race scene by the map id as
+	// text, and the menu chooses map ids only from its track tables below.
 	static string[] RaceNames()
 	{
-		return new string[0];
+		System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+		foreach (int[] t in new[] { Tracks, SkillTracks })
+			foreach (int id in t) if (!names.Contains(id.ToString())) names.Add(id.ToString());
+		return names.ToArray();
+	}
+
+	// The menu's track tables (its inspector data, lost; our choice): map ids of the races (menu bza, bzb) and of
+	// the skill tests (bzc: the ids 11-13 that menu.StartRandomStage grades); the career (bsr) has one stage a mode,
+	// level 1 up, and two ghost challenges (bsp).
+	public static readonly int[] Tracks = { 1, 2, 3 }, SkillTracks = { 11, 12, 13 };
+	static void Tables(menu m)
+	{
+		m.bza = m.bzb = Tracks;
+		m.bzc = SkillTracks;
+		m.bsr = new menu.Etapa[7];
+		for (int i = 0; i < 7; i++)
+			m.bsr[i] = new menu.Etapa { 쾺 = (byte)(i * 2), 퀦 = 99, 퀠 = 0f, 퀳 = 1000f, 쿇 = (byte)(i + 1), 퀉 = 1, 퀄 = 1,
+				aqs = i == 2 ? SkillTracks[0] : Tracks[i % Tracks.Length] };
+		m.bsp = new[] { new menu.Reto { 쿇 = 1, are = 1f }, new menu.Reto { 쿇 = 2, are = 2f } };
 	}
 
 	static void Empty() { }
@@ -115,6 +133,9 @@ static partial class Scenes
 		return new Vector2(((n - 1) % 6) * ButtonW + ButtonW / 2, Screen.height - ((n - 1) / 6) * ButtonH - ButtonH / 2);
 	}
 
+	// Track button i (1..) of the event screens: the bottom row, below button 25.
+	public static Vector2 TrackAt(int i) { return new Vector2((i - 1) * ButtonW + ButtonW / 2, Screen.height - 5 * ButtonH - ButtonH / 2); }
+
 	static void BuildMenu()
 	{
 		made.Clear();
@@ -164,6 +185,18 @@ static partial class Scenes
 			UI("p" + n, cv, new Rect(c.x - ButtonW / 2, c.y - ButtonH / 2, ButtonW, ButtonH), typeof(Image), typeof(Button))
 				.GetComponent<Button>().onClick.AddListener(() => m.p(k));
 		}
+		// the track buttons of the event screens, in the bottom row (TrackAt): screen 10's panel bun starts mode 1
+		// (menu.퀦), screen 12's panel bup mode 2 (menu.퀠). The screens' panels start hidden.
+		Tables(m);
+		for (int i = 0; i < Tracks.Length; i++) {
+			Vector2 c = TrackAt(i + 1);
+			int id = Tracks[i];
+			UI("t" + (i + 1), m.bun.transform, new Rect(c.x - ButtonW / 2, c.y - ButtonH / 2, ButtonW, ButtonH), typeof(Image), typeof(Button))
+				.GetComponent<Button>().onClick.AddListener(() => m.퀦(id));
+			UI("t" + (i + 1), m.bup.transform, new Rect(c.x - ButtonW / 2, c.y - ButtonH / 2, ButtonW, ButtonH), typeof(Image), typeof(Button))
+				.GetComponent<Button>().onClick.AddListener(() => m.퀠(id));
+		}
+		foreach (GameObject panel in new[] { m.bun, m.bup, m.bur, m.bus, m.but, m.buu, m.buv, m.buw }) panel.SetActive(false);
 	}
 
 	// ---- race scene (semaforo, sector, cronometro, dat, inicia, coche, Skin, _.2/_.7/_.14 lookups)

@@ -879,7 +879,7 @@ public partial class menu : MonoBehaviour{
 	// Before the loading screen: message off, menu music off.
 	void 쿪(){
 		HideMessage();
-		if (bwl.axq == 0) Camera.main.GetComponent<AudioSource>().Stop();
+		if (bwl.axq == 0 && Camera.main != null) Camera.main.GetComponent<AudioSource>().Stop();
 	}
 	void 쾺(){ bym = true; bwl.bih = false; }
 	void 쿱(){ 쿀(); }

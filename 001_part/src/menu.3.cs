@@ -118,6 +118,7 @@ public partial class menu : MonoBehaviour {
 		}
 		
 		bwl = global::쿇.퀞.쿝();
+		bwm = bwl.awx;
 		
 		if (bwl.쾹() == 4) {
 			bwl.쿽((byte)0);

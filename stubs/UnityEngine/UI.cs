@@ -62,7 +62,8 @@ namespace UnityEngine.Events
 		public void AddListener(UnityAction call) { calls.Add(call); }
 		public void RemoveListener(UnityAction call) { calls.Remove(call); }
 		public void RemoveAllListeners() { calls.Clear(); }
-		public void Invoke() { foreach (UnityAction a in calls.ToArray()) a(); }
+		// A listener that throws is logged and the others still run, as the engine does.
+		public void Invoke() { foreach (UnityAction a in calls.ToArray()) try { a(); } catch (Exception e) { Debug.LogError(e.ToString()); } }
 	}
 
 	public partial class UnityEvent<T0>
