@@ -64,7 +64,6 @@ static class Prefabs
 		Scenes.Obj(h.gi.퀘퀔(), t, typeof(MeshFilter), typeof(MeshRenderer));
 		퀡 b = (퀡)go.AddComponent(kind);
 		b.afz = 0;
-		// parts the menu's garage sets before the bike starts
 		// parts the menu's garage sets up before the bike starts (inspector references of the prefab)
 		b.ahj = b.ahk = go.AddComponent<actualizador>();
 		b.zf = go.AddComponent<LODobject>();

@@ -42,17 +42,26 @@ static partial class Scenes
 	}
 
 	// The menu's track tables (its inspector data, lost; our choice): map ids of the races (menu bza, bzb) and of
-	// the skill tests (bzc: the ids 11-13 that menu.StartRandomStage grades); the career (bsr) has one stage a mode,
-	// level 1 up, and two ghost challenges (bsp).
+	// the skill tests (bzc: the ids 11-13 that menu.StartRandomStage grades). The career (bsr) holds a stage for
+	// every race the random stage can draw (one a track and mode, one a skill test, level and grade), open to all
+	// levels; two ghost challenges (bsp).
 	public static readonly int[] Tracks = { 1, 2, 3 }, SkillTracks = { 11, 12, 13 };
 	static void Tables(menu m)
 	{
 		m.bza = m.bzb = Tracks;
 		m.bzc = SkillTracks;
-		m.bsr = new menu.Etapa[7];
-		for (int i = 0; i < 7; i++)
-			m.bsr[i] = new menu.Etapa { 쾺 = (byte)(i * 2), 퀦 = 99, 퀠 = 0f, 퀳 = 1000f, 쿇 = (byte)(i + 1), 퀉 = 1, 퀄 = 1,
-				aqs = i == 2 ? SkillTracks[0] : Tracks[i % Tracks.Length] };
+		System.Collections.Generic.List<menu.Etapa> stages = new System.Collections.Generic.List<menu.Etapa>();
+		for (int mode = 1; mode <= 7; mode++) {
+			if (mode != 3) {
+				foreach (int id in Tracks) stages.Add(new menu.Etapa { 퀦 = 99, 퀳 = 1000f, 쿇 = (byte)mode, 퀉 = 1, aqs = id });
+				continue;
+			}
+			foreach (int id in SkillTracks)
+				for (int grade = 0; grade < (id == 11 ? 5 : 3); grade++)
+					for (int level = 1; level <= 3; level++)
+						stages.Add(new menu.Etapa { 퀦 = 99, 퀳 = 1000f, 쿇 = 3, 퀉 = (byte)level, 퀄 = (byte)grade, aqs = id });
+		}
+		m.bsr = stages.ToArray();
 		m.bsp = new[] { new menu.Reto { 쿇 = 1, are = 1f }, new menu.Reto { 쿇 = 2, are = 2f } };
 	}
 
