@@ -67,6 +67,9 @@ static class Prefabs
 		Scenes.Obj("mesh", Scenes.Obj(h.gi.퀄퀴(), t).transform);
 		퀡 b = (퀡)go.AddComponent(kind);
 		b.afz = 0;
+		// parts the menu's garage sets up before the bike starts (inspector references of the prefab)
+		b.ahj = b.ahk = go.AddComponent<actualizador>();
+		b.zf = go.AddComponent<LODobject>();
 		// rider
 		GameObject rider = Scenes.Obj("agt", t, typeof(Animation));
 		Animation an = rider.GetComponent<Animation>();
