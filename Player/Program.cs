@@ -2,6 +2,7 @@
 // boot scene, then runs frames while it reads the input script, one command a line:
 //   wait N | click X Y | down X Y | up | key NAME down|up | axis NAME VALUE | tilt X Y Z |
 //   touch ID X Y | untouch ID | screen | quit        (screen positions in pixels, y up as Input.mousePosition)
+//   run SECONDS (frames for that real time: network peers in other processes) | join ADDRESS (LAN join, see README)
 // Settings: GAME_DATA, GAME_SERVER, GAME_SCREEN (see README); they may also be given as NAME=VALUE arguments.
 using System;
 using System.Globalization;
@@ -48,6 +49,10 @@ static class Program
 		case "touch": Host.TouchDown(int.Parse(c[1]), F(c[2]), F(c[3])); Host.Frame(); break;
 		case "untouch": Host.TouchUp(int.Parse(c[1])); Host.Frame(); break;
 		case "screen": foreach (GuiLog.Entry e in GuiLog.Drawn) Host.Log("  " + e); break;
+		case "run": for (DateTime end = DateTime.Now.AddSeconds(F(c[1])); DateTime.Now < end; System.Threading.Thread.Sleep(10)) Host.Frame(); break;
+		// the menu's join button builds the address with a hidden separator (menu.2.cs GAMESTART4) and stops there:
+		// this enters the join at the networkController method that button reaches (the address becomes 127.0.0.1)
+		case "join": GameObject.Find(h.gi.쿼()).GetComponent<networkController>().퀉(c[1]); break;
 		case "quit": return false;
 		default: Host.Log("unknown command: " + c[0]); break;
 		}

@@ -240,7 +240,7 @@ namespace UnityEngine
 			Debug.Log("Network: server on 127.0.0.1:" + listenPort + " for " + connections + " players");
 			Thread t = new Thread(() => AcceptLoop(l, gen)) { IsBackground = true, Name = "Network accept" };
 			t.Start();
-			MainThreadQueue.Post(() => { if (gen == s_generation) SendToAll("OnServerInitialized"); });
+			SendToAll("OnServerInitialized");	// before InitializeServer returns: the caller's own state (networkController cdx 5) comes after it
 			return NetworkConnectionError.NoError;
 		}
 

@@ -62,7 +62,7 @@ namespace UnityEngine.Events
 		public void AddListener(UnityAction call) { calls.Add(call); }
 		public void RemoveListener(UnityAction call) { calls.Remove(call); }
 		public void RemoveAllListeners() { calls.Clear(); }
-		public void Invoke() { foreach (UnityAction a in calls.ToArray()) a(); }
+		public void Invoke() { foreach (UnityAction a in calls.ToArray()) try { a(); } catch (System.Exception e) { Debug.LogException(e); } }	// a listener's exception is logged, the others still run
 	}
 
 	public partial class UnityEvent<T0>

@@ -1,0 +1,214 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+using 쿇;
+
+// networkController, LAN and Internet races on the legacy Network stand-in. The stand-in is one peer per process, so
+// the transport is tested once with a second Player process; every RPC the controller sends is named by the string
+// table, so the receiving stand-in logs "does not exist" and the tests call the [RPC] methods as its dispatch would.
+public class LanRaceTests : TestHost
+{
+	networkController nc;
+	퀞 g;
+
+	public override void Dispose()
+	{
+		Network.Disconnect();
+		base.Dispose();
+	}
+
+	// The Player's start, then menu p(11): the LAN screen, which makes the networkController.
+	void OpenLanScreen()
+	{
+		Scenes.Register();
+		Host.LoadScene(Scenes.Boot);
+		Host.Frames(60);
+		g = 퀞.쿝();
+		GameObject.Find(h.gi.퀉쿳()).GetComponent<menu>().p(11);
+		Host.Frames(60);
+		nc = GameObject.Find(h.gi.쿼()).GetComponent<networkController>();
+	}
+
+	void Click(float x, float y) { Host.MouseMove(x, y); Host.MouseDown(); Host.Frame(); Host.MouseUp(); Host.Frame(); }
+	object Call(string name, params object[] args)
+	{
+		foreach (MethodInfo m in typeof(networkController).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
+			if (m.Name == name && m.GetParameters().Length == args.Length) return m.Invoke(nc, args);
+		throw new MissingMethodException(name);
+	}
+	T Get<T>(string field) { return (T)typeof(networkController).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nc); }
+	void Set(string field, object value) { typeof(networkController).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(nc, value); }
+	void Roster(int id, string name) { Call("datosjugador", id, name, 1, 2, 3, 0, default(NetworkMessageInfo)); }
+
+	// Host from the LAN screen's first button (networkController.퀉: port 25001); a second Player joins by address.
+	[Fact]
+	public void LanHostSeesASecondPlayerArriveAndLeave()
+	{
+		OpenLanScreen();
+		Click(224, 594);
+		Assert.True(Network.isServer);
+		Assert.Equal(5, nc.cdx);
+		string script = Path.Combine(dataFolder, "join.script");
+		Directory.CreateDirectory(dataFolder);
+		File.WriteAllLines(script, new[] { "wait 60", "click 900 570", "wait 60", "join 10.0.0.9", "run 2", "quit" });
+		ProcessStartInfo psi = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+		psi.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Player.dll"));
+		psi.ArgumentList.Add("GAME_DATA=" + Path.Combine(dataFolder, "p2"));
+		psi.ArgumentList.Add(script);
+		Process p = Process.Start(psi);
+		p.ErrorDataReceived += (s, e) => { };
+		p.BeginErrorReadLine();
+		Stopwatch w = Stopwatch.StartNew();
+		while (Get<int>("connectedCount") == 0 && w.Elapsed.TotalSeconds < 30) { Host.Frame(); Thread.Sleep(10); }
+		Assert.Equal(1, Get<int>("connectedCount"));
+		Assert.Contains(log, l => l.Contains("player 1 connected"));
+		string joiner = p.StandardOutput.ReadToEnd();
+		p.WaitForExit();
+		Assert.Contains("connected as player 1", joiner);
+		Assert.Contains("'" + h.gi.퀘퀖() + "' does not exist", joiner);	// the host's roster RPC reached the joiner's dispatch
+		while (Get<int>("connectedCount") == 1 && w.Elapsed.TotalSeconds < 40) { Host.Frame(); Thread.Sleep(10); }
+		Assert.Equal(0, Get<int>("connectedCount"));
+		Assert.Contains(log, l => l.Contains("'" + h.gi.퀘쿀() + "' does not exist"));	// DisconnectPlayer, sent to all
+	}
+
+	// Internet host (networkController.퀄): registered with the master-server stand-in only when it listens; an
+	// unregistered host leaves its lobby after 900 frames (case 5).
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void InternetHostIsRegisteredOnlyWhenItListens(bool portTaken)
+	{
+		OpenLanScreen();
+		TcpListener taken = portTaken ? new TcpListener(IPAddress.Loopback, 25001) : null;
+		taken?.Start();
+		try {
+			nc.퀄();
+			Host.Frames(3);
+		} finally { taken?.Stop(); }
+		Assert.Equal(!portTaken, Get<bool>("hostRegistered"));
+		Assert.Equal(!portTaken, Network.isServer);
+	}
+
+	// Roster: a new id takes a slot and counts (퀞.bbq too); the same id again only updates; the own id is ignored.
+	[Fact]
+	public void RosterAddsEachPlayerOnce()
+	{
+		OpenLanScreen();
+		Roster(7, "a");
+		Roster(7, "b");
+		Roster(0, "own");
+		Roster(9, "c");
+		Assert.Equal(2, nc.cgh);
+		Assert.Equal(2, g.bbq);
+		string[] names = Get<string[]>("names");
+		Assert.Equal("b", names[(int)Get<Hashtable>("slots")[7]]);
+		Assert.Equal("c", names[(int)Get<Hashtable>("slots")[9]]);
+	}
+
+	// Ready: the race starts (퀞.퀄(true)) when every connected player has said so.
+	[Theory]
+	[InlineData(1, false)]
+	[InlineData(2, true)]
+	public void RaceStartsWhenEveryoneIsReady(int ready, bool starts)
+	{
+		OpenLanScreen();
+		Set("connectedCount", 2);
+		for (int i = 0; i < ready; i++) Call("jugadorlisto");
+		Assert.Equal(starts, g.쿧());
+	}
+
+	// Grid spawn by a host alone (the division by cgh mended): one JoinPlayer to all, and the start light asked for.
+	[Fact]
+	public void HostAloneSpawnsItsOwnBike()
+	{
+		OpenLanScreen();
+		nc.퀉();
+		nc.쿟();
+		Assert.Single(log.FindAll(l => l.Contains("'" + h.gi.퀘쿿() + "' does not exist")));
+		Assert.Equal(0, nc.cdx);
+	}
+
+	// Start light: the semaforo gets the random delay and starts; the controller starts sending its bike.
+	[Fact]
+	public void StartLightStartsTheSemaforo()
+	{
+		OpenLanScreen();
+		semaforo light = new GameObject(h.gi.쿧()).AddComponent<semaforo>();
+		new GameObject(h.gi.퀌()).AddComponent<쿿>();
+		Call("start", 2.5f, 0f, default(NetworkMessageInfo));
+		Assert.True(light.쾺);
+		Assert.Equal(2.5f, light.dvu);
+		Assert.True(Get<bool>("racing"));
+	}
+
+	// State replication with distance: the remote bike takes the state and the distance it was sent (퀳() reads
+	// back what was sent: the binding mended); an unknown id is ignored.
+	[Fact]
+	public void RemoteBikeTakesTheStateAndDistanceSent()
+	{
+		OpenLanScreen();
+		쿿 times = new GameObject(h.gi.퀌()).AddComponent<쿿>();
+		times.ms = new float[16];
+		Set("raceTimes", times);
+		ControlledMoto moto = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load(h.gi.퀉퀎()))).GetComponent<ControlledMoto>();
+		moto.aga = 1;
+		Get<Hashtable>("motos").Add(7, moto);
+		Vector3 pos = new Vector3(1f, 2f, 3f);
+		Call("ServerUpdatePlayerD", pos, Quaternion.identity, Vector3.forward, 0.5f, 0.1f, 3, false, 7, 1f, 0.25f, default(NetworkMessageInfo));
+		Call("ServerUpdatePlayerD", Vector3.zero, Quaternion.identity, Vector3.zero, 0f, 0f, 1, false, 8, 1f, 0.9f, default(NetworkMessageInfo));
+		Assert.Equal(pos, moto.hc.쿇);
+		Assert.Equal(3, moto.aeh);
+		Assert.Equal(0.25f, moto.퀳(), 4);
+		Assert.Equal(0.25f, times.ms[1], 4);
+	}
+
+	// Finish in a championship: points by finishing order (20, 15) to the finisher's row, the table kept sorted.
+	[Fact]
+	public void FinishersScoreByOrderInTheChampionshipTable()
+	{
+		OpenLanScreen();
+		g.bho = true;
+		g.bhr[0] = 3; g.bhq[0] = 10;
+		g.bhr[1] = 7; g.bhq[1] = 0;
+		Call("ClientFinished", "61.2", "a", 7);
+		Assert.Equal(new byte[] { 7, 3 }, new[] { g.bhr[0], g.bhr[1] });
+		Assert.Equal(new byte[] { 20, 10 }, new[] { g.bhq[0], g.bhq[1] });
+		Call("ClientFinished", "62.0", "b", 3);
+		Assert.Equal(new byte[] { 3, 7 }, new[] { g.bhr[0], g.bhr[1] });
+		Assert.Equal(new byte[] { 25, 20 }, new[] { g.bhq[0], g.bhq[1] });
+	}
+
+	// Restart vote: the first request shows the confirmation; the same player asking again does not restart;
+	// a cancel clears the request and hides it.
+	[Fact]
+	public void RestartVoteWaitsForAnotherPlayer()
+	{
+		OpenLanScreen();
+		쿵 view = Camera.main.gameObject.AddComponent<쿵>();
+		Call("preinicio", 5);
+		Call("preinicio", 5);
+		Assert.True(view.cjr);
+		Assert.Equal(5, Get<int>("restartRequester"));
+		Call("cancelareinicio");
+		Assert.False(view.cjr);
+		Assert.Equal(0, Get<int>("restartRequester"));
+	}
+
+	// Disconnect: the host counts the player out and tells all; DisconnectPlayer drops the slot of that address.
+	[Fact]
+	public void DisconnectedPlayerLeavesTheRoster()
+	{
+		OpenLanScreen();
+		Roster(7, "a");
+		Call("DisconnectPlayer", default(NetworkPlayer));
+		Assert.Empty(Get<Hashtable>("slots"));
+		Assert.Equal(string.Empty, Get<string[]>("addresses")[0]);
+	}
+}
