@@ -64,6 +64,7 @@ static class Prefabs
 		Scenes.Obj(h.gi.퀘퀔(), t, typeof(MeshFilter), typeof(MeshRenderer));
 		퀡 b = (퀡)go.AddComponent(kind);
 		b.afz = 0;
+		b.abk = 3;	// steps between slip updates (config sets it per track)
 		// rider
 		GameObject rider = Scenes.Obj("agt", t, typeof(Animation));
 		Animation an = rider.GetComponent<Animation>();
@@ -84,7 +85,7 @@ static class Prefabs
 
 	// Gives each unset public engine reference of c (GameObject, Transform or an engine component) a child object
 	// named by the field, with a renderer for Transforms (the code switches their renderers), then blank assets.
-	static void Rig(Component c, Transform parent)
+	internal static void Rig(Component c, Transform parent)
 	{
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public)) {
 			Type ft = f.FieldType;

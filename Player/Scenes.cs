@@ -167,14 +167,18 @@ static partial class Scenes
 	}
 
 	// ---- race scene (semaforo, sector, cronometro, dat, inicia, coche, Skin, _.2/_.7/_.14 lookups)
-	static void BuildRace()
+	internal static void BuildRace()
 	{
 		made.Clear();
 		GameObject cam = Obj("race camera", null, typeof(Camera), typeof(AudioListener), typeof(AudioSource), typeof(SmoothFollow));
 		cam.tag = "MainCamera";
 		Many(null, T(typeof(sector)), h.gi.쾷(), h.gi.퀔(), h.gi.퀩(), h.gi.퀪(), h.gi.퀮());
-		Many(null, T(typeof(GUIText), typeof(cronometro)), h.gi.쾾());
-		Many(null, T(typeof(AudioSource), typeof(semaforo)), h.gi.쿧());
+		cronometro watch = Obj(h.gi.쾾(), null, typeof(GUIText), typeof(cronometro)).GetComponent<cronometro>();
+		// the start lights: their lamps, countdown text and stopwatch as the inspector linked them
+		semaforo lights = Obj(h.gi.쿧(), null, typeof(AudioSource), typeof(semaforo)).GetComponent<semaforo>();
+		lights.dvp = Obj("dvp", lights.transform, typeof(GUIText));
+		lights.dvv = watch;
+		Prefabs.Rig(lights, lights.transform);
 		Many(null, T(typeof(global::퀉.퀃)), h.gi.쿫());
 		Many(null, T(typeof(inicia)), h.gi.퀘쾷());
 		Many(null, T(typeof(dat)), h.gi.퀘퀩());
@@ -184,7 +188,7 @@ static partial class Scenes
 		Many(null, T(typeof(GUITexture)), h.gi.쿆(), h.gi.퀄쿽(), h.gi.퀈쿈(), h.gi.퀈쿖(), h.gi.퀈쿣(), h.gi.퀈퀂(), h.gi.퀈퀛(), h.gi.퀈퀤());
 		Many(null, T(typeof(MeshFilter), typeof(MeshRenderer)), h.gi.퀖(), h.gi.퀉퀭(), h.gi.퀄쿼(), h.gi.퀄퀊());
 		Many(null, T(), h.gi.쾺퀮(), h.gi.쿄(), h.gi.쿌퀁(), h.gi.퀄쿪(), h.gi.퀈쿲(), h.gi.퀈쿳(), h.gi.퀈퀅(), h.gi.퀈퀵(), h.gi.퀉쿅(),
-			h.gi.퀄퀉(), h.gi.퀉쿭(), h.gi.퀉쿷(), h.gi.퀉퀨(), h.gi.퀉퀐(), h.gi.쿩(), h.gi.퀈쿻(), h.gi.퀉쾼(), h.gi.퀈쿊(), h.gi.퀈쿋(),
+			h.gi.퀄퀉(), h.gi.퀄퀄(), h.gi.퀉쿭(), h.gi.퀉쿷(), h.gi.퀉퀨(), h.gi.퀉퀐(), h.gi.쿩(), h.gi.퀈쿻(), h.gi.퀉쾼(), h.gi.퀈쿊(), h.gi.퀈쿋(),
 			h.gi.퀈쿏(), h.gi.퀈쿐(), h.gi.퀈쿔(), h.gi.퀈쿕(), h.gi.퀈쿘(), h.gi.퀈쿚(), h.gi.퀈쿥(), h.gi.퀈쿫(), h.gi.퀈쿰(), h.gi.퀈쿹(),
 			h.gi.퀈쿾(), h.gi.퀈퀒(), h.gi.퀈퀓(), h.gi.퀈퀕(), h.gi.퀈퀚(), h.gi.퀈퀜(), h.gi.퀈퀞(), h.gi.퀈퀥(), h.gi.퀈퀴(), h.gi.퀈퀶());
 		Rect screen = new Rect(0f, 0f, Screen.width, Screen.height);
@@ -201,8 +205,38 @@ static partial class Scenes
 			c.dmi = b.GetComponent<GUITexture>();
 			c.dmj = j;
 		}
+		// the riders' name labels (퀴()+slot): GUIText form (textonplayer) and uGUI form (textonplayerui), off until the start
+		for (int j = 0; j < 16; j++) {
+			GameObject label = Obj(h.gi.퀴() + j, hud, typeof(GUIText), typeof(Image), typeof(textonplayer), typeof(textonplayerui));
+			label.GetComponent<textonplayer>().enabled = label.GetComponent<textonplayerui>().enabled = false;
+			Obj("back", label.transform, typeof(GUITexture));
+			Obj(h.gi.퀴(), label.transform, typeof(Text));
+			Obj(h.gi.쿔(), label.transform, typeof(Text));
+			foreach (string t in new[] { "Text1", "Text2", "Text3" }) Obj(t, label.transform, typeof(Text));
+		}
+		// the track's gate markers, which the start lights gather once the path is built (semaforo.3 퀉)
+		for (int j = 0; j < 3; j++) {
+			GameObject gate = Obj("gate" + j, null);
+			gate.tag = Params.gi.xones_tag;
+			gate.transform.position = new Vector3(0f, 0f, 200f * j);
+		}
+		// the player's bike as the scene held it (dat removes it by this name online), registered as the game's
+		// GameMaster does; 퀞.baw, which no code sets, is the inspector's switch the start lights wait on
+		GameObject bike = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(h.gi.퀉퀎()), 퀞.쿝().awv, Quaternion.identity);
+		bike.name = h.gi.퀉퀐();
+		made.Add(bike);
+		GameMasterNS.GameMaster.instance.aregistrarse(bike.GetComponent<ControlledMoto>());
+		bike.GetComponent<ControlledMoto>().afz = 1;
+		bike.GetComponent<ControlledMoto>().abd = true;	// inspector flag no code sets: hits (cones, hard throttle) count
+		// a cone by the start (cono: a hit adds the penalty)
+		Obj("cone", null, typeof(BoxCollider), typeof(cono)).transform.position = 퀞.쿝().awv + new Vector3(0f, 0f, 20f);
+		// what ControlledMoto.Awake finds: the pause menu, the road
+		UI(Strings.instance.fiX, hud, new Rect(0f, 0f, 10f, 10f));
+		Obj(Strings.instance.audPau, null, typeof(MeshFilter), typeof(MeshRenderer));
+		퀞.쿝().baw = true;
 		foreach (GameObject go in made) {
 			foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>()) Fill(b);
+			foreach (Renderer r in go.GetComponentsInChildren<Renderer>(true)) if (r.sharedMaterial == null) r.sharedMaterial = new Material((Shader)null);
 			if (go.GetComponent<GUITexture>() != null) go.transform.localScale = Vector3.zero;	// the pixel inset alone places it
 		}
 	}

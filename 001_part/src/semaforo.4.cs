@@ -205,7 +205,7 @@ public partial class semaforo : MonoBehaviour
 								}
 							}
 
-							for (int k = 0; dwa.atd != null && k < dwa.atd.Length; k++) if (dwa.atd[k] is MotoFantasma) ((MotoFantasma)dwa.atd[k]).init(0, dwb.nl[k], 0);
+							for (int k = 0; dwa.atd != null && k < dwa.atd.Length; k++) if (dwa.atd[k] is MotoFantasma && dwa.atd[k].abf != null) ((MotoFantasma)dwa.atd[k]).init(0, dwb.nl[k], 0);
 							dvy = true;
 							퀞.쿝().bax = true;
 						}

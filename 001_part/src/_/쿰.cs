@@ -19,9 +19,18 @@ namespace 쿇
 		public 퀡[] atd;
 
 		// One slot per rider of the race (the bikes read the array in their Start; the net spawns fill it).
+		// Offline the rivals are made here, before the start: slot i (0 .. 퀊()-1) rides the bike type 쿑(i) (1..6, the
+		// prefabs menu.4 shows); the player's slot is 퀊().
 		void Awake()
 		{
 			atd = new 퀡[퀞.쿝().퀤()];
+			if (퀞.쿝().쿉() != 0) return;
+			string[] kinds = { h.gi.퀄퀚(), h.gi.퀄퀜(), h.gi.퀄퀞(), h.gi.퀄쿙(), h.gi.퀄쿬(), h.gi.퀄퀁() };
+			for (int i = 0; i < 퀞.쿝().퀊() && i < atd.Length; i++) {
+				int t = 퀞.쿝().쿑((byte)i);
+				atd[i] = (퀡)Instantiate(Resources.Load<MotoFantasma>(kinds[t >= 1 && t <= 6 ? t - 1 : 0]));
+				atd[i].aga = i;
+			}
 		}
 
 		// Called as the race scene is left: the race's bikes and recorder are let go.
@@ -34,6 +43,7 @@ namespace 쿇
 		public void 퀉(int slot, int back, int frame, Vector3 offset, float yaw)
 		{
 			if (atd == null || atc == null || atd[slot] == null) return;
+			if (atd[slot].abf == null) atd[slot].abf = atc;	// a bike placed from the recorder runs on it
 			쿘 f = atc.쿇(slot, atc.퀖(slot) - frame + back);
 			atd[slot].transform.localPosition = f.쿇 + offset;
 			atd[slot].transform.localRotation = f.apy * Quaternion.Euler(0f, yaw, 0f);
