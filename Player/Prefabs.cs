@@ -113,7 +113,7 @@ static class Prefabs
 
 	// Gives each unset public engine reference of c (GameObject, Transform or an engine component) a child object
 	// named by the field, with a renderer for Transforms (the code switches their renderers), then blank assets.
-	static void Rig(Component c, Transform parent)
+	internal static void Rig(Component c, Transform parent)
 	{
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public)) {
 			Type ft = f.FieldType;
