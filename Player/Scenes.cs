@@ -220,6 +220,7 @@ static partial class Scenes
 		Many(null, T(typeof(global::퀉.퀃)), h.gi.쿫());
 		Many(null, T(typeof(inicia)), h.gi.퀘쾷());
 		Many(null, T(typeof(dat)), h.gi.퀘퀩());
+		Obj("bundled runs", null, typeof(RaceGhosts));	// the bundled runs (RaceGhosts.cs)
 		Many(null, T(typeof(Finish)), h.gi.퀉퀬());
 		Many(null, T(typeof(Light)), h.gi.쿍퀑());
 		Many(null, T(typeof(WrongWayWarning)), "WrongWayWarning");

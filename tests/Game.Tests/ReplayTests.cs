@@ -18,12 +18,11 @@ public class ReplayTests : TestHost
 		Host.LoadScene(Scenes.Boot);
 		Host.Frame();
 		퀞 g = 퀞.쿝();
-		g.쾺("track");
+		g.퀉(1);
 		g.쿎((byte)1);
 		g.퀟(mode);
 		g.쿁((byte)1);
-		Host.RegisterScene("track", () => typeof(Scenes).GetMethod("BuildRace", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
-		Host.LoadScene("track");
+		Host.LoadScene("1");
 		Host.Frames(2);
 		rec = GameObject.Find(h.gi.퀌()).GetComponent<쿿>();
 		GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(h.gi.퀉퀎()), Vector3.zero, Quaternion.identity);
@@ -42,7 +41,7 @@ public class ReplayTests : TestHost
 
 	static object Call(object o, string name, params object[] a)
 	{
-		return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(o, a);
+		return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, a);
 	}
 
 	// Records n frames of the player's bike moving along z from the start line (z 177: the ghost writer stores only
@@ -132,5 +131,56 @@ public class ReplayTests : TestHost
 			Assert.InRange(Mathf.DeltaAngle(before[b - 1].apy.eulerAngles.y, f.apy.eulerAngles.y), -1f, 1f);	// whole degrees
 			Assert.Equal(before[b - 1].aqi, f.aqi);
 		}
+	}
+
+	// The race scene bundles a racing line and a level-0 bot ghost made by the recorder (Player/RaceGhosts.cs): ot()
+	// reads the line from the start; 퀦(slot) takes the bot ghost, as recorded for a level-0 player, paced by rating
+	// (mt against the recorded rate mu) for a player more than 4 levels above it.
+	[Theory]
+	[InlineData(0, false)]
+	[InlineData(9, true)]
+	public void TheBundledBotGhostIsTakenAndPacedByRatingAboveItsLevel(int level, bool paced)
+	{
+		Race(1);
+		퀞.쿝().쿝(level);
+		rec.ot();
+		Assert.True(rec.oa > 10);
+		Assert.Equal(177f, rec.nc[0].z, 1);
+		rec.퀦(0);
+		Assert.Equal(70f, rec.nq[0]);
+		Assert.True(rec.nl[0] > 10);
+		Assert.Equal(paced, rec.mt[0] != rec.mu[0]);
+	}
+
+	// The speed profile along the racing line is the best ghost's speed at the nearest point.
+	[Fact]
+	public void TheSpeedProfileFollowsTheBestGhost()
+	{
+		Race(1);
+		rec.ot();
+		rec.퀦(0);
+		bike.akb.atd = new 퀡[] { bike };
+		rec.퀉();
+		Assert.Equal(0, rec.oi);
+		Assert.All(rec.mi, v => Assert.InRange(v, 19, 20));
+	}
+
+	// Championship (쾹 1): the best place of the stage is kept; a replayed championship (bfs) writes its own table.
+	[Theory]
+	[InlineData(false, 0, 2, 3)]
+	[InlineData(false, 2, 4, 2)]
+	[InlineData(true, 2, 4, 5)]
+	public void AChampionshipKeepsTheBestPlace(bool again, byte before, byte position, byte kept)
+	{
+		Race(1);
+		퀞 g = 퀞.쿝();
+		g.쿽((byte)1);
+		g.쿯((byte)1);
+		g.bfr = 3;
+		g.bfs = again;
+		(again ? g.bfm : g.bfl)[0, 3] = before;
+		rec.쿇(30f, 0f, position, 0);
+		rec.쾺();
+		Assert.Equal(kept, (again ? g.bfm : g.bfl)[0, 3]);
 	}
 }
