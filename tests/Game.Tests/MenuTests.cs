@@ -152,4 +152,143 @@ public class MenuTests : TestHost
 		Assert.Equal(2, game.쿷());
 		Assert.Contains("LoadLevel " + Scenes.Tracks[0] + " (additive)", log);
 	}
+
+	// A start of the game again on the same data folder (save file and PlayerPrefs file), menu set up.
+	protected void Restart()
+	{
+		Host.Reset();
+		Host.Log = log.Add;
+		Ready();
+	}
+
+	// An IMGUI button of the menu at its GUI rect (y down from the top): the uGUI event system is switched off by the
+	// menu's own 쿝() first, as the Player's grid of uGUI buttons lies under the menu's IMGUI buttons.
+	protected void ClickGui(Rect r)
+	{
+		m.쿝();
+		Click(new Vector2(r.center.x, Screen.height - r.center.y));
+		m.쿿();
+	}
+
+	// Daily bonus in Q: the next day adds one to the streak and pays streak x 900; a day missed starts it at 1 (900);
+	// the same day pays nothing.
+	[Theory]
+	[InlineData(1, 2, 2700, 3)]
+	[InlineData(5, 4, 900, 1)]
+	[InlineData(0, 4, 0, 4)]
+	public void DailyBonusPaysTheStreak(int daysSince, int streak, int paid, int newStreak)
+	{
+		Boot();
+		game.axv = game.axu - daysSince;
+		game.axx = (byte)streak;
+		int money = game.퀟();
+		Call("Q");
+		Assert.Equal(money + paid, game.퀟());
+		Assert.Equal(newStreak, game.axx);
+		Assert.Equal(game.axu, game.axv);
+	}
+
+	// The settings screen (p 6, screen 6) cycles the race length; the control layout screen (p 20, screen 30) saves the
+	// layout on back (p 7). Both are read back at the next start (save file in 퀞's StartUp, PlayerPrefs before _.12.cs:343).
+	[Fact]
+	public void SettingsAreSavedAndReadBackAtTheNextStart()
+	{
+		Ready();
+		Click(Scenes.ButtonAt(6));
+		Assert.Equal((byte)6, Field("bsx"));
+		Assert.Equal(1, game.퀡());
+		float y = Screen.height - (200 - (int)(200 * game.bao / 2)) * 2.8f;
+		ClickGui(new Rect(672, y, 140, 98));
+		Assert.Equal(2, game.퀡());
+		Click(Scenes.ButtonAt(20));
+		Assert.Equal((byte)30, Field("bsx"));
+		typeof(menu).GetField("bxm", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m, new Rect(300, 400, 10, 10));	// its drag is lost
+		Click(Scenes.ButtonAt(7));
+		Restart();
+		Assert.Equal(2, game.퀡());
+		Assert.Equal(new Vector2(300, 400), ((Rect)Field("bxm")).position);
+	}
+
+	// The garage shows the selected bike's model (prefab by bike type) on the showroom anchor, once.
+	[Fact]
+	public void GarageShowsTheSelectedBikeOnTheAnchor()
+	{
+		Ready();
+		MotoFantasma bike = (MotoFantasma)Field("bwx");
+		Assert.NotNull(bike);
+		Assert.Equal(game.쿃(game.쿼()).쿇, bike.abb);
+		Assert.Same(Field("bon"), bike.transform.parent);
+		Call("퀈");
+		Host.Frame();
+		Assert.Single(((Transform)Field("bon")).GetComponentsInChildren<MotoFantasma>(true));
+		Assert.False(bike.gameObject.activeSelf);	// shown by Invoke(h.gi.퀄쿝()) (menu.4.cs:89), whose target is lost
+	}
+
+	// The tutorial (on for a new game) goes a step on by its key; the skip button ends it, and that is saved.
+	[Fact]
+	public void TutorialStepsByKeyAndSkipIsSaved()
+	{
+		Boot();
+		Assert.Equal(1, game.bgs);
+		Host.KeyDown(h.gi.퀄쿋());
+		Host.Frame();
+		Host.KeyUp(h.gi.퀄쿋());
+		Host.Frame();
+		Assert.Equal(2, game.bgs);
+		ClickGui(new Rect(504, Screen.height - 112, 560, 112));
+		Assert.Equal(0, game.bgs);
+		Restart();
+		Assert.Equal(0, game.bgs);
+	}
+
+	// p(13) signs in to Google Play and shows its screen (9) when the answer comes.
+	[Fact]
+	public void GooglePlayButtonSignsInAndShowsItsScreen()
+	{
+		Boot();
+		game.bcy = false;
+		Click(Scenes.ButtonAt(13));
+		Host.Frames(60);
+		Assert.True(game.bcy);
+		Assert.Equal((byte)9, Field("bsx"));
+	}
+
+	// p(11) brings the network controller and the LAN screen (13); its host button starts a server through it.
+	[Fact]
+	public void LanHostButtonStartsTheServer()
+	{
+		Boot();
+		Click(Scenes.ButtonAt(11));
+		Assert.Equal((byte)13, Field("bsx"));
+		networkController net = GameObject.Find(h.gi.쿼()).GetComponent<networkController>();
+		ClickGui(new Rect(84, 98, 280, 56));
+		Assert.True(Network.isServer);
+		Assert.Equal(8, net.cdx);	// OnServerInitialized: server up, no peer yet
+		Assert.True((bool)Field("byl"));
+	}
+
+	// In a race with button controls (bba 2, control type 2) the throttle button (dmj 5) held raises the bike's throttle.
+	[Fact]
+	public void ThrottleButtonRaisesTheBikeThrottle()
+	{
+		Ready();
+		game.bba = 2;
+		game.controlType = 2;
+		m.퀦(Scenes.Tracks[0]);
+		Load();
+		buttons b = System.Array.Find(Object.FindObjectsOfType<buttons>(), x => x.dmj == 5);
+		Assert.NotNull(b);
+		typeof(buttons).GetMethod("i", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, null);	// Invoke(h.gi.쿠()) in its Start
+		ControlledMoto moto = (ControlledMoto)game.퀱();
+		Assert.Equal(0f, moto.throttle);
+		Host.MouseMove(b.dmi.pixelInset.center.x, b.dmi.pixelInset.center.y);
+		Host.MouseDown();
+		Host.Frames(10);
+		Assert.True(moto.hp);
+		Assert.Equal(0f, moto.throttle);	// offline, nothing sets the local rider flag hf: the bike reads no input
+		moto.hf = true;	// as networkController and dat set it for the local rider online
+		Host.Frames(10);
+		Assert.True(moto.throttle > 0f);
+		Host.MouseUp();
+	}
 }
