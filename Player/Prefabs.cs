@@ -83,6 +83,9 @@ static class Prefabs
 		Shadow(rider.transform, b.agu.GetComponent<Renderer>());
 		b.aax = go.GetComponentInChildren<PlaneShadows>();
 		Rig(b, t);
+		// parts whose layer 쿦/쿪 switch: on the handlebar ace and the frame acg
+		foreach (string n in new[] { h.gi.퀄쿊(), h.gi.퀄쿔(), h.gi.퀄쿘() }) Scenes.Obj(n, b.ace);
+		Scenes.Obj(h.gi.퀄퀶(), b.acg);
 		Tune(b);
 		// the ghost marks under age
 		Scenes.Obj(h.gi.퀄퀠(), b.age, typeof(MeshFilter), typeof(MeshRenderer));

@@ -220,6 +220,8 @@ static partial class Scenes
 		Many(null, T(typeof(global::퀉.퀃)), h.gi.쿫());
 		Many(null, T(typeof(inicia)), h.gi.퀘쾷());
 		Many(null, T(typeof(dat)), h.gi.퀘퀩());
+		dat d = GameObject.Find(h.gi.퀘퀩()).GetComponent<dat>();	// its skid marks (rear, front, rear off-road), handed to the bikes
+		d.dou = Add<Skidmarks>("skidmarks rear", null); d.dov = Add<Skidmarks>("skidmarks front", null); d.퀄 = Add<Skidmarks>("skidmarks off-road", null);
 		Many(null, T(typeof(Finish)), h.gi.퀉퀬());
 		Many(null, T(typeof(Light)), h.gi.쿍퀑());
 		Many(null, T(typeof(WrongWayWarning)), "WrongWayWarning");
