@@ -22,6 +22,7 @@ public abstract class TestHost : IDisposable
 
 	public virtual void Dispose()
 	{
+		Network.Disconnect();
 		Host.Reset();
 		Host.Log = Console.WriteLine;
 		try { Directory.Delete(dataFolder, true); } catch (IOException) { }
