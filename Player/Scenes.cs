@@ -214,6 +214,11 @@ static partial class Scenes
 		made.Clear();
 		GameObject cam = Obj("race camera", null, typeof(Camera), typeof(AudioListener), typeof(AudioSource), typeof(SmoothFollow));
 		cam.tag = "MainCamera";
+		// the pause/replay overlay on the camera, off until a pause, its follow camera linked (civ: no code sets it);
+		// ControlledMoto.Awake adds a second one, which GetComponent<쿵>() never returns
+		쿵 overlay = cam.AddComponent<쿵>();
+		overlay.civ = cam.GetComponent<SmoothFollow>();
+		overlay.enabled = false;
 		Many(null, T(typeof(sector)), h.gi.쾷(), h.gi.퀔(), h.gi.퀩(), h.gi.퀪(), h.gi.퀮());
 		cronometro watch = Obj(h.gi.쾾(), null, typeof(GUIText), typeof(cronometro)).GetComponent<cronometro>();
 		// the start lights: their lamps, countdown text and stopwatch as the inspector linked them
@@ -277,7 +282,11 @@ static partial class Scenes
 		// what ControlledMoto.Awake finds: the pause menu, the road
 		UI(Strings.instance.fiX, hud, new Rect(0f, 0f, 10f, 10f));
 		Obj(Strings.instance.audPau, null, typeof(MeshFilter), typeof(MeshRenderer));
+		// what its pause and resume (퀉, 쿇(bool)) find: the screen tint, the restart count text
+		Obj(Strings.instance.auSc, null, typeof(GUITexture));
+		UI(Strings.instance.reCount, hud, new Rect(0f, 0f, 10f, 10f), typeof(Text));
 		퀞.쿝().baw = true;
+		퀞.쿝().axc = true;	// set where IniciaJuego spawns the offline bike (localoffload); the overlay runs only then
 		foreach (GameObject go in made) {
 			foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>()) Fill(b);
 			foreach (Renderer r in go.GetComponentsInChildren<Renderer>(true)) if (r.sharedMaterial == null) r.sharedMaterial = new Material((Shader)null);
