@@ -90,12 +90,14 @@ static class Prefabs
 		return go;
 	}
 
-	// PlaneShadows under parent: it clones model, follows its own renderer (the anchor) and switches its luzfalsa.
+	// PlaneShadows under parent: it clones model, follows its own renderer (the anchor), switches its luzfalsa and
+	// flattens onto the bike's own ground plane (the root, at the wheels' contact).
 	static void Shadow(Transform parent, Renderer model)
 	{
 		PlaneShadows s = Scenes.Obj("shadow", parent, typeof(MeshFilter), typeof(MeshRenderer), typeof(luzfalsa), typeof(PlaneShadows)).GetComponent<PlaneShadows>();
 		s.modelRenderer = model;
 		s.anchorRenderer = s.GetComponent<Renderer>();
+		s.groundPlane = parent.root;
 	}
 
 	// The inspector's tuning that the physics step (_.5.cs) reads and no code sets: values of the Player's own
