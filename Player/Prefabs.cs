@@ -90,6 +90,7 @@ static class Prefabs
 		// the ghost marks under age
 		Scenes.Obj(h.gi.퀄퀠(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
 		Scenes.Obj(h.gi.퀄퀳(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
+		foreach (Renderer r in go.GetComponentsInChildren<Renderer>(true)) r.sharedMaterial = new Material((Shader)null);	// each part's own (Skin.cs dresses them)
 		return go;
 	}
 

@@ -236,6 +236,8 @@ static partial class Scenes
 			h.gi.퀄퀉(), h.gi.퀄퀄(), h.gi.퀉쿭(), h.gi.퀉쿷(), h.gi.퀉퀨(), h.gi.퀉퀐(), h.gi.쿩(), h.gi.퀈쿻(), h.gi.퀉쾼(), h.gi.퀈쿊(), h.gi.퀈쿋(),
 			h.gi.퀈쿏(), h.gi.퀈쿐(), h.gi.퀈쿔(), h.gi.퀈쿕(), h.gi.퀈쿘(), h.gi.퀈쿚(), h.gi.퀈쿥(), h.gi.퀈쿫(), h.gi.퀈쿰(), h.gi.퀈쿹(),
 			h.gi.퀈쿾(), h.gi.퀈퀒(), h.gi.퀈퀓(), h.gi.퀈퀕(), h.gi.퀈퀚(), h.gi.퀈퀜(), h.gi.퀈퀞(), h.gi.퀈퀥(), h.gi.퀈퀴(), h.gi.퀈퀶());
+		Transform own = GameObject.Find(h.gi.쿩()).transform;	// the player's own name label (퀡.쿿): GUIText form, uGUI form's two texts
+		own.gameObject.AddComponent<GUIText>(); Obj(h.gi.퀴(), own, typeof(Text)); Obj(h.gi.쿔(), own, typeof(Text));
 		Rect screen = new Rect(0f, 0f, Screen.width, Screen.height);
 		Transform hud = UI(h.gi.퀳(), null, screen, typeof(Canvas)).transform;
 		foreach (string n in new[] { h.gi.퀶(), h.gi.퀄쿿(), h.gi.퀄퀘(), h.gi.퀄쿌(), h.gi.퀉쿱(), h.gi.쾽(), h.gi.퀧() })

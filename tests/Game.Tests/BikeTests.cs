@@ -133,4 +133,164 @@ public class BikeTests : TestHost
 		Assert.False(m.transform.Find(h.gi.퀄퀰()).gameObject.activeSelf);
 		Assert.True(Mathf.Abs(m.transform.position.x) < 0.5f && m.transform.position.z % 5f < 0.5f, "respawn: " + m.transform.position);
 	}
+
+	// Dressing (Skin.cs i(), reached by a hidden Invoke name: called directly): outside online play the outfit and hair come
+	// from this bike's slot in the recorder; the body, hands and head get the textures of that outfit and hair.
+	[Fact]
+	public void DressingPutsOnTheOutfitAndHairOfItsRecordedSlot()
+	{
+		퀡 m = Ride();
+		m.abf.mw[m.aga] = 3000000000UL;
+		m.abf.my[m.aga] = 2;
+		typeof(퀡).GetMethod("i", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m, null);
+		Material body = m.renderer.sharedMaterial;
+		Assert.Same(Resources.Load<Texture>(h.gi.퀄쿟() + m.abb + h.gi.퀄퀔()), body.mainTexture);
+		Assert.Same(Resources.Load<Texture>(h.gi.퀄쿟() + m.abb + h.gi.퀄퀮()), m.acf.renderer.sharedMaterial.GetTexture(h.gi.퀈()));
+		Assert.Same(Resources.Load<Texture>(h.gi.퀄쿑()), m.agt.FindChild(h.gi.퀄쿉()).renderer.sharedMaterial.mainTexture);
+	}
+
+	// A flat track mesh on layer 11 whose second sub-mesh (triangles 1..2) covers the road ahead of the bike; kind marks
+	// that sub-mesh (0 off track, 1 grass, 2 sand, 3 forbidden).
+	static tablasubmesh Surface(int kind)
+	{
+		GameObject t = new GameObject("surface", typeof(MeshFilter), typeof(MeshRenderer), typeof(MeshCollider));
+		t.layer = 11;
+		Mesh mesh = new Mesh();
+		mesh.vertices = new[] { new Vector3(-20f, 0f, -20f), new Vector3(20f, 0f, -20f), new Vector3(-20f, 0f, 200f), new Vector3(20f, 0f, 200f), new Vector3(100f, 0f, 0f), new Vector3(101f, 0f, 0f), new Vector3(100f, 0f, 1f) };
+		mesh.SetTriangles(new[] { 4, 6, 5 }, 0);
+		mesh.SetTriangles(new[] { 0, 2, 1, 1, 2, 3 }, 1);
+		t.GetComponent<MeshFilter>().mesh = t.GetComponent<MeshCollider>().sharedMesh = mesh;
+		tablasubmesh s = t.AddComponent<tablasubmesh>();
+		if (kind == 0) s.cmo = 1; else if (kind == 1) s.퀉 = 1; else if (kind == 2) s.퀄 = 1; else s.cmq = true;
+		return s;
+	}
+
+	// Off the road: the rear wheel's ray finds the triangle under it, its sub-mesh says which ground it is, and the
+	// wheel loses grip accordingly (sand most) and drags a brake (grass and sand).
+	[Theory]
+	[InlineData(0, 3f, 10f)]
+	[InlineData(1, 3f, 15f)]
+	[InlineData(2, 6f, 50f)]
+	public void OffTheRoadTheSurfaceUnderTheRearWheelCutsItsGrip(int kind, float gripCut, float brake)
+	{
+		퀡 m = Ride();
+		Surface(kind);
+		m.퀄(1);
+		Drive(m, 60, 0f, 1f, 0f);
+		Assert.True(m.aey);
+		Assert.Equal(m.ads / gripCut, m.ahn[1].aku.forwardFriction.stiffness, 3);
+		Assert.Equal(brake, m.ahn[1].aku.brakeTorque);
+	}
+
+	// Forbidden ground: the first pass starts a 3 s clock; passes after it count up, and past the fifth the rider is
+	// thrown off with a notice and put back at once.
+	[Fact]
+	public void StayingOnForbiddenGroundThrowsTheRiderOff()
+	{
+		퀡 m = Ride();
+		Surface(3);
+		m.퀄(1);
+		Drive(m, 10, 0f, 1f, 0f);
+		Assert.True(m.aff > 0 && !m.afo);
+		m.쿕 = Time.time - 3.1f;
+		for (int n = 0; n < 40 && !m.afo; n++) Drive(m, 1, 0f, 1f, 0f);
+		Assert.True(m.afo && m.afe > 4);
+		Assert.NotNull(Object.FindObjectOfType<notifica>());
+		Drive(m, 1, 0f, 1f, 0f);	// backdated 5 s: back on the racing line at once
+		Assert.False(m.afo);
+	}
+
+	// Track-cut penalty (ControlledMoto part of 퀡): one counted per 4 s at most; the second stops the bike 5 s, the
+	// fourth disqualifies it.
+	[Fact]
+	public void TrackCutPenaltiesStopAndThenDisqualifyTheRider()
+	{
+		ControlledMoto m = Ride();
+		m.ahl.퀟(2);	// a race mode (in mode 1 every counted penalty is a 5 s stop)
+		m.퀂 = Time.time - 4f;
+		m.쿇(5f);
+		m.쿇(5f);
+		Assert.Equal(1, m.ahl.bfy);
+		Assert.True(m.activo);
+		m.퀂 -= 4f;
+		m.쿇(5f);
+		Assert.Equal(2, m.ahl.bfy);
+		Assert.False(m.activo);
+		Assert.True(m.toPause > Time.time + 4.9f);
+		for (int k = 0; k < 2; k++) { m.퀂 -= 4f; m.쿇(5f); }
+		Assert.True(m.ahl.bfx);
+	}
+
+	// Recording: once the start light switches it on (퀈), every physics step writes the bike's frame; the oldest
+	// is where it stood, the newest where it is.
+	[Fact]
+	public void EachStepRecordsTheBikesFrame()
+	{
+		퀡 m = Ride();
+		m.퀄(1);
+		Drive(m, 10, 0f, 1f, 0f);
+		Assert.Equal(0, m.abf.nk);
+		m.퀈();
+		Vector3 start = m.transform.position;
+		Drive(m, 50, 0f, 1f, 0f);
+		Assert.Equal(50, m.abf.nk);
+		Assert.Equal(start, m.abf.쿇(m.aga, m.abf.nj).쿇);
+		Assert.True(Vector3.Distance(m.abf.쿇(m.aga, 1).쿇, m.transform.position) < 0.5f);
+	}
+
+	// Watch the replay: the race freezes and the replay starts at the oldest frame; resuming from where it was watched
+	// to cuts the recording there and runs time again. (The replay's own frames stop at a hidden number format.)
+	[Fact]
+	public void WatchingTheReplayFreezesTheRaceAndResumingCutsTheRecording()
+	{
+		퀡 m = Ride();
+		m.퀈();
+		m.퀄(1);
+		Drive(m, 100, 0f, 1f, 0f);
+		m.퀧();
+		Assert.True(Time.timeScale < 0.001f && m.rigidbody.isKinematic);
+		Assert.True(m.ail >= m.abf.nj - 1);
+		m.ail = 30;
+		m.퀊();
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(70, m.abf.nk);
+		Assert.Equal(0, m.ail);
+	}
+
+	// Camera views: the camera key steps through 1..9; 4 and 5 are chase views at 10 and 20 m, 9 the free camera,
+	// and after 9 comes 1, the cockpit: the camera rides the bike and the bike's own mesh is hidden.
+	[Fact]
+	public void TheCameraKeyStepsThroughChaseFreeAndCockpitViews()
+	{
+		퀡 m = Ride();
+		SmoothFollow f = Camera.main.GetComponent<SmoothFollow>();
+		m.ahl.쿠((byte)4);
+		m.쿑();
+		Assert.Equal(5, m.ahl.퀋());
+		Assert.True(f.enabled && f.퀉 == 20f && f.asm == 11);
+		m.ahl.쿠((byte)8);
+		m.쿑();
+		Assert.Equal(99, f.asm);
+		m.쿑();
+		Assert.Equal(1, m.ahl.퀋());
+		Assert.False(f.enabled);
+		Assert.Same(m.age, Camera.main.transform.parent);
+		Assert.False(m.renderer.enabled);
+	}
+
+	// Name tags: a rival's label (퀴()+slot) follows that rival's bike once 퀡 sets it.
+	[Fact]
+	public void ARivalsNameTagFollowsItsBike()
+	{
+		퀡 m = Ride();
+		m.ahl.awr = 0;
+		퀡 rival = ((GameObject)Object.Instantiate(Resources.Load(h.gi.퀉퀎()), new Vector3(2f, 0f, 0f), Quaternion.identity)).GetComponent<퀡>();
+		Host.Frame();
+		rival.agj = new vueltas(2, 1);	// a race of two
+		m.akc = m.akb.atd = new[] { m, rival };
+		m.퀉(1);
+		textonplayer tag = GameObject.Find(h.gi.퀴() + 1).GetComponent<textonplayer>();
+		Assert.Same(rival.transform, tag.target);
+		Assert.True(tag.enabled);
+	}
 }
