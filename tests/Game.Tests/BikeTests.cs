@@ -10,7 +10,7 @@ public class BikeTests : TestHost
 	// bike from the Player's prefab, made the player's as dat does it (hf, abd, afz, 퀞's bike, 쿿.i() links abf: its
 	// Invoke names a hidden method, so the test calls it). Start sets it up; its driver (ControlledMoto's FixedUpdate,
 	// issue 9) is then switched off: the test drives the step.
-	static ControlledMoto Ride()
+	internal static ControlledMoto Ride()
 	{
 		Scenes.Register();
 		Host.FrameTime = 0.02f;
@@ -43,7 +43,7 @@ public class BikeTests : TestHost
 	}
 
 	// n physics steps of the bike with steer a, throttle b, brake c.
-	static void Drive(퀡 m, int n, float a, float b, float c)
+	internal static void Drive(퀡 m, int n, float a, float b, float c)
 	{
 		for (int i = 0; i < n; i++) { m.쿇(a, b, c); Host.Frame(); }
 	}
