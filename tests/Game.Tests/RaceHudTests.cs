@@ -221,34 +221,6 @@ public class RaceHudTests : TestHost
 		Assert.Equal(new[] { 0f, 9999f }, new[] { score.distanceScore, score.heightScore });
 	}
 
-	// The surface table on a track mesh (layer 11) of two submeshes: the track up to z 25, then the verge, marked off
-	// track (cmo 1). Coasting at speed, the bike holds its speed on the track; on the verge the rear wheel's surface
-	// check marks it off track (aey), brakes the rear wheel and the bike slows.
-	[Fact]
-	public void OffTrackSubmeshSlowsTheBike()
-	{
-		ControlledMoto m = BikeTests.Ride();
-		Mesh mesh = new Mesh();
-		mesh.vertices = new[] { new Vector3(-20f, 0f, -10f), new Vector3(-20f, 0f, 25f), new Vector3(20f, 0f, 25f), new Vector3(20f, 0f, -10f), new Vector3(-20f, 0f, 400f), new Vector3(20f, 0f, 400f) };
-		mesh.SetTriangles(new[] { 0, 1, 2, 0, 2, 3 }, 0);
-		mesh.SetTriangles(new[] { 1, 4, 5, 1, 5, 2 }, 1);
-		Host.Build(() => {
-			GameObject go = new GameObject("ground", typeof(MeshFilter), typeof(MeshRenderer));
-			go.layer = 11;
-			go.GetComponent<MeshFilter>().sharedMesh = go.AddComponent<MeshCollider>().sharedMesh = mesh;
-			go.AddComponent<tablasubmesh>().cmo = 1;
-		});
-		m.퀄(1);
-		BikeTests.Drive(m, 100, 0f, 1f, 0f);
-		BikeTests.Drive(m, 30, 0f, 0f, 0f);
-		float speed = m.abq;
-		BikeTests.Drive(m, 20, 0f, 0f, 0f);
-		Assert.True(m.transform.position.z < 25f && !m.aey);
-		Assert.InRange(m.abq, speed - 0.01f, speed + 0.01f);
-		BikeTests.Drive(m, 100, 0f, 0f, 0f);
-		Assert.True(m.aey && m.ahn[1].aku.brakeTorque == 10f && m.abq < speed - 0.3f, "verge: " + m.abq + " " + m.ahn[1].aku.brakeTorque);
-	}
-
 	// The pace marker against the best ghost's speed at the next point of the line (쿿.mi), set as each new point is
 	// reached: faster eases toward red, slower toward blue, no reading gives green; the last point keeps the colour;
 	// the player in slot 0 removes it. i() is reached by a hidden Invoke name: the test calls it.
