@@ -62,6 +62,7 @@ static class Prefabs
 		Scenes.Obj(h.gi.퀋(), t, typeof(ParticleEmitter));
 		Scenes.Obj(h.gi.쿔(), t);
 		Scenes.Obj(h.gi.퀘퀔(), t, typeof(MeshFilter), typeof(MeshRenderer));
+		Scenes.Obj(h.gi.퀘퀪(), t);	// the part a rival's bike hides (dat, networkController spawn)
 		// the crash marker (shown by 퀘, hidden on respawn) and the body whose layer 쿦/쿪 switch
 		Scenes.Obj(h.gi.퀄퀰(), t).SetActive(false);
 		Scenes.Obj("mesh", Scenes.Obj(h.gi.퀄퀴(), t).transform);
@@ -90,6 +91,8 @@ static class Prefabs
 		// the ghost marks under age
 		Scenes.Obj(h.gi.퀄퀠(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
 		Scenes.Obj(h.gi.퀄퀳(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
+		// blank materials (the skin 쿇(outfit, hair) sets their textures when a rival's bike is spawned)
+		foreach (Renderer r in go.GetComponentsInChildren<Renderer>(true)) if (r.sharedMaterial == null) r.sharedMaterial = new Material((Shader)null);
 		return go;
 	}
 

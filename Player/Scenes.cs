@@ -241,6 +241,10 @@ static partial class Scenes
 			h.gi.퀄퀉(), h.gi.퀄퀄(), h.gi.퀉쿭(), h.gi.퀉쿷(), h.gi.퀉퀨(), h.gi.퀉퀐(), h.gi.쿩(), h.gi.퀈쿻(), h.gi.퀉쾼(), h.gi.퀈쿊(), h.gi.퀈쿋(),
 			h.gi.퀈쿏(), h.gi.퀈쿐(), h.gi.퀈쿔(), h.gi.퀈쿕(), h.gi.퀈쿘(), h.gi.퀈쿚(), h.gi.퀈쿥(), h.gi.퀈쿫(), h.gi.퀈쿰(), h.gi.퀈쿹(),
 			h.gi.퀈쿾(), h.gi.퀈퀒(), h.gi.퀈퀓(), h.gi.퀈퀕(), h.gi.퀈퀚(), h.gi.퀈퀜(), h.gi.퀈퀞(), h.gi.퀈퀥(), h.gi.퀈퀴(), h.gi.퀈퀶());
+		// the player's own name label (bike start, start lights' restart): GUIText form and uGUI form's texts
+		GameObject own = GameObject.Find(h.gi.쿩());
+		own.AddComponent<GUIText>();
+		Obj(h.gi.퀴(), own.transform, typeof(Text)); Obj(h.gi.쿔(), own.transform, typeof(Text));
 		Rect screen = new Rect(0f, 0f, Screen.width, Screen.height);
 		Transform hud = UI(h.gi.퀳(), null, screen, typeof(Canvas)).transform;
 		foreach (string n in new[] { h.gi.퀶(), h.gi.퀄쿿(), h.gi.퀄퀘(), h.gi.퀄쿌(), h.gi.퀉쿱(), h.gi.쾽(), h.gi.퀧() })
@@ -258,7 +262,8 @@ static partial class Scenes
 		}
 		// the riders' name labels (퀴()+slot): GUIText form (textonplayer) and uGUI form (textonplayerui), off until the start
 		for (int j = 0; j < 16; j++) {
-			GameObject label = Obj(h.gi.퀴() + j, hud, typeof(GUIText), typeof(Image), typeof(textonplayer), typeof(textonplayerui));
+			GameObject label = UI(h.gi.퀴() + j, hud, new Rect(0f, 0f, 10f, 10f), typeof(GUIText), typeof(Image), typeof(textonplayer), typeof(textonplayerui));
+			made.Add(label);	// a RectTransform: the uGUI form is placed by anchoredPosition (JoinPlayer)
 			label.GetComponent<textonplayer>().enabled = label.GetComponent<textonplayerui>().enabled = false;
 			Obj("back", label.transform, typeof(GUITexture));
 			Obj(h.gi.퀴(), label.transform, typeof(Text));

@@ -200,6 +200,42 @@ public class LanRaceTests : TestHost
 		Assert.Equal(0, Get<int>("restartRequester"));
 	}
 
+	// Grid spawn of a late joiner in the race scene (kept across the load, as menu.퀠 keeps it): a remote bike past the
+	// race's slots grows the slot array (the `>=` mended: with `>` the second joiner wrote past its end).
+	[Fact]
+	public void LateJoinerGetsANewRaceSlot()
+	{
+		OpenLanScreen();
+		Roster(7, "a");
+		Roster(9, "b");
+		UnityEngine.Object.DontDestroyOnLoad(nc.gameObject);
+		Host.LoadScene("1");
+		Host.Frames(2);
+		쿰 race = GameObject.Find(h.gi.쿧()).GetComponent<semaforo>().dwa;
+		g.bbq = 1;
+		race.atd = new ControlledMoto[1];
+		Call("JoinPlayer", default(NetworkViewID), Vector3.zero, 7);
+		Call("JoinPlayer", default(NetworkViewID), Vector3.zero, 9);
+		Assert.Equal(2, g.bbq);
+		Assert.Equal(new 퀡[] { Get<Hashtable>("motos")[7] as 퀡, Get<Hashtable>("motos")[9] as 퀡 }, race.atd);
+	}
+
+	// Prize payout 퀄(int) by the table's order (bhr, this player's id 0 at row): the leader takes the prize, doubled in
+	// a championship (bhm), the second 80%; the other rows' shares are sent to their players.
+	[Theory]
+	[InlineData(false, 0, 100)]
+	[InlineData(true, 0, 200)]
+	[InlineData(false, 1, 80)]
+	public void PrizeIsPaidByPlaceInTheTable(bool championship, int row, int gain)
+	{
+		OpenLanScreen();
+		g.bhm = championship;
+		for (int i = 0; i < 16; i++) g.bhr[i] = (byte)(i == row ? 0 : 20 + i);
+		int before = g.퀟();
+		nc.퀄(100);
+		Assert.Equal(before + gain, g.퀟());
+	}
+
 	// Disconnect: the host counts the player out and tells all; DisconnectPlayer drops the slot of that address.
 	[Fact]
 	public void DisconnectedPlayerLeavesTheRoster()

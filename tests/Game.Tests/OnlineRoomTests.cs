@@ -239,6 +239,77 @@ public class OnlineRoomTests : TestHost
 		Assert.Equal(reports, PlayGamesPlatform.Instance.ReportedScores.FindAll(r => r.Key == h.gi.퀦쿾() && r.Value == 1234).Count);
 	}
 
+	// The event start (msg 2, sent twice by the host after its pings): the second copy starts the event; mode 2 takes
+	// its lap count from byte 4 (퀞.퀖(int); the byte overload bought an item with coins).
+	[Fact]
+	public void EventStartSetsTheLapCount()
+	{
+		Connect();
+		int coins = g.bec;
+		As(A, () => { A.쿇(2, 1, 0, 5, B.dtu, 0f); A.쿇(2, 1, 0, 5, B.dtu, 0f); });
+		Host.Frames(3);
+		Assert.Equal(5, g.쾻());
+		Assert.Equal(coins, g.bec);
+	}
+
+	// Grid ack: the host asks a peer to confirm its grid slot (0xeb) and checks after 2 s; a peer that answered (0xea)
+	// is cleared silently, one that did not (here: it left) gets a notice.
+	[Theory]
+	[InlineData(false, 0)]
+	[InlineData(true, 1)]
+	public void GridSlotUnconfirmedAfterTwoSecondsGivesANotice(bool left, int notices)
+	{
+		Connect();
+		ControlledMoto remote = Bike(Vector3.zero);
+		A.dun[B.dtu] = remote;
+		if (left) { As(B, () => B.쾺()); Host.Frames(3); }
+		int before = UnityEngine.Object.FindObjectsOfType<notifica>().Length;
+		As(A, () => A.쿇(remote));
+		Host.FrameTime = 0.1f;
+		Host.Frames(25);
+		Assert.Equal(before + notices, UnityEngine.Object.FindObjectsOfType<notifica>().Length);
+		Assert.Equal(left, ((bool[])typeof(Room).GetField("gridPending", Priv).GetValue(A))[(byte)A.dum[B.dtu]]);
+	}
+
+	// The race scene after the room connected, loaded (퀞.퀉(true)), no ghosts (the menu's online start: 퀞.쿎(0)); the scene's bike is the
+	// local one (퀞.퀱()), the camera carries 쿵; the other's bike in the race's other slot, as dat's online spawn puts it.
+	ControlledMoto Race()
+	{
+		Connect();
+		g.쿎((byte)0);
+		Host.LoadScene("1");
+		g.퀉(true);	// the loader's last step once the scene is in
+		Host.Frames(2);
+		ControlledMoto me = (ControlledMoto)g.퀱();
+		UnityEngine.Object.FindObjectOfType<semaforo>().dwa.atd[me.zw == 0 ? 1 : 0] = Bike(Vector3.zero);
+		typeof(쿿).GetMethod("i", Priv).Invoke(GameObject.Find(h.gi.퀌()).GetComponent<쿿>(), null);	// links the bike (hidden Invoke)
+		dat d = UnityEngine.Object.FindObjectOfType<dat>();	// its skid marks, as dat.i() (hidden Invoke) hands them
+		me.afw = d.dou; me.afx = d.dov; me.afy = d.퀄;
+		return me;
+	}
+
+	// Restart vote while paused: A asks (249: both see the question), each "yes" (0xf8) counts on both peers; the race
+	// restarts (쿵.쿇(): time runs, overlay off) only when both have said yes.
+	[Fact]
+	public void RestartNeedsTheYesOfBothPlayers()
+	{
+		ControlledMoto me = Race();
+		쿵 view = Camera.main.GetComponent<쿵>();
+		me.퀉();
+		Host.Frame();
+		As(A, () => A.퀖());
+		Host.Frames(2);
+		Assert.True(view.cjr);
+		As(B, () => B.퀑());
+		Host.Frames(2);
+		Assert.True(view.enabled);
+		Assert.Equal(0.0001f, Time.timeScale);
+		As(A, () => A.퀑());
+		Host.Frames(2);
+		Assert.False(view.enabled);
+		Assert.Equal(1f, Time.timeScale);
+	}
+
 	ControlledMoto Bike(Vector3 at)
 	{
 		GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(h.gi.퀉퀎()), at, Quaternion.identity);
