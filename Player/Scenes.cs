@@ -260,7 +260,8 @@ static partial class Scenes
 		}
 		// the riders' name labels (퀴()+slot): GUIText form (textonplayer) and uGUI form (textonplayerui), off until the start
 		for (int j = 0; j < 16; j++) {
-			GameObject label = Obj(h.gi.퀴() + j, hud, typeof(GUIText), typeof(Image), typeof(textonplayer), typeof(textonplayerui));
+			GameObject label = UI(h.gi.퀴() + j, hud, new Rect(0f, 0f, 10f, 10f), typeof(GUIText), typeof(Image), typeof(textonplayer), typeof(textonplayerui));
+			made.Add(label);	// a RectTransform: the uGUI form is placed by anchoredPosition (JoinPlayer)
 			label.GetComponent<textonplayer>().enabled = label.GetComponent<textonplayerui>().enabled = false;
 			Obj("back", label.transform, typeof(GUITexture));
 			Obj(h.gi.퀴(), label.transform, typeof(Text));
