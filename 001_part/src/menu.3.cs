@@ -526,7 +526,7 @@ public partial class menu : MonoBehaviour {
 		bsn = bwl.쿞();
 		
 		if (Application.internetReachability != NetworkReachability.NotReachable && !bwl.axz)
-		  bwl.쿿();
+		  bwl.쿍();
 		
 		byd = Time.realtimeSinceStartup;
 		

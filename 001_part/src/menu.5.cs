@@ -538,7 +538,7 @@ public partial class menu:MonoBehaviour
 				{
 					Camera.main.GetComponent<AudioSource>().Stop();
 				}
-				bwl.쿿();
+				bwl.쿍();
 				퀧();
 			}
 			else

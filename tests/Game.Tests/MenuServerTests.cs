@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -31,7 +33,6 @@ public class MenuServerTests : TestHost
 		Until(() => game.쿓() != null && game.쿓() != "" && !game.bib);
 		m = UnityEngine.Object.FindObjectOfType<menu>();
 		Call("Q");
-		Until(() => logins == 2 && !game.bib);	// the boot's login, and the one the menu's set-up starts
 		Host.Frames(30);
 	}
 
@@ -50,10 +51,12 @@ public class MenuServerTests : TestHost
 	object Call(string name) { return typeof(menu).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(m, null); }
 	object Field(string name) { return typeof(menu).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(m); }
 
-	// The user data upload: the reply's server time becomes 퀞.awy.
+	// The user data upload: the reply's server time becomes 퀞.awy. The menu's set-up did not log in again (퀞.쿍),
+	// so the boot's key is still good.
 	[Fact]
 	public void UserDataUploadTakesTheServerTime()
 	{
+		Assert.Equal(1, logins);
 		game.awy = 0;
 		Call("SendUserData");
 		Until(() => game.awy != 0);
@@ -84,5 +87,39 @@ public class MenuServerTests : TestHost
 		Host.Frames(20);
 		Assert.Equal(0, (int)Field("byt"));
 		Assert.Equal((byte)0, (byte)Field("byq"));
+	}
+
+	// Ghost challenge: a first place with its ghost is uploaded (issue 12's path), the next login names it (퀞.beo);
+	// screen 11 (p 8 with a bike of the type) and its button ask the challenge (ba, action 13), then download its ghost
+	// (bb): kept in the data folder, its header's bike codes, the level, laps and track set the challenge race.
+	[Fact]
+	public void ChallengeButtonDownloadsTheGhostAndSetsTheRace()
+	{
+		game.퀦(2);
+		ulong code = game.쿇(game.쿼(), (byte)254), code2 = game.쿇(game.쿼());
+		쿿 race = ServerJobsTests.RaceEnd(61.5f);
+		game.퀖(2);
+		race.쾺();
+		Until(() => server.Results.Any());
+		game.퀖();
+		Until(() => logins == 2 && !game.bib);
+		game.퀦(1);
+		game.퀖(1);
+		game.ayq[(byte)Field("bsc") - 1] = 1;
+		Host.MouseMove(Scenes.ButtonAt(8).x, Scenes.ButtonAt(8).y);
+		Host.MouseDown(); Host.Frame(); Host.MouseUp();
+		Until(() => (byte)Field("bsx") == 11);
+		m.쿝();
+		Host.MouseMove(840, Screen.height - 175);
+		Host.MouseDown(); Host.Frame(); Host.MouseUp();
+		Until(() => game.axf);
+		Result r = server.Results.Single();
+		Assert.Equal(r.Ghost, File.ReadAllBytes(Application.persistentDataPath + h.gi.퀉쿲()));
+		Assert.True(game.axe);
+		Assert.Equal((byte)r.Level, game.axg);
+		Assert.Equal(code, game.axj);
+		Assert.Equal(code2, game.axh);
+		Assert.Equal(2, game.쾻());
+		Assert.Equal(2, game.퀩());
 	}
 }

@@ -56,7 +56,7 @@ public class ServerJobsTests : TestHost
 
 	// What the race scene holds when a challenge run (mode 7) of an online game ends: the clock, the recorder 쿿
 	// with the player's time, the XP bar.
-	쿿 RaceEnd(float time)
+	internal static 쿿 RaceEnd(float time)
 	{
 		new GameObject(h.gi.쾾()).AddComponent<cronometro>();
 		Set(game, "bdh", (byte)2);
@@ -135,6 +135,35 @@ public class ServerJobsTests : TestHost
 		Assert.Equal(before + 1, logins);
 		Assert.Single(server.Results);
 		Assert.Equal(Assert.Single(server.Users).Key, game.쿓());
+	}
+
+	// A refused ghost download (slot 0) logs in once (쿿.퀑) and asks again: the other user's ghost arrives.
+	[Fact]
+	public void ExpiredSessionLogsInAgainAndTheGhostDownloadGoesThrough()
+	{
+		RaceEnd(61.5f).쾺();
+		Until(() => server.Results.Any());
+		LogIn("other device", "", "");
+		int before = logins;
+		server.ExpireTokens();
+		쿿 race = RaceEnd(70f);
+		race.lz = true;
+		race.퀄(0);
+		Until(() => race.퀮 == 1);
+		Assert.Equal(before + 1, logins);
+		Assert.Equal(61.5f, race.ms[0]);
+		Assert.Equal(server.Users.Single(u => u.Device == "other device").Key, game.쿓());
+	}
+
+	// A refused backup download (ao) drops the credentials (퀘): user id 0, no key.
+	[Fact]
+	public void RefusedBackupDownloadDropsTheCredentials()
+	{
+		server.ExpireTokens();
+		game.퀳();
+		Until(() => !game.bic);
+		Assert.Equal(0, game.쿪());
+		Assert.Equal("", game.쿓());
 	}
 
 	[Fact]
