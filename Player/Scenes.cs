@@ -241,7 +241,6 @@ static partial class Scenes
 		UI(h.gi.퀇(), hud, new Rect(0f, 0f, 10f, 10f), typeof(Text), typeof(posicion));
 		UI(h.gi.퀄쾺(), hud, new Rect(0f, 0f, 10f, 10f), typeof(RawImage));
 		Obj("controls", null, typeof(global::퀉.쿠));
-		RaceStart();
 		// the touch controls (buttons.dmj: 0 ok, 1 throttle, 2 brake, 3 camera, 4 pause, 5 nitro, 6 left, 7 right)
 		for (int j = 0; j < 8; j++) {
 			GameObject b = Obj("button" + j, null, typeof(GUITexture), typeof(GUIText));

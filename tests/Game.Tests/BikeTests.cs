@@ -20,6 +20,7 @@ public class BikeTests : TestHost
 			m.afz = 1;
 		}
 		Host.Frame();
+		m.abd = false;	// the scene's bike counts falls (RaceTests); here the step runs off any track line, which a respawn needs
 		m.enabled = false;
 		m.rigidbody.isKinematic = false;
 		return m;

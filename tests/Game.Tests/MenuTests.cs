@@ -263,7 +263,7 @@ public class MenuTests : TestHost
 		networkController net = GameObject.Find(h.gi.쿼()).GetComponent<networkController>();
 		ClickGui(new Rect(84, 98, 280, 56));
 		Assert.True(Network.isServer);
-		Assert.Equal(8, net.cdx);	// OnServerInitialized: server up, no peer yet
+		Assert.Equal(5, net.cdx);	// OnServerInitialized (8: server up, no peer yet) comes inside InitializeServer; 퀉() then sets 5
 		Assert.True((bool)Field("byl"));
 	}
 

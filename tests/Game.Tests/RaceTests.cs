@@ -61,6 +61,7 @@ public class RaceTests : TestHost
 	{
 		StartRace();
 		CountDown();
+		while (me.gameObject.layer != 10) Host.Frame();	// the bike blinks after the start (akg): a hidden frame counts no hit
 		cono cone = Object.FindObjectOfType<cono>();
 		Collider body = me.GetComponentsInChildren<Collider>(true).First(c => c.gameObject.layer == 10);
 		float start = watch.dmv;
