@@ -110,7 +110,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 			NetworkFinder.beginFind();
 		}
 		level = Corredor.쿝().nivel();
-		controlType = c.controlType;
+		controlType = c.bba;
 		toTake = c.쿩();
 		suspAdjust = 2.25f - c.suspAdjust / 8f;
 		if (!linearSteer) {

@@ -273,7 +273,6 @@ public class MenuTests : TestHost
 	{
 		Ready();
 		game.bba = 2;
-		game.controlType = 2;
 		m.퀦(Scenes.Tracks[0]);
 		Load();
 		buttons b = System.Array.Find(Object.FindObjectsOfType<buttons>(), x => x.dmj == 5);

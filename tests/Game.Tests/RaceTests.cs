@@ -61,7 +61,7 @@ public class RaceTests : TestHost
 	{
 		StartRace();
 		CountDown();
-		while (me.gameObject.layer != 10) Host.Frame();	// the bike blinks after the start (akg): a hidden frame counts no hit
+		for (int k = 0; k < 6 && me.gameObject.layer != 10; k++) Host.Frame();	// the bike blinks after the start (akg): a hidden frame counts no hit
 		cono cone = Object.FindObjectOfType<cono>();
 		Collider body = me.GetComponentsInChildren<Collider>(true).First(c => c.gameObject.layer == 10);
 		float start = watch.dmv;
