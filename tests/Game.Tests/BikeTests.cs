@@ -37,6 +37,7 @@ public class BikeTests : TestHost
 		dat d = Object.FindObjectOfType<dat>();	// its skid marks, as dat.i() (also reached by a hidden name) hands them
 		m.afw = d.dou; m.afx = d.dov; m.afy = d.퀄;
 		Host.Frame();
+		m.abd = false;	// the scene's bike counts falls (RaceTests); here the step runs off any track line, which a respawn needs
 		m.enabled = false;
 		m.rigidbody.isKinematic = false;
 		return m;
