@@ -1,20 +1,43 @@
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 using 쿇;
 
-// 쿵, the pause/replay overlay on the race camera, in the Player's race scene.
+// 쿵, the pause/replay overlay on the race camera, in the Player's race scene. Its Awake stops at _.14.cs:373
+// (AddComponent by a hidden type name), so its touch strip, 쿿 link and shop rect stay unset: OnGUI throws at the
+// progress bar (line 1001, levelInfo) once the overlay has faded in (ciw > 0.39), and at line 567 while the tutorial
+// is on. The tests turn the tutorial off (bhc 0, as a player past it) and act before the fade-in ends.
 public class PauseOverlayTests : TestHost
 {
-	// The bike's pause (ControlledMoto.퀉, what the pause button calls) freezes time and turns the camera's overlay on.
-	[Fact]
-	public void PausingTheRaceFreezesTimeAndShowsTheOverlay()
+	void Race(int mode = 0)
 	{
 		Scenes.Register();
 		Host.LoadScene(Scenes.Boot);
 		Host.Frame();
+		퀞.쿝().퀟(mode);
 		Host.RegisterScene("race", Scenes.BuildRace);
 		Host.LoadScene("race");
 		Host.Frames(2);
+	}
+
+	ControlledMoto Paused()
+	{
+		Race();
+		ControlledMoto me = (ControlledMoto)퀞.쿝().퀱();
+		퀞.쿝().bhc = 0;
+		me.퀉();
+		Host.Frame();
+		return me;
+	}
+
+	static void Press(string key) { Host.KeyDown(key); Host.Frame(); Host.KeyUp(key); }
+
+	// The bike's pause (ControlledMoto.퀉, what the pause button calls) freezes time and turns the camera's overlay on.
+	[Fact]
+	public void PausingTheRaceFreezesTimeAndShowsTheOverlay()
+	{
+		Race();
 		ControlledMoto me = (ControlledMoto)퀞.쿝().퀱();
 		쿵 overlay = Camera.main.GetComponent<쿵>();
 		Assert.False(overlay.enabled);
@@ -24,5 +47,72 @@ public class PauseOverlayTests : TestHost
 		Assert.Same(me, overlay.ciu);
 		Assert.True(me.zx);
 		Assert.Equal(0.0001f, Time.timeScale);
+	}
+
+	// Camera keys while paused: the view key steps the camera (퀋 1 -> 2), the auto key toggles the follow camera's
+	// auto mode, the replay-speed axis lowers aiq by one a frame down to its floor -1.
+	[Fact]
+	public void PausedKeysStepTheCameraAndTheReplaySpeed()
+	{
+		ControlledMoto me = Paused();
+		bool auto = me.afu.ase;
+		Press(h.gi.퀟());
+		Assert.Equal(2, 퀞.쿝().퀋());
+		Press(h.gi.퀘쿁());
+		Assert.Equal(!auto, me.afu.ase);
+		Host.SetAxis(h.gi.퀘쾸(), 1f);
+		Host.Frames(2);
+		Assert.Equal(-1, me.aiq);
+	}
+
+	// The shop (퀄(), no caller in the code) opens on the overlay; the first item's key opens its page: a window with the
+	// price (5000) and the buy button. The window's rect is the unset shopRect (0 x 0), so no click reaches the buy button.
+	[Fact]
+	public void TheShopOpensTheFirstItemsPage()
+	{
+		Paused();
+		Camera.main.GetComponent<쿵>().퀄();
+		Press(h.gi.퀠퀖());
+		Assert.Contains(GuiLog.Drawn, e => e.Kind == "Window");
+		Assert.Contains(GuiLog.Drawn, e => e.Kind == "Label" && e.Text == 퀞.쿝().awx.쿇(h.gi.퀠쿑()) + 5000);
+		Assert.Contains(GuiLog.Drawn, e => e.Kind == "Button" && e.Text == 퀞.쿝().awx.쿇(h.gi.퀠쿎()));
+	}
+
+	// Online (room, 쿉() 3) restart vote: the question shows (퀞.bik.퀖()); its "No" cancels the vote (퀞.bik.쿌()) and
+	// closes the question. A slow frame time (0.1 s) lets the zoom-in end before the fade-in reaches line 1001.
+	[Fact]
+	public void TheRestartVotesNoClosesTheQuestion()
+	{
+		Paused();
+		쿵 overlay = Camera.main.GetComponent<쿵>();
+		퀞.쿝().퀑(3);
+		Host.FrameTime = 0.1f;
+		퀞.bik.퀖();
+		Host.Frames(12);
+		Assert.True(overlay.cjr);
+		Rect no = GuiLog.Drawn.Last(e => e.Kind == "Button" && e.Text == h.gi.퀘쿜()).Rect;
+		Host.MouseMove(no.center.x, Screen.height - no.center.y);
+		Host.MouseDown();
+		Host.Frame();
+		Host.MouseUp();
+		Assert.False(overlay.cjr);
+		Assert.Equal(0, (byte)typeof(퀉.쿤).GetField("cameraVotes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(퀞.bik));
+	}
+
+	// AI score board (쿿.쿆, mode 3; no caller in the code): one row per rider with a time (ms), in slot order, named
+	// from nf; riders with no time are left out.
+	[Fact]
+	public void TheAiScoreBoardListsTheRidersWithATime()
+	{
+		Race(3);
+		쿿 rec = GameObject.Find(h.gi.퀌()).GetComponent<쿿>();
+		rec.ms[0] = 61.5f; rec.nf[0] = "a";
+		rec.ms[2] = 70f; rec.nf[2] = "c";
+		rec.쿆();
+		쿏[] rows = (쿏[])typeof(퀇).GetField("filas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rec.os);
+		Assert.Equal(2, (int)typeof(퀇).GetField("cuenta", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rec.os));
+		Assert.Equal(new[] { 1, 3 }, rows.Take(2).Select(r => r.쿇));
+		Assert.Equal(new[] { "a", "c" }, rows.Take(2).Select(r => r.aqp));
+		Assert.Equal(new[] { 61.5f, 70f }, rows.Take(2).Select(r => r.aqq));
 	}
 }
