@@ -182,6 +182,7 @@ static partial class Scenes
 		m.bok = Obj("bok", scenery);
 		m.bol = Obj("bol", scenery);
 		m.bwt = Add<paramoto>("bwt", scenery);
+		m.bwt.chh = m;	// the showcase bike's stopper reports to the menu
 		m.bue = UI("bue", cv, new Rect(0f, 0f, 10f, 10f), typeof(Text)).GetComponent<Text>();
 		m.buf = UI("buf", cv, new Rect(0f, 0f, 10f, 10f), typeof(Text)).GetComponent<Text>();
 		m.bvl = UI("bvl", cv, new Rect(0f, 0f, 10f, 10f), typeof(Text)).GetComponent<Text>();
@@ -281,6 +282,10 @@ static partial class Scenes
 		GameMasterNS.GameMaster.instance.aregistrarse(bike.GetComponent<ControlledMoto>());
 		bike.GetComponent<ControlledMoto>().afz = 1;
 		bike.GetComponent<ControlledMoto>().abd = true;	// inspector flag no code sets: hits (cones, hard throttle) count
+		choque scrape = Obj("scrape", bike.transform, typeof(BoxCollider), typeof(AudioSource), typeof(choque)).GetComponent<choque>();	// the bike's scrape trigger
+		scrape.sondio = scrape.audio; scrape.collider.isTrigger = true;
+		Gear gear = UI("gear", hud, new Rect(0f, 0f, 10f, 10f), typeof(Text), typeof(Gear)).GetComponent<Gear>();	// the gear display
+		gear.lp = gear.GetComponent<Text>(); gear.lq = (RectTransform)gear.transform; made.Add(gear.gameObject);
 		// a cone by the start (cono: a hit adds the penalty)
 		Obj("cone", null, typeof(BoxCollider), typeof(cono)).transform.position = 퀞.쿝().awv + new Vector3(0f, 0f, 20f);
 		// what ControlledMoto.Awake finds: the pause menu, the road

@@ -9,8 +9,8 @@ public class RaceTests : TestHost
 {
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 	// Calls the method a hidden-name Invoke would have reached (tests only: the Player cannot).
-	static void Reach(MonoBehaviour b, string method) { b.GetType().GetMethod(method, Any, null, System.Type.EmptyTypes, null).Invoke(b, null); }
-	static object Field(object o, string f) { return o.GetType().GetField(f, Any).GetValue(o); }
+	internal static void Reach(MonoBehaviour b, string method) { b.GetType().GetMethod(method, Any, null, System.Type.EmptyTypes, null).Invoke(b, null); }
+	internal static object Field(object o, string f) { return o.GetType().GetField(f, Any).GetValue(o); }
 
 	protected semaforo lights;
 	protected ControlledMoto me;
@@ -18,6 +18,14 @@ public class RaceTests : TestHost
 
 	// Boot (퀞 kept), the race scene as the loader brings it in.
 	protected void StartRace()
+	{
+		LoadRace();
+		lights = Object.FindObjectOfType<semaforo>();
+		me = (ControlledMoto)퀞.쿝().퀱();
+		watch = Object.FindObjectOfType<cronometro>();
+	}
+
+	internal static void LoadRace()
 	{
 		Scenes.Register();
 		Host.LoadScene(Scenes.Boot);
@@ -27,9 +35,6 @@ public class RaceTests : TestHost
 		퀞.쿝().퀉(true);	// the loader's last step (_/ui_parent_cs.cs: game.퀉(true)) once the scene is in
 		Host.Frame();
 		Reach(Object.FindObjectOfType<쿿>(), "i");	// the recorder takes the player's bike
-		lights = Object.FindObjectOfType<semaforo>();
-		me = (ControlledMoto)퀞.쿝().퀱();
-		watch = Object.FindObjectOfType<cronometro>();
 	}
 
 	// Frames until the lights have gone green (at most ~10 s of game time).

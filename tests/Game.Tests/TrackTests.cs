@@ -1,0 +1,39 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using 쿇;
+
+// Issue 8's track jobs (restart, controls tutorial, checkpoints/laps/wrong way, scrape sound, gear display,
+// the menu showcase bike's stop) through the Player's race and menu scenes.
+public class TrackTests : TestHost
+{
+	semaforo lights;
+	ControlledMoto me;
+
+	void Race()
+	{
+		RaceTests.LoadRace();
+		lights = Object.FindObjectOfType<semaforo>();
+		me = (ControlledMoto)퀞.쿝().퀱();
+	}
+
+	void Green()
+	{
+		for (int k = 0; k < 60 && !(bool)RaceTests.Field(lights, "dvx"); k++) Host.Frames(10);
+	}
+
+	[Fact]
+	public void RestartPutsTheLightsBackToRed()
+	{
+		Race();
+		퀞.쿝().쿎((byte)1);	// one ghost, as the menu sets it for mode 1 (its layout places slot 0 alone)
+		Green();
+		dat d = Object.FindObjectOfType<dat>();	// its i() (hidden-name Invoke) hands the bike the skid marks first
+		me.afw = d.dou; me.afx = d.dov; me.afy = d.퀄;
+		Host.Frames(30);
+		lights.쿇(false);
+		Assert.False((bool)RaceTests.Field(lights, "dvw"));
+		Assert.False((bool)RaceTests.Field(lights, "dvx"));
+		Assert.False(me.aac);	// the bike is held again
+	}
+}
