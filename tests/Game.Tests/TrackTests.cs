@@ -36,4 +36,41 @@ public class TrackTests : TestHost
 		Assert.False((bool)RaceTests.Field(lights, "dvx"));
 		Assert.False(me.aac);	// the bike is held again
 	}
+
+	[Fact]
+	public void GearDisplayShowsTheBikesGear()
+	{
+		Race();
+		Gear g = Object.FindObjectOfType<Gear>();
+		RaceTests.Reach(g, "i");	// its Start reaches i() by a hidden-name Invoke
+		me.aeh = 2;
+		Host.Frames(7);
+		Assert.Equal("2", g.lp.text);
+	}
+
+	[Fact]
+	public void ScrapingAWallAtSpeedPlaysTheScrapeLoop()
+	{
+		Race();
+		Green();
+		choque c = Object.FindObjectOfType<choque>();
+		me.rigidbody.velocity = new Vector3(0f, 0f, 20f);
+		GameObject wall = new GameObject("wall");
+		wall.layer = 11;
+		c.SendMessage("OnTriggerEnter", wall.AddComponent<BoxCollider>());
+		Assert.True(c.sondio.isPlaying && c.sondio.loop);
+	}
+
+	[Fact]
+	public void ShowcaseBikeStopsOnItsStand()
+	{
+		Scenes.Register();
+		Host.LoadScene(Scenes.Boot);
+		Host.Frames(120);
+		menu m = Object.FindObjectOfType<menu>();
+		m.GetType().GetMethod("Q", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(m, null);
+		Host.Frames(60);
+		m.bwt.SendMessage("OnCollisionEnter", new Collision());
+		Assert.True(((MotoFantasma)RaceTests.Field(m, "bwx")).rigidbody.isKinematic);
+	}
 }
