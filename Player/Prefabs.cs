@@ -82,6 +82,7 @@ static class Prefabs
 		b.agt = rider.transform;
 		b.agu = Scenes.Obj("agu", rider.transform, typeof(SkinnedMeshRenderer)).transform;
 		Shadow(rider.transform, b.agu.GetComponent<Renderer>());
+		Shadow(rag.transform, b.agu.GetComponent<Renderer>());
 		b.aax = go.GetComponentInChildren<PlaneShadows>();
 		Rig(b, t);
 		// parts whose layer 쿦/쿪 switch: on the handlebar ace and the frame acg

@@ -233,7 +233,7 @@ static partial class Scenes
 		dat d = GameObject.Find(h.gi.퀘퀩()).GetComponent<dat>();	// its skid marks (rear, front, rear off-road), handed to the bikes
 		d.dou = Add<Skidmarks>("skidmarks rear", null); d.dov = Add<Skidmarks>("skidmarks front", null); d.퀄 = Add<Skidmarks>("skidmarks off-road", null);
 		Many(null, T(typeof(Finish)), h.gi.퀉퀬());
-		Many(null, T(typeof(Light)), h.gi.쿍퀑());
+		Many(null, T(typeof(Light)), h.gi.쿍퀑(), h.gi.퀦퀚());
 		Many(null, T(typeof(WrongWayWarning)), "WrongWayWarning");
 		Many(null, T(typeof(GUITexture)), h.gi.쿆(), h.gi.퀄쿽(), h.gi.퀈쿈(), h.gi.퀈쿖(), h.gi.퀈쿣(), h.gi.퀈퀂(), h.gi.퀈퀛(), h.gi.퀈퀤());
 		Many(null, T(typeof(MeshFilter), typeof(MeshRenderer)), h.gi.퀖(), h.gi.퀉퀭(), h.gi.퀄쿼(), h.gi.퀄퀊());

@@ -21,9 +21,15 @@ public class PauseOverlayTests : TestHost
 		Host.Frames(2);
 	}
 
+	static void Reach<T>() where T : Component { typeof(T).GetMethod("i", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Object.FindObjectOfType<T>(), null); }
+
 	ControlledMoto Paused()
 	{
 		Race();
+		퀞.쿝().퀉(true);	// the loader's last step: the start lights then take the bike and the recorder
+		Host.Frame();
+		Reach<쿿>();	// targets of hidden-name Invokes: the recorder takes the bike, dat links the skid marks
+		Reach<dat>();
 		ControlledMoto me = (ControlledMoto)퀞.쿝().퀱();
 		퀞.쿝().bhc = 0;
 		me.퀉();
@@ -47,6 +53,36 @@ public class PauseOverlayTests : TestHost
 		Assert.Same(me, overlay.ciu);
 		Assert.True(me.zx);
 		Assert.Equal(0.0001f, Time.timeScale);
+	}
+
+	// Resume (key 쿤): time back to 1, the start lights restarted (semaforo.쿇(false)), the overlay off, the bike unpaused.
+	[Fact]
+	public void ResumingRunsTimeAgainAndHidesTheOverlay()
+	{
+		ControlledMoto me = Paused();
+		Press(h.gi.쿤());
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(me.zx);
+		Assert.False(Camera.main.GetComponent<쿵>().enabled);
+		float t = Time.time;
+		Host.Frames(3);
+		Assert.True(Time.time > t + 0.04f);
+	}
+
+	// Restart (key 퀘퀡, in Update) and exit (key 쿂, in OnGUI) both fade out, then 쾺() stores the run and loads the menu.
+	[Theory]
+	[InlineData(true)]
+	[InlineData(false)]
+	public void RestartAndExitFadeToTheMenu(bool restart)
+	{
+		Paused();
+		Host.FrameTime = 0.1f;
+		쿵 overlay = Camera.main.GetComponent<쿵>();
+		for (int k = 0; k < 40 && !restart && overlay.ciw <= 0.39f; k++) Host.Frame();	// exit is read once faded in
+		Press(restart ? h.gi.퀘퀡() : h.gi.쿂());
+		Assert.Equal(1f, Time.timeScale);
+		Host.Frames(5);
+		Assert.Equal(h.gi.퀦퀢(), Application.loadedLevelName);
 	}
 
 	// Camera keys while paused: the view key steps the camera (퀋 1 -> 2), the auto key toggles the follow camera's
