@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 using 쿇;
@@ -81,5 +83,36 @@ public class DriverTests : TestHost
 		m.hh = 2f;
 		Host.Frame();
 		Assert.True(m.transform.position.z > 0.5f, "follow: " + m.transform.position);
+	}
+
+	// The AI rival (MotoFantasma) in the Player's race scene: a recorded line for its slot (the track's ghost file is not
+	// bundled: points 0.3 m apart along z at 15 m/s, paced 0.05 s a point), placed before the start (init), then after the green it
+	// rides forward along the line, its index into the line rising.
+	[Fact]
+	public void TheRivalRidesAlongItsRecordedLine()
+	{
+		const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+		Scenes.Register();
+		Host.LoadScene(Scenes.Boot);
+		Host.Frame();
+		Host.RegisterScene("race", Scenes.BuildRace);
+		Host.LoadScene("race");
+		퀞.쿝().퀉(true);
+		Host.Frame();
+		쿿 rec = Object.FindObjectOfType<쿿>();
+		typeof(쿿).GetMethod("i", Any, null, System.Type.EmptyTypes, null).Invoke(rec, null);	// reached by a hidden Invoke name
+		semaforo lights = Object.FindObjectOfType<semaforo>();
+		MotoFantasma r = lights.dwa.atd.OfType<MotoFantasma>().First(b => b.abf != null);
+		쿘[] line = ((쿘[][])typeof(쿿).GetField("ghostFrames", Any).GetValue(rec))[r.aga];
+		for (int i = 0; i < line.Length; i++) { line[i].쿇 = new Vector3(0f, 0f, 0.3f * i); line[i].apy = Quaternion.identity; line[i].퀉 = new Vector3(0f, 0f, 15f); line[i].apz = 0.02f * i; }
+		rec.nl[r.aga] = line.Length - 1;
+		rec.oa = 40;	// the track's racing line, as BikeTests.Ride() lays it
+		for (int i = 0; i < rec.oa; i++) rec.nc[i] = new Vector3(0f, 0f, 5f * i);
+		rec.mt[r.aga] = 0.05f;
+		r.init(0, line.Length - 1, 0);	// as semaforo.4.cs:208 places it, with this line's length
+		for (int k = 0; k < 60 && !(bool)typeof(semaforo).GetField("dvx", Any).GetValue(lights); k++) Host.Frames(10);
+		float at = r.max1dentaux;
+		Host.Frames(100);
+		Assert.True(r.max1dentaux > at && r.transform.position.z > 10f && Mathf.Abs(r.transform.position.x) < 1f && !r.afo, "rival: " + r.transform.position + " " + r.max1dentaux + " " + r.afo);
 	}
 }
