@@ -1,0 +1,118 @@
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+using 쿇;
+
+// ControlledMoto, the rider's driver of the bike 퀡 (issue 9), on the Player's race scene (BikeTests.Ride()), its
+// FixedUpdate and Update switched back on.
+public class DriverTests : TestHost
+{
+	static ControlledMoto Driven()
+	{
+		ControlledMoto m = BikeTests.Ride();
+		m.enabled = true;
+		return m;
+	}
+
+	static void Press(string key)
+	{
+		Host.KeyDown(key);
+		Host.Frame();
+		Host.KeyUp(key);
+	}
+
+	// Manual gears: the gear-up key shifts up a gear, the gear-down key shifts down (two at low revs).
+	[Fact]
+	public void GearKeysShiftUpAndDown()
+	{
+		ControlledMoto m = Driven();
+		for (int g = 1; g <= 3; g++) { Press(Strings.instance.mW); Host.Frames(12); }
+		Assert.Equal(3, m.쾺());
+		Press(Strings.instance.f);
+		Host.Frames(12);
+		Assert.Equal(m.zy ? 1 : 2, m.쾺());
+	}
+
+	// A time penalty holds the bike (FixedUpdate steps it with no throttle) and counts it; once its seconds are out it rides again.
+	[Fact]
+	public void TimePenaltyHoldsTheBikeForItsSeconds()
+	{
+		ControlledMoto m = Driven();
+		int n = 퀞.쿝().numberRestarts;
+		m.sancion(1);
+		Host.Frames(2);
+		Assert.False(m.activo);
+		Assert.Equal(n + 1, 퀞.쿝().numberRestarts);
+		Host.Frames(110);
+		Assert.True(m.activo);
+	}
+
+	// Pause (퀉) freezes time and marks the bike paused; resume (쿇) before the first lap restores the clock and unpauses.
+	[Fact]
+	public void PauseFreezesTimeAndResumeRestoresIt()
+	{
+		ControlledMoto m = Driven();
+		m.퀉();
+		Assert.True(m.zx);
+		Assert.Equal(0.0001f, Time.timeScale);
+		Assert.Equal(10f, Time.fixedDeltaTime);
+		m.쿇(false);
+		Assert.False(m.zx);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(0.02f, Time.fixedDeltaTime);
+	}
+
+	// A remote bike (not the local rider's) takes the received state: a full state (hh 3) sets its velocity, steer and
+	// throttle and turns it halfway to the received rotation; a position state (hh 2) draws it toward the extrapolated
+	// position.
+	[Fact]
+	public void ARemoteBikeFollowsTheReceivedStates()
+	{
+		ControlledMoto m = Driven();
+		m.hf = false;
+		float t = Time.realtimeSinceStartup;
+		m.hd = new 쿘 { 쿇 = new Vector3(0f, 0f, 10f), apy = Quaternion.identity, apz = t - 0.1f };
+		m.hc = new 쿘 { 쿇 = new Vector3(0f, 0f, 11f), apy = Quaternion.Euler(0f, 90f, 0f), 퀉 = new Vector3(0f, 0f, 10f), aqb = 0.7f, aqc = 0.3f, apz = t };
+		m.hh = 3f;
+		Host.Frame();
+		Assert.Equal(0f, m.hh);
+		Assert.Equal(0.7f, m.throttle);
+		Assert.Equal(0.3f, m.steer);
+		Assert.InRange(m.transform.eulerAngles.y, 40f, 50f);	// then the frame's physics step turns it a little
+		m.hh = 2f;
+		Host.Frame();
+		Assert.True(m.transform.position.z > 0.5f, "follow: " + m.transform.position);
+	}
+
+	// The AI rival (MotoFantasma) in the Player's race scene: a recorded line for its slot (the track's ghost file is not
+	// bundled: points 0.3 m apart along z at 15 m/s, paced 0.05 s a point), placed before the start (init), then after the green it
+	// rides forward along the line, its index into the line rising.
+	[Fact]
+	public void TheRivalRidesAlongItsRecordedLine()
+	{
+		const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+		Scenes.Register();
+		Host.LoadScene(Scenes.Boot);
+		Host.Frame();
+		Host.RegisterScene("race", Scenes.BuildRace);
+		Host.LoadScene("race");
+		퀞.쿝().퀉(true);
+		Host.Frame();
+		쿿 rec = Object.FindObjectOfType<쿿>();
+		typeof(쿿).GetMethod("i", Any, null, System.Type.EmptyTypes, null).Invoke(rec, null);	// reached by a hidden Invoke name
+		semaforo lights = Object.FindObjectOfType<semaforo>();
+		MotoFantasma r = lights.dwa.atd.OfType<MotoFantasma>().First(b => b.abf != null);
+		쿘[] line = ((쿘[][])typeof(쿿).GetField("ghostFrames", Any).GetValue(rec))[r.aga];
+		for (int i = 0; i < line.Length; i++) { line[i].쿇 = new Vector3(0f, 0f, 0.3f * i); line[i].apy = Quaternion.identity; line[i].퀉 = new Vector3(0f, 0f, 15f); line[i].apz = 0.02f * i; }
+		rec.nl[r.aga] = line.Length - 1;
+		rec.oa = 40;	// the track's racing line, as BikeTests.Ride() lays it
+		for (int i = 0; i < rec.oa; i++) rec.nc[i] = new Vector3(0f, 0f, 5f * i);
+		rec.mt[r.aga] = 0.05f;
+		r.init(0, line.Length - 1, 0);	// as semaforo.4.cs:208 places it, with this line's length
+		for (int k = 0; k < 60 && !(bool)typeof(semaforo).GetField("dvx", Any).GetValue(lights); k++) Host.Frames(10);
+		float at = r.max1dentaux;
+		Host.Frames(100);
+		Assert.True(r.max1dentaux > at && r.transform.position.z > 10f && Mathf.Abs(r.transform.position.x) < 1f && !r.afo, "rival: " + r.transform.position + " " + r.max1dentaux + " " + r.afo);
+	}
+}
