@@ -310,6 +310,30 @@ public class OnlineRoomTests : TestHost
 		Assert.Equal(1f, Time.timeScale);
 	}
 
+	// B pauses (250): A gets a notice and pauses its own bike (ControlledMoto.퀉(): overlay on, time stopped). A's race
+	// slots are filled by dat's online spawn, dat.i() (reached by a hidden Invoke), from the host's grid order 퀞.bht.
+	[Fact]
+	public void PauseFromTheOtherPeerPausesTheLocalBike()
+	{
+		Connect();
+		g.쿎((byte)0);
+		Host.LoadScene("1");
+		g.퀉(true);
+		Host.Frames(2);
+		g.bht = new byte[] { 0, 1 };
+		typeof(dat).GetMethod("i", Priv).Invoke(UnityEngine.Object.FindObjectOfType<dat>(), null);
+		Assert.Equal(2, A.dun.Count);
+		Assert.NotNull(UnityEngine.Object.FindObjectOfType<semaforo>().dwa.atd[0]);
+		Host.Frame();	// the spawned bikes start
+		typeof(쿿).GetMethod("i", Priv).Invoke(GameObject.Find(h.gi.퀌()).GetComponent<쿿>(), null);
+		int before = UnityEngine.Object.FindObjectsOfType<notifica>().Length;
+		As(B, () => B.pausa());
+		Host.Frames(2);
+		Assert.Equal(before + 1, UnityEngine.Object.FindObjectsOfType<notifica>().Length);
+		Assert.True(Camera.main.GetComponent<쿵>().enabled);
+		Assert.Equal(0.0001f, Time.timeScale);
+	}
+
 	ControlledMoto Bike(Vector3 at)
 	{
 		GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(h.gi.퀉퀎()), at, Quaternion.identity);
