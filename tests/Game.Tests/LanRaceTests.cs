@@ -246,4 +246,22 @@ public class LanRaceTests : TestHost
 		Assert.Empty(Get<Hashtable>("slots"));
 		Assert.Equal(string.Empty, Get<string[]>("addresses")[0]);
 	}
+
+	// Event start on a peer (RPC i, sent to all by the host's 쿇(c,e,f,g)): a connected client marks itself ready and
+	// the menu loads that race (menu.퀠, then S, which the menu's hidden Invoke reaches) with the laps sent (mode 2).
+	[Fact]
+	public void EventStartLoadsTheRaceOnAPeer()
+	{
+		OpenLanScreen();
+		Call("OnConnectedToServer");
+		Call("i", 2, 1, 0, 3);
+		Host.FrameTime = 0.1f;
+		Host.Frames(30);
+		menu m = GameObject.Find(h.gi.퀉쿳()).GetComponent<menu>();
+		typeof(menu).GetMethod("S", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, null);	// menu.쿀's hidden Invoke reaches S
+		Host.Frames(60);
+		Assert.True(g.쿧());
+		Assert.Equal(3, g.쾻());
+		Assert.NotNull(UnityEngine.Object.FindObjectOfType<semaforo>());
+	}
 }
