@@ -264,4 +264,27 @@ public class LanRaceTests : TestHost
 		Assert.Equal(3, g.쾻());
 		Assert.NotNull(UnityEngine.Object.FindObjectOfType<semaforo>());
 	}
+
+	// Network pause (RPC pausa from player 7): a notice with the player's name and the local bike paused (overlay on,
+	// time stopped). The race slots are filled as the grid spawn fills them (JoinPlayer).
+	[Fact]
+	public void NetworkPausePausesTheLocalBike()
+	{
+		OpenLanScreen();
+		Call("OnConnectedToServer");
+		Roster(7, "a");
+		g.쿎((byte)0);	// no ghosts, as the menu's online start (menu.퀠) sets it
+		UnityEngine.Object.DontDestroyOnLoad(nc.gameObject);
+		Host.LoadScene("1");
+		g.퀉(true);
+		Host.Frames(2);
+		Call("JoinPlayer", default(NetworkViewID), Vector3.zero, 7);
+		typeof(쿿).GetMethod("i", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(GameObject.Find(h.gi.퀌()).GetComponent<쿿>(), null);
+		int before = UnityEngine.Object.FindObjectsOfType<notifica>().Length;
+		Call("pausa", 7);
+		Host.Frame();
+		Assert.Equal(before + 1, UnityEngine.Object.FindObjectsOfType<notifica>().Length);
+		Assert.True(Camera.main.GetComponent<쿵>().enabled);
+		Assert.Equal(0.0001f, Time.timeScale);
+	}
 }
