@@ -246,4 +246,45 @@ public class LanRaceTests : TestHost
 		Assert.Empty(Get<Hashtable>("slots"));
 		Assert.Equal(string.Empty, Get<string[]>("addresses")[0]);
 	}
+
+	// Event start on a peer (RPC i, sent to all by the host's 쿇(c,e,f,g)): a connected client marks itself ready and
+	// the menu loads that race (menu.퀠, then S, which the menu's hidden Invoke reaches) with the laps sent (mode 2).
+	[Fact]
+	public void EventStartLoadsTheRaceOnAPeer()
+	{
+		OpenLanScreen();
+		Call("OnConnectedToServer");
+		Call("i", 2, 1, 0, 3);
+		Host.FrameTime = 0.1f;
+		Host.Frames(30);
+		menu m = GameObject.Find(h.gi.퀉쿳()).GetComponent<menu>();
+		typeof(menu).GetMethod("S", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m, null);	// menu.쿀's hidden Invoke reaches S
+		Host.Frames(60);
+		Assert.True(g.쿧());
+		Assert.Equal(3, g.쾻());
+		Assert.NotNull(UnityEngine.Object.FindObjectOfType<semaforo>());
+	}
+
+	// Network pause (RPC pausa from player 7): a notice with the player's name and the local bike paused (overlay on,
+	// time stopped). The race slots are filled as the grid spawn fills them (JoinPlayer).
+	[Fact]
+	public void NetworkPausePausesTheLocalBike()
+	{
+		OpenLanScreen();
+		Call("OnConnectedToServer");
+		Roster(7, "a");
+		g.쿎((byte)0);	// no ghosts, as the menu's online start (menu.퀠) sets it
+		UnityEngine.Object.DontDestroyOnLoad(nc.gameObject);
+		Host.LoadScene("1");
+		g.퀉(true);
+		Host.Frames(2);
+		Call("JoinPlayer", default(NetworkViewID), Vector3.zero, 7);
+		typeof(쿿).GetMethod("i", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(GameObject.Find(h.gi.퀌()).GetComponent<쿿>(), null);
+		int before = UnityEngine.Object.FindObjectsOfType<notifica>().Length;
+		Call("pausa", 7);
+		Host.Frame();
+		Assert.Equal(before + 1, UnityEngine.Object.FindObjectsOfType<notifica>().Length);
+		Assert.True(Camera.main.GetComponent<쿵>().enabled);
+		Assert.Equal(0.0001f, Time.timeScale);
+	}
 }
