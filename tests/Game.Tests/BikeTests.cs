@@ -37,7 +37,6 @@ public class BikeTests : TestHost
 		dat d = Object.FindObjectOfType<dat>();	// its skid marks, as dat.i() (also reached by a hidden name) hands them
 		m.afw = d.dou; m.afx = d.dov; m.afy = d.퀄;
 		Host.Frame();
-		m.abd = false;	// the scene's bike counts falls (RaceTests); here the step runs off any track line, which a respawn needs
 		m.enabled = false;
 		m.rigidbody.isKinematic = false;
 		return m;
@@ -76,6 +75,7 @@ public class BikeTests : TestHost
 	public void GearsShiftUpAndDownWithinTheBox()
 	{
 		퀡 m = Ride();
+		m.abd = false;	// standing still the stand-in's bike may tip over: no falls here (the fall rule: RaceTests)
 		m.쿍();
 		Drive(m, 12, 0f, 0f, 0f);
 		Assert.Equal(0, m.쾺());
