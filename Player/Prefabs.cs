@@ -54,6 +54,7 @@ static class Prefabs
 			GameObject w = Scenes.Obj("wheel", t, typeof(WheelCollider));
 			w.transform.localPosition = new Vector3(0f, 0.35f, z);
 			w.GetComponent<WheelCollider>().radius = 0.33f;
+			w.layer = 10;	// a shown bike's wheels (퀡.쿪 puts them back on 10 after a hide): what a cone counts
 			Scenes.Obj("mesh", w.transform, typeof(MeshFilter), typeof(MeshRenderer));
 		}
 		Shadow(t, go.GetComponent<Renderer>());

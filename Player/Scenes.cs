@@ -281,6 +281,12 @@ static partial class Scenes
 		GameMasterNS.GameMaster.instance.aregistrarse(bike.GetComponent<ControlledMoto>());
 		bike.GetComponent<ControlledMoto>().afz = 1;
 		bike.GetComponent<ControlledMoto>().abd = true;	// inspector flag no code sets: hits (cones, hard throttle) count
+		bike.GetComponent<ControlledMoto>().hf = true;	// the local rider's bike reads the controls (dat sets it online; the prefab is shared with remote bikes)
+		// the road: the stand-in's flat ground stands for the track's mesh, on the track layer (11) the bike's surface ray
+		// looks for (_.5.cs: no track under the rear wheel for 3 s throws the rider off)
+		GameObject road = Obj("road", null, typeof(MeshRenderer), typeof(BoxCollider));
+		road.layer = Host.GroundLayer = 11;
+		Host.GroundCollider = road.GetComponent<BoxCollider>();
 		// a cone by the start (cono: a hit adds the penalty)
 		Obj("cone", null, typeof(BoxCollider), typeof(cono)).transform.position = 퀞.쿝().awv + new Vector3(0f, 0f, 20f);
 		// what ControlledMoto.Awake finds: the pause menu, the road

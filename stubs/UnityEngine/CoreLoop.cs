@@ -153,6 +153,7 @@ namespace UnityEngine
 			PlayerPrefs.Reset();
 			Screen.Reset();
 			WWW.Reset();
+			Physics.groundLayer = 0; Physics.groundCollider = null;
 		}
 
 		static IEnumerable<MonoBehaviour> Live()

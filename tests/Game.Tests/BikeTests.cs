@@ -154,6 +154,7 @@ public class BikeTests : TestHost
 	// that sub-mesh (0 off track, 1 grass, 2 sand, 3 forbidden).
 	static tablasubmesh Surface(int kind)
 	{
+		Host.GroundLayer = 0;	// this track, not the race scene's flat road, lies under the bike
 		GameObject t = new GameObject("surface", typeof(MeshFilter), typeof(MeshRenderer), typeof(MeshCollider));
 		t.layer = 11;
 		Mesh mesh = new Mesh();

@@ -284,8 +284,6 @@ public class MenuTests : TestHost
 		Host.MouseDown();
 		Host.Frames(10);
 		Assert.True(moto.hp);
-		Assert.Equal(0f, moto.throttle);	// offline, nothing sets the local rider flag hf: the bike reads no input
-		moto.hf = true;	// as networkController and dat set it for the local rider online
 		Host.Frames(10);
 		Assert.True(moto.throttle > 0f);
 		Host.MouseUp();

@@ -17,11 +17,13 @@ public class RaceTests : TestHost
 	protected cronometro watch;
 
 	// Boot (퀞 kept), the race scene as the loader brings it in.
-	protected void StartRace()
+	protected void StartRace(byte controls = 1)
 	{
 		Scenes.Register();
 		Host.LoadScene(Scenes.Boot);
 		Host.Frame();
+		퀞.쿝().쿎(퀞.쿝().퀊());	// the menu's rider count (rivals + the player), as its setter leaves it
+		퀞.쿝().bba = controls;	// the settings' control type (1 touch, the default; 0 keyboard)
 		Host.RegisterScene("race", Scenes.BuildRace);
 		Host.LoadScene("race");
 		퀞.쿝().퀉(true);	// the loader's last step (_/ui_parent_cs.cs: game.퀉(true)) once the scene is in
@@ -68,5 +70,21 @@ public class RaceTests : TestHost
 		cone.SendMessage("OnCollisionEnter", new Collision { collider = body });
 		cone.SendMessage("OnCollisionEnter", new Collision { collider = body });
 		Assert.Equal(start - 1f, watch.dmv);
+	}
+
+	// Keyboard controls (type 0): the shift-up key puts it in first gear (autoshift is off), the held throttle axis drives it.
+	[Fact]
+	public void HoldingTheThrottleMovesThePlayersBikeForward()
+	{
+		StartRace(0);
+		CountDown();
+		Vector3 start = me.transform.position;
+		Host.KeyDown(Strings.instance.mW);
+		Host.Frame();
+		Host.KeyUp(Strings.instance.mW);
+		Host.SetAxis(Strings.instance.axVert, 1f);
+		Host.Frames(100);
+		Assert.Equal(1, me.쾺());
+		Assert.True(me.transform.position.z > start.z + 5f, "throttle: " + start + " -> " + me.transform.position);
 	}
 }
