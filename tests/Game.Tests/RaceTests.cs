@@ -19,13 +19,13 @@ public class RaceTests : TestHost
 	// Boot (퀞 kept), the race scene as the loader brings it in.
 	protected void StartRace(byte controls = 1)
 	{
-		LoadRace();
+		LoadRace(controls);
 		lights = Object.FindObjectOfType<semaforo>();
 		me = (ControlledMoto)퀞.쿝().퀱();
 		watch = Object.FindObjectOfType<cronometro>();
 	}
 
-	internal static void LoadRace()
+	internal static void LoadRace(byte controls = 1)
 	{
 		Scenes.Register();
 		Host.LoadScene(Scenes.Boot);
