@@ -38,6 +38,22 @@ public class TrackTests : TestHost
 	}
 
 	[Fact]
+	public void ControlsTutorialEndsOnAClickBeforeTheGreenLight()
+	{
+		RaceTests.LoadRace(0);	// keyboard controls (bba 0): the tutorial shows no single-control prompts
+		퀞.쿝().bhb = 1;
+		퀞.쿝().axp = 1;	// sound off: with sound on the prompt is spoken through the Android bridge (퀞.쿇(string)), absent here
+		Host.Frames(20);
+		Assert.True((bool)RaceTests.Field(lights = Object.FindObjectOfType<semaforo>(), "dwy"));	// the scene is ready, 퀄() ran
+		Assert.Equal(1, 퀞.쿝().bhb);
+		Host.MouseDown();
+		Host.Frames(2);
+		Host.MouseUp();
+		Assert.Equal(0, 퀞.쿝().bhb);
+		Assert.False((bool)RaceTests.Field(lights, "dvx"));
+	}
+
+	[Fact]
 	public void GearDisplayShowsTheBikesGear()
 	{
 		Race();
