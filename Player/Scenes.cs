@@ -220,7 +220,9 @@ static partial class Scenes
 		쿵 overlay = cam.AddComponent<쿵>();
 		overlay.civ = cam.GetComponent<SmoothFollow>();
 		overlay.enabled = false;
-		Many(null, T(typeof(sector)), h.gi.쾷(), h.gi.퀔(), h.gi.퀩(), h.gi.퀪(), h.gi.퀮());
+		// the track's checkpoints, trigger boxes numbered in track order (cma 1..5; the reversed layout in semaforo.2 numbers 퀔..쾷 2..5)
+		string[] sectors = { h.gi.퀮(), h.gi.쾷(), h.gi.퀪(), h.gi.퀩(), h.gi.퀔() };
+		for (int j = 0; j < 5; j++) { GameObject s = Obj(sectors[j], null, typeof(BoxCollider), typeof(sector)); s.collider.isTrigger = true; s.GetComponent<sector>().cma = (byte)(j + 1); }
 		cronometro watch = Obj(h.gi.쾾(), null, typeof(GUIText), typeof(cronometro)).GetComponent<cronometro>();
 		// the start lights: their lamps, countdown text and stopwatch as the inspector linked them
 		semaforo lights = Obj(h.gi.쿧(), null, typeof(AudioSource), typeof(semaforo)).GetComponent<semaforo>();
@@ -233,7 +235,8 @@ static partial class Scenes
 		Obj("bundled runs", null, typeof(RaceGhosts));	// the bundled runs (RaceGhosts.cs)
 		dat d = GameObject.Find(h.gi.퀘퀩()).GetComponent<dat>();	// its skid marks (rear, front, rear off-road), handed to the bikes
 		d.dou = Add<Skidmarks>("skidmarks rear", null); d.dov = Add<Skidmarks>("skidmarks front", null); d.퀄 = Add<Skidmarks>("skidmarks off-road", null);
-		Many(null, T(typeof(Finish)), h.gi.퀉퀬());
+		Finish finish = Obj(h.gi.퀉퀬(), null, typeof(Finish)).GetComponent<Finish>();	// five sectors a lap; its line, shown once sector 1 is passed
+		finish.sectorCount = 5; finish.finishLine = Obj("finish line", finish.transform);
 		Many(null, T(typeof(Light)), h.gi.쿍퀑(), h.gi.퀦퀚());
 		Many(null, T(typeof(WrongWayWarning)), "WrongWayWarning");
 		Many(null, T(typeof(GUITexture)), h.gi.쿆(), h.gi.퀄쿽(), h.gi.퀈쿈(), h.gi.퀈쿖(), h.gi.퀈쿣(), h.gi.퀈퀂(), h.gi.퀈퀛(), h.gi.퀈퀤());

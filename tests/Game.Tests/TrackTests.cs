@@ -53,6 +53,43 @@ public class TrackTests : TestHost
 		Assert.False((bool)RaceTests.Field(lights, "dvx"));
 	}
 
+	sector Sector(int n)	// the scene's checkpoints, in track order (cma 1..5)
+	{
+		return Object.FindObjectsOfType<sector>().Single(s => s.cma == n);
+	}
+
+	[Fact]
+	public void PassingTheSectorsInOrderCountsALap()
+	{
+		Race();
+		Green();
+		Finish finish = Object.FindObjectOfType<Finish>();
+		foreach (int n in new[] { 1, 2, 3, 4, 5, 1 }) {
+			Sector(n).SendMessage("OnTriggerEnter", me.collider);
+			Assert.Equal(n, finish.sector);
+		}
+		Assert.True(finish.finishLine.activeSelf);
+		Assert.Equal(1, me.agd);
+	}
+
+	[Theory]
+	[InlineData(true)]
+	[InlineData(false)]
+	public void PassingASectorOutOfOrderIsTheWrongWay(bool trackSector)
+	{
+		Race();
+		Green();	// more than 3 s after the last (no) pass
+		Finish finish = Object.FindObjectOfType<Finish>();
+		sector third = Sector(3);
+		third.isTrackSector = trackSector;
+		third.SendMessage("OnTriggerEnter", me.collider);
+		Assert.Equal(0, finish.sector);
+		if (trackSector)
+			Assert.Equal(Time.time - 5f, me.퀏, 3);	// a track sector throws the rider off (퀏 backdated 5 s)
+		else
+			Assert.Equal(1, finish.wrongWays);	// a gate sector warns
+	}
+
 	[Fact]
 	public void GearDisplayShowsTheBikesGear()
 	{
