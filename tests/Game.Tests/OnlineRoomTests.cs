@@ -334,6 +334,34 @@ public class OnlineRoomTests : TestHost
 		Assert.Equal(0.0001f, Time.timeScale);
 	}
 
+	// Seek from the other peer (0xf4): the local bike, recording since the green light, moves to that recorded frame.
+	[Fact]
+	public void SeekFromTheOtherPeerMovesTheLocalBikeToThatFrame()
+	{
+		Connect();
+		g.쿎((byte)0);
+		g.bba = 0;	// keyboard controls (the default touch type steers by tilt through a curve no bike is given)
+		Host.LoadScene("1");
+		g.퀉(true);
+		Host.Frames(2);
+		g.bht = new byte[] { 0, 1 };
+		typeof(dat).GetMethod("i", Priv).Invoke(UnityEngine.Object.FindObjectOfType<dat>(), null);
+		Host.Frame();
+		typeof(쿿).GetMethod("i", Priv).Invoke(GameObject.Find(h.gi.퀌()).GetComponent<쿿>(), null);
+		semaforo light = UnityEngine.Object.FindObjectOfType<semaforo>();
+		light.name = "Countdown";
+		SetHost(B, A.dtu);
+		As(A, () => A.쿇(1f));
+		As(B, () => B.퀠());
+		for (int k = 0; k < 60 && !(bool)typeof(semaforo).GetField("dvx", Priv).GetValue(light); k++) Host.Frames(10);
+		Host.Frames(20);
+		퀡 me = g.퀱().GetComponent<퀡>();
+		Assert.True(me.abf.nj > 5);
+		As(B, () => B.퀄(3f));
+		Host.Frames(1);
+		Assert.Equal(3, me.ail);
+	}
+
 	ControlledMoto Bike(Vector3 at)
 	{
 		GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(h.gi.퀉퀎()), at, Quaternion.identity);
