@@ -88,10 +88,12 @@ public class DriverTests : TestHost
 	// The AI rival (MotoFantasma) in the Player's race scene: a recorded line for its slot (the track's ghost file is not
 	// bundled: points 0.3 m apart along z at 15 m/s, paced 0.05 s a point), placed before the start (init), then after the green it
 	// rides forward along the line, its index into the line rising.
-	[Fact]
-	public void TheRivalRidesAlongItsRecordedLine()
+	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+	// The rival's set-up up to the green light (the track's ghost file is not bundled: points 0.3 m apart along z at
+	// 15 m/s, paced 0.05 s a point), placed before the start (init) as semaforo.4.cs:208 does.
+	static MotoFantasma RivalAtTheGreen()
 	{
-		const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 		Scenes.Register();
 		Host.LoadScene(Scenes.Boot);
 		Host.Frame();
@@ -109,10 +111,33 @@ public class DriverTests : TestHost
 		rec.oa = 40;	// the track's racing line, as BikeTests.Ride() lays it
 		for (int i = 0; i < rec.oa; i++) rec.nc[i] = new Vector3(0f, 0f, 5f * i);
 		rec.mt[r.aga] = 0.05f;
-		r.init(0, line.Length - 1, 0);	// as semaforo.4.cs:208 places it, with this line's length
+		r.init(0, line.Length - 1, 0);
 		for (int k = 0; k < 60 && !(bool)typeof(semaforo).GetField("dvx", Any).GetValue(lights); k++) Host.Frames(10);
+		return r;
+	}
+
+	// After the green the rival rides forward along its recorded line, its index into the line rising.
+	[Fact]
+	public void TheRivalRidesAlongItsRecordedLine()
+	{
+		MotoFantasma r = RivalAtTheGreen();
 		float at = r.max1dentaux;
 		Host.Frames(100);
 		Assert.True(r.max1dentaux > at && r.transform.position.z > 10f && Mathf.Abs(r.transform.position.x) < 1f && !r.afo, "rival: " + r.transform.position + " " + r.max1dentaux + " " + r.afo);
+	}
+
+	// Rubber band (MotoFantasma.cs:1092-1147): while the player's pace (mpower, 4.5 x its speed abq) is above 1.2 x the
+	// reference (varorigt, see the report: a time stamp), the rival's pace value powercl is raised above its start value,
+	// capped at twice its floor minpot. A standing player leaves it as it is.
+	[Theory]
+	[InlineData(0f, false)]
+	[InlineData(30f, true)]
+	public void TheRivalsPaceRisesWhileThePlayerIsFast(float speed, bool rises)
+	{
+		MotoFantasma r = RivalAtTheGreen();
+		퀡 player = (퀡)typeof(MotoFantasma).GetField("playc", Any).GetValue(r);	// the player's bike (퀞.쿝().퀱()); the test sets its speed
+		float start = r.powercl;
+		for (int k = 0; k < 40; k++) { player.abq = speed; Host.Frame(); }
+		Assert.True((r.powercl > start + 0.01f) == rises && r.powercl <= r.minpot * 2f, "pace: " + start + " -> " + r.powercl + " floor " + r.minpot);
 	}
 }
