@@ -140,4 +140,21 @@ public class DriverTests : TestHost
 		for (int k = 0; k < 40; k++) { player.abq = speed; Host.Frame(); }
 		Assert.True((r.powercl > start + 0.01f) == rises && r.powercl <= r.minpot * 2f, "pace: " + start + " -> " + r.powercl + " floor " + r.minpot);
 	}
+
+	// Fall on contact (MotoFantasma.OnCollisionEnter, sent by the engine; the stand-in sends no collision events, so the
+	// test sends it): a hit by the player's bike (layer 10) faster than 10 m/s throws the rival down (퀘(0)) and, the
+	// rival being on its base pace, gives the player its time penalty (쿇(float, true) -> 퀞.퀦); a slow touch does neither.
+	[Theory]
+	[InlineData(5f, false)]
+	[InlineData(15f, true)]
+	public void ARivalHitHardFallsAndThePlayerIsPenalised(float hit, bool falls)
+	{
+		MotoFantasma r = RivalAtTheGreen();
+		퀡 player = (퀡)퀞.쿝().퀱();
+		Collider wheel = player.GetComponentsInChildren<Collider>().First(c => c.gameObject.layer == 10);
+		float penalty = 퀞.쿝().bga;
+		typeof(MotoFantasma).GetMethod("OnCollisionEnter", Any).Invoke(r, new object[] { new Collision { collider = wheel, relativeVelocity = new Vector3(0f, 0f, hit) } });
+		Assert.Equal(falls, r.afo);
+		Assert.Equal(falls, 퀞.쿝().bga > penalty);
+	}
 }
