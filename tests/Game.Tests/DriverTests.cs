@@ -157,4 +157,23 @@ public class DriverTests : TestHost
 		Assert.Equal(falls, r.afo);
 		Assert.Equal(falls, 퀞.쿝().bga > penalty);
 	}
+
+	// Back up after a fall: the fallen rival's FixedUpdate keeps stepping the bike (퀡.쿇(0,0,0)), which 5 s after the
+	// fall (퀏) calls 쿤: the rival is up again, blinking (akg), and rides on along its line.
+	[Fact]
+	public void AFallenRivalGetsUpFiveSecondsLaterAndRidesOn()
+	{
+		MotoFantasma r = RivalAtTheGreen();
+		Collider wheel = ((퀡)퀞.쿝().퀱()).GetComponentsInChildren<Collider>().First(c => c.gameObject.layer == 10);
+		typeof(MotoFantasma).GetMethod("OnCollisionEnter", Any).Invoke(r, new object[] { new Collision { collider = wheel, relativeVelocity = new Vector3(0f, 0f, 15f) } });
+		float fell = Time.time;
+		while (Time.time < fell + 4.8f) Host.Frame();
+		Assert.True(r.afo);
+		while (Time.time < fell + 5.2f) Host.Frame();
+		Assert.False(r.afo);
+		Assert.True(r.akg > 0);
+		float at = r.max1dentaux;
+		Host.Frames(20);
+		Assert.True(r.max1dentaux > at);
+	}
 }
