@@ -18,12 +18,7 @@ public class ServerJobsTests : TestHost
 
 	public ServerJobsTests()
 	{
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-		Environment.SetEnvironmentVariable("GAME_SERVER", "http://127.0.0.1:" + port + "/");
-		server = new Server(port).Start();
+		server = StartServer();
 		server.Log = s => { if (s.Contains(" /" + h.gi.퀉쿪() + " ")) System.Threading.Interlocked.Increment(ref logins); };
 		Boot();
 	}

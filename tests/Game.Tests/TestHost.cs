@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
@@ -18,6 +20,17 @@ public abstract class TestHost : IDisposable
 		Environment.SetEnvironmentVariable("GAME_DATA", dataFolder);
 		Host.Reset();
 		Host.Log = log.Add;
+	}
+
+	// The game server's stand-in on a free loopback port, with the engine's WWW pointed at it.
+	internal static GameServer.Server StartServer()
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		Environment.SetEnvironmentVariable("GAME_SERVER", "http://127.0.0.1:" + port + "/");
+		return new GameServer.Server(port).Start();
 	}
 
 	public virtual void Dispose()
