@@ -451,7 +451,7 @@ namespace UnityEngine
 			object n = RuntimeHelpers.GetUninitializedObject(t);
 			for (Type b = t; b != null && b != typeof(object); b = b.BaseType)
 				foreach (FieldInfo f in b.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (Serialized(f)) f.SetValue(n, Copy(f.GetValue(v), map, script, depth + 1));
+					if (Serialized(f) || t.Namespace == "UnityEngine") f.SetValue(n, Copy(f.GetValue(v), map, script, depth + 1));
 			return n;
 		}
 	}

@@ -112,6 +112,7 @@ public class DriverTests : TestHost
 		for (int i = 0; i < rec.oa; i++) rec.nc[i] = new Vector3(0f, 0f, 5f * i);
 		rec.mt[r.aga] = 0.05f;
 		r.init(0, line.Length - 1, 0);
+		((MonoBehaviour)퀞.쿝().퀱()).enabled = false;	// the player's driver off: the test sets its speed (abq), which its own step would overwrite
 		for (int k = 0; k < 60 && !(bool)typeof(semaforo).GetField("dvx", Any).GetValue(lights); k++) Host.Frames(10);
 		return r;
 	}

@@ -321,7 +321,7 @@ public class OnlineRoomTests : TestHost
 		g.퀉(true);
 		Host.Frames(2);
 		g.bht = new byte[] { 0, 1 };
-		typeof(dat).GetMethod("i", Priv).Invoke(UnityEngine.Object.FindObjectOfType<dat>(), null);
+		As(A, () => typeof(dat).GetMethod("i", Priv).Invoke(UnityEngine.Object.FindObjectOfType<dat>(), null));
 		Assert.Equal(2, A.dun.Count);
 		Assert.NotNull(UnityEngine.Object.FindObjectOfType<semaforo>().dwa.atd[0]);
 		Host.Frame();	// the spawned bikes start
@@ -340,7 +340,6 @@ public class OnlineRoomTests : TestHost
 	{
 		Connect();
 		g.쿎((byte)0);
-		g.bba = 0;	// keyboard controls (the default touch type steers by tilt through a curve no bike is given)
 		Host.LoadScene("1");
 		g.퀉(true);
 		Host.Frames(2);
