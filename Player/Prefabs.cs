@@ -90,6 +90,8 @@ static class Prefabs
 		foreach (string n in new[] { h.gi.퀄쿊(), h.gi.퀄쿔(), h.gi.퀄쿘() }) Scenes.Obj(n, b.ace);
 		Scenes.Obj(h.gi.퀄퀶(), b.acg);
 		Tune(b);
+		// the tilt steering curve's left half (the inspector's curve is lost; the class default covers right tilts only)
+		if (b is ControlledMoto) ((ControlledMoto)b).steerCurve.AddKey(new Keyframe(-1f, -1f, 0f, 0f));
 		// the ghost marks under age
 		Scenes.Obj(h.gi.퀄퀠(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
 		Scenes.Obj(h.gi.퀄퀳(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
