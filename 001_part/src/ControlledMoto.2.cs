@@ -8,10 +8,9 @@ public partial class ControlledMoto {
 	public enum Traccion { Trasera, Delantera, Total }
 	public class Wheel { public WheelCollider wheelCollider; }
 
-	public bool antiWheelie, antiWheelieDefault, autoShift, autoShiftEnabled = true, separateBrake, steerLocked, bloqueado, showPedals, showSteer, vibrar, activo = true, sinGas, wheelie, decBraking;
+	public bool antiWheelie, antiWheelieDefault, autoShift, autoShiftEnabled = true, separateBrake, steerLocked, bloqueado, showPedals, showSteer, vibrar, activo = true, sinGas, decBraking;
 	public int toTake, dificultad, roadType, roadDetail, sentido, estadoCaida, lapIndex, syncCounter, frameFlag, vuelta;
-	public float slip, accelIndicatorX, brakeIndicatorX, lastShiftTime, shiftDelay, downshiftRpm;
-	public Vector3 angulos;
+	public float accelIndicatorX, brakeIndicatorX, lastShiftTime, shiftDelay, downshiftRpm;
 	public Transform accelIndicator, brakeIndicator, steerIndicator, camStart;
 	public GameObject cas, prn, front, rti;
 	public Traccion traccion;

@@ -785,8 +785,8 @@ public partial class ControlledMoto : 쿇.퀡 {
 	}
 
 	float wheelieDivisor (float divider) {
-		float angle = 360f - angulos.x;
-		if (wheelie && angle < 75f) {
+		float angle = 360f - akf.x;
+		if (aer && angle < 75f) {
 			angle /= divider;
 			if (angle < 1f) {
 				angle = 1f;
@@ -1043,15 +1043,15 @@ public partial class ControlledMoto : 쿇.퀡 {
 		}
 		if (showSteer) {
 			steerIndicator.position = new Vector3 (0.5f + steer / 6f, 0f, -1f);
-			if (slip > 0.6f) {
+			if (aao > 0.6f) {
 				steerIndicator.localScale = new Vector3 (0.02f + Mathf.Abs (steer) / 3f, 0.04f, 1f);
 			} else {
 				steerIndicator.localScale = new Vector3 (0.02f + Mathf.Abs (steer) / 3f, 0.02f, 1f);
 			}
-			steerIndicator.guiTexture.color = new Color (slip, 1f - slip, 0f, 0.8f);
+			steerIndicator.guiTexture.color = new Color (aao, 1f - aao, 0f, 0.8f);
 		}
-		if (vibrar && slip > 0.5f) {
-			Vibrator.getInstance ().vibrate ((long)(20f * slip), (int)(255f * slip));
+		if (vibrar && aao > 0.5f) {
+			Vibrator.getInstance ().vibrate ((long)(20f * aao), (int)(255f * aao));
 		}
 		if (autoShift && autoShiftEnabled && !bloqueado) {
 			if (쾺 () == 1 && throttle < 0f) {

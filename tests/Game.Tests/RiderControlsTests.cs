@@ -26,4 +26,22 @@ public class RiderControlsTests : TestHost
 			Assert.Equal(side > 0f, me.ahn[0].aku.steerAngle > 0f);
 		}
 	}
+
+	// Anti-wheelie (the setting Awake copies in race mode 1): while the physics step finds the front wheel off the
+	// ground (aer) with the nose up (pitch 360-akf.x under 75°), the touch throttle is divided by pitch/multSusp
+	// (30°/3: a tenth); without it the full throttle goes through.
+	[Theory]
+	[InlineData(true, 0.1f)]
+	[InlineData(false, 1f)]
+	public void AntiWheelieCutsTheThrottleWhileTheFrontIsUp(bool on, float throttle)
+	{
+		ControlledMoto me = Race(1);
+		me.antiWheelie = on;
+		me.abd = false;	// no falls: the test tips the bike up at once
+		Host.TouchDown(0, 10f, 10f);	// a thumb on the throttle half
+		me.transform.rotation = Quaternion.Euler(-30f, 0f, 0f);	// nose up 30°: the front wheel lifts
+		Host.Frames(5);
+		Assert.True(me.aer);
+		Assert.Equal(throttle, me.throttle, 3);
+	}
 }
