@@ -110,12 +110,13 @@ static class Prefabs
 	}
 
 	// The inspector's tuning that the physics step (_.5.cs) reads and no code sets: values of the Player's own
-	// choosing for a light bike (wheels of radius acy, rear-driven, 6 gears, rev limit aee, idle adq).
+	// choosing for a light bike (wheels of radius acy, rear-driven, 6 gears, rev limit aee, idle adq; downshift rpm aal
+	// under ControlledMoto's upshiftRpm over the gear steps, so its autoshift does not hunt).
 	static void Tune(퀡 b)
 	{
 		b.GetComponent<Rigidbody>().mass = 150f;
 		b.aeb = new[] { 0f, 15f, 10f, 7.5f, 6f, 5f, 4.3f };
-		b.aee = 9000f; b.adq = 1000f; b.aal = 6000f; b.aeg = 0.2f; b.acz = b.ada = 30f; b.acy = 0.33f;
+		b.aee = 9000f; b.adq = 1000f; b.aal = 1600f; b.aeg = 0.2f; b.acz = b.ada = 30f; b.acy = 0.33f;
 		b.adb = 500f; b.adc = 2f; b.adl = 30f; b.abk = 3; b.acu = 0.05f; b.act = 1f; b.acs = 1000f;
 		b.aco = b.acq = 0.1f; b.acp = b.acr = -0.1f; b.adm = 330f; b.adn = 30f;
 		b.adr = b.ads = b.adt = b.adu = b.adw = b.adx = b.ady = 1f; b.aai = b.aak = 1f;

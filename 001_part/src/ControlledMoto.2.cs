@@ -10,7 +10,7 @@ public partial class ControlledMoto {
 
 	public bool antiWheelie, antiWheelieDefault, autoShift, autoShiftEnabled = true, separateBrake, steerLocked, bloqueado, showPedals, showSteer, vibrar, activo = true, sinGas, decBraking;
 	public int toTake, dificultad, roadType, roadDetail, sentido, estadoCaida, lapIndex, syncCounter, frameFlag, vuelta;
-	public float accelIndicatorX, brakeIndicatorX, lastShiftTime, shiftDelay, downshiftRpm;
+	public float accelIndicatorX, brakeIndicatorX;
 	public Transform accelIndicator, brakeIndicator, steerIndicator, camStart;
 	public GameObject cas, prn, front, rti;
 	public Traccion traccion;

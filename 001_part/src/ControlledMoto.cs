@@ -1058,9 +1058,9 @@ public partial class ControlledMoto : 쿇.퀡 {
 				쿍 ();
 			} else if (쾺 () == 0 && throttle > 0f) {
 				퀄 (0);
-			} else if (퀦 () > upshiftRpm && throttle > 0f && Time.realtimeSinceStartup - lastShiftTime > shiftDelay + 0.1f) {
+			} else if (퀦 () > upshiftRpm && throttle > 0f && Time.realtimeSinceStartup - 퀣 > aeg + 0.1f) {
 				퀄 (0);
-			} else if (퀦 () < downshiftRpm && 쾺 () > 1 && Time.realtimeSinceStartup - lastShiftTime > 1f) {
+			} else if (퀦 () < aal && 쾺 () > 1 && Time.realtimeSinceStartup - 퀣 > 1f) {
 				쿍 ();
 			}
 		}

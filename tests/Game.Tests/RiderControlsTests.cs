@@ -44,4 +44,24 @@ public class RiderControlsTests : TestHost
 		Assert.True(me.aer);
 		Assert.Equal(throttle, me.throttle, 3);
 	}
+
+	// Autoshift (its key toggles it on; keyboard controls): from neutral the throttle engages first gear, held it
+	// shifts up past upshiftRpm; standing in fourth at idle (under the bike's downshift rpm aal) it shifts down;
+	// off, the gear stays.
+	[Theory]
+	[InlineData(true, 0, 1f, 25, 1, 1)]
+	[InlineData(true, 0, 1f, 150, 3, 6)]
+	[InlineData(true, 4, 0f, 100, 0, 3)]
+	[InlineData(false, 0, 1f, 150, 0, 0)]
+	public void AutoshiftShiftsByTheRevs(bool on, int gear, float axis, int frames, int low, int high)
+	{
+		ControlledMoto me = Race(0);
+		me.abd = false;	// no falls while standing in gear
+		if (on) { Host.KeyDown(Strings.instance.mY); Host.Frame(); Host.KeyUp(Strings.instance.mY); }
+		if (gear > 0) { me.퀄(gear); Host.Frames(20); }
+		Assert.Equal(gear, me.쾺());
+		Host.SetAxis(Strings.instance.axVert, axis);
+		Host.Frames(frames);
+		Assert.InRange(me.쾺(), low, high);
+	}
 }
