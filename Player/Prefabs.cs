@@ -90,9 +90,9 @@ static class Prefabs
 		foreach (string n in new[] { h.gi.퀄쿊(), h.gi.퀄쿔(), h.gi.퀄쿘() }) Scenes.Obj(n, b.ace);
 		Scenes.Obj(h.gi.퀄퀶(), b.acg);
 		Tune(b);
-		// the ghost marks under age
-		Scenes.Obj(h.gi.퀄퀠(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
-		Scenes.Obj(h.gi.퀄퀳(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
+		// the ghost marks on the bike itself (age is the bike's own transform once it starts: coche.cs, 쿦/쿪 in Moto.cs)
+		Scenes.Obj(h.gi.퀄퀠(), t, typeof(MeshFilter), typeof(MeshRenderer));
+		Scenes.Obj(h.gi.퀄퀳(), t, typeof(MeshFilter), typeof(MeshRenderer));
 		foreach (Renderer r in go.GetComponentsInChildren<Renderer>(true)) r.sharedMaterial = new Material((Shader)null);	// each part's own (Skin.cs dresses them)
 		return go;
 	}
