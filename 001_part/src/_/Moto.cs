@@ -656,7 +656,7 @@ namespace 쿇 {
             this.퀜 = 0;
             ajb = 4;
             if (afz == 0 && aaf == 0 || aga > zw) {
-                ((MotoFantasma)akc[aga]).쿇();
+                ((MotoFantasma)akc[aga]).initsettings();
             }
 
             if (aaf == 0 && afz == 1) {
