@@ -14,11 +14,12 @@ public partial class MotoFantasma
 		public void clear() { }
 	}
 
-	public float clearstar, powercl, minpot, looktimer, nextlook, lookshift, auxdentk, rok, hpmalv, missorg, ad, timarc, tmptimearc, tempadd, tempres, mpworld;
+	public float clearstar, powercl, minpot, looktimer, nextlook, lookshift, auxdentk, rok, hpmalv, missorg, timarc, tmptimearc, tempadd, tempres, mpworld;
 	public bool notqnt, decompauc, clearstarvel, directsens, reset, iadbug;
 	public Vector3 lean2, direlec, direlec1, getclstar, getclstar1, posoffset;
-	public int spos, enmov, animdent, antecl, getmw, zeranausou, perok, lastsdm;
-	public ushort max1dentaux, lastwp;
+	public int spos, enmov, animdent, antecl, getmw, zeranausou, perok;
+	// The frame of its recorded line it is at: 퀡's abe, which a fall copies to the frame it is put back at (Moto.cs 퀘, 쿤).
+	public ushort max1dentaux { get { return abe; } set { abe = value; } }
 	public byte enclsel;
 	public Transform playtr;
 	public AudioClip scr2;

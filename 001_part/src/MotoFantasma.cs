@@ -1062,7 +1062,7 @@ public partial class MotoFantasma : Destructible
                         playc.쿇(abq + girok * abq / 10, true);
                     }
                     퀘(0);
-                    ad = Time.time - 5;
+                    퀏 = Time.time - 5;
                 }
                 if (max1dentaux <= direcao)
                 {
@@ -1550,7 +1550,7 @@ public partial class MotoFantasma : Destructible
                                     }
                                 }
                             }
-                            if (clst1 == 3 && freio > 0.1f && Quaternion.Angle(dirx.localRotation, rot2) > 45 && Time.time > ad + 7)
+                            if (clst1 == 3 && freio > 0.1f && Quaternion.Angle(dirx.localRotation, rot2) > 45 && Time.time > 퀏 + 7)
                             {
                                 if (쿛 + 4 > Time.time)
                                 {
@@ -2117,8 +2117,8 @@ public partial class MotoFantasma : Destructible
                 {
                     max1dentaux++;
                     nextlook += powercl;
-                    lastwp = max1dentaux;
-                    lastsdm = ajc;
+                    afs = max1dentaux;
+                    aft = ajc;
                 }
                 nextlook += Time.deltaTime;
                 looktimer += Time.deltaTime;
