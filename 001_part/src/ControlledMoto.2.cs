@@ -9,7 +9,7 @@ public partial class ControlledMoto {
 	public class Wheel { public WheelCollider wheelCollider; }
 
 	public bool antiWheelie, antiWheelieDefault, autoShift, autoShiftEnabled = true, separateBrake, steerLocked, bloqueado, showPedals, showSteer, vibrar, activo = true, sinGas, wheelie, decBraking;
-	public int toTake, dificultad, roadType, roadDetail, sentido, estadoCaida, lapIndex, syncCounter, frameFlag, vuelta;
+	public int toTake, dificultad, roadType, roadDetail, estadoCaida, lapIndex, syncCounter, frameFlag, vuelta;
 	public float slip, accelIndicatorX, brakeIndicatorX, lastShiftTime, shiftDelay, downshiftRpm;
 	public Vector3 angulos;
 	public Transform accelIndicator, brakeIndicator, steerIndicator, camStart;

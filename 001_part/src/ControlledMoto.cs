@@ -441,7 +441,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 	}
 
 	void scrollRoad (float v, float detailRate) {
-		float dir = sentido == 0 ? -1f : 1f;
+		float dir = aja == 0 ? -1f : 1f;
 		float offsetY = roadMaterial.mainTextureOffset.y;
 		if (dir < 0f && offsetY < -1f || dir > 0f && offsetY > 1f) {
 			roadMaterial.mainTextureOffset = Vector2.zero;
