@@ -92,7 +92,7 @@ public class DriverTests : TestHost
 
 	// The rival's set-up up to the green light (the track's ghost file is not bundled: points 0.3 m apart along z at
 	// 15 m/s, paced 0.05 s a point), placed before the start (init) as semaforo.4.cs:208 does.
-	static MotoFantasma RivalAtTheGreen()
+	internal static MotoFantasma RivalAtTheGreen()
 	{
 		Scenes.Register();
 		Host.LoadScene(Scenes.Boot);

@@ -1,0 +1,59 @@
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+using 쿇;
+
+// Issue 9, phase 3: fake road motion (ControlledMoto) and the AI rival's fall offline (MotoFantasma on 퀡).
+public class W9CTests : TestHost
+{
+	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+	// Fake road motion (ControlledMoto.Update, scrollRoad): on the in-bike views, level 0, the road's texture (the
+	// road found in Awake) scrolls by the speed above 20 (퀡.퀉(), 4.5 x m/s): against the direction of travel on the
+	// track, the other way on a reversed layout (퀡.aja, set by semaforo.2 for the player's bike); not below 20.
+	[Theory]
+	[InlineData(10f, 0, -1)]
+	[InlineData(10f, 1, 1)]
+	[InlineData(3f, 0, 0)]
+	public void TheRoadTextureScrollsWithTheBikeAbove20(float metresASecond, byte reversed, int sign)
+	{
+		RaceTests.LoadRace(0);
+		ControlledMoto me = (ControlledMoto)퀞.쿝().퀱();
+		me.aja = reversed;
+		Material road = GameObject.Find(Strings.instance.audPau).GetComponent<Renderer>().sharedMaterial;
+		for (int k = 0; k < 10; k++) { me.rigidbody.velocity = new Vector3(0f, 0f, metresASecond); Host.Frame(); }
+		Assert.Equal(sign, System.Math.Sign(road.mainTextureOffset.y));
+	}
+
+	// After a fall offline the rival is put back on its recorded line (퀡.쿤, Moto.cs) at the frame it had reached (퀡.abe,
+	// copied to afs by the fall) and rides on: after a hard hit 5 s later; after dropping off the world (below y -10) on
+	// the next step (the fall time 퀏 backdated 5 s); after a crash recorded in its line (frames marked aqa: it falls on
+	// the first), past those frames, which it skips while down (MotoFantasma.FixedUpdate).
+	[Theory]
+	[InlineData("hit", 5f)]
+	[InlineData("off the world", 0f)]
+	[InlineData("recorded crash", 5f)]
+	public void AFallenRivalIsPutBackOnItsLineAtTheFrameItHadReached(string how, float down)
+	{
+		MotoFantasma r = DriverTests.RivalAtTheGreen();
+		쿘[] line = ((쿘[][])RaceTests.Field(r.abf, "ghostFrames"))[r.aga];
+		int at = r.max1dentaux;
+		if (how == "hit") {
+			Collider wheel = ((퀡)퀞.쿝().퀱()).GetComponentsInChildren<Collider>().First(c => c.gameObject.layer == 10);
+			typeof(MotoFantasma).GetMethod("OnCollisionEnter", Any).Invoke(r, new object[] { new Collision { collider = wheel, relativeVelocity = new Vector3(0f, 0f, 15f) } });
+		} else if (how == "off the world") {
+			r.transform.position += Vector3.down * 30f;
+		} else {
+			for (int i = at + 20; i < at + 30; i++) line[i].aqa = true;
+			at += 30;
+		}
+		for (int k = 0; k < 100 && !r.afo; k++) Host.Frame();
+		float fell = Time.time;
+		for (int k = 0; k < 400 && r.afo; k++) Host.Frame();
+		Assert.InRange(Time.time - fell, down - 0.05f, down + 0.1f);
+		Assert.True(!r.afo && Mathf.Abs(r.transform.position.z - line[at].쿇.z) < 0.01f, "put back at " + r.transform.position + ", frame " + at + " is at " + line[at].쿇);
+		Host.Frames(60);
+		Assert.True(r.max1dentaux > at && r.transform.position.z > line[at].쿇.z + 0.5f, "rides on: " + r.transform.position + " from " + line[at].쿇 + " frame " + r.max1dentaux);
+	}
+}
