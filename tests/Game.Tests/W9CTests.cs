@@ -56,4 +56,36 @@ public class W9CTests : TestHost
 		Host.Frames(60);
 		Assert.True(r.max1dentaux > at && r.transform.position.z > line[at].쿇.z + 0.5f, "rides on: " + r.transform.position + " from " + line[at].쿇 + " frame " + r.max1dentaux);
 	}
+
+	// A light touch by the player's bike (OnCollisionEnter under 10 m/s) is remembered (쿛, ahi): when the rival then falls
+	// within 4 s (here off the world) the player takes the penalty (퀞.퀦 counts it in bfz); untouched, it falls alone.
+	[Theory]
+	[InlineData(true)]
+	[InlineData(false)]
+	public void ARivalThatFallsSoonAfterATouchPenalisesThePlayer(bool touched)
+	{
+		MotoFantasma r = DriverTests.RivalAtTheGreen();
+		Host.Frames(30);
+		Collider wheel = ((퀡)퀞.쿝().퀱()).GetComponentsInChildren<Collider>().First(c => c.gameObject.layer == 10);
+		if (touched) typeof(MotoFantasma).GetMethod("OnCollisionEnter", Any).Invoke(r, new object[] { new Collision { collider = wheel, relativeVelocity = new Vector3(0f, 0f, 5f) } });
+		Host.Frames(60);
+		r.transform.position += Vector3.down * 30f;
+		for (int k = 0; k < 100 && !r.afo; k++) Host.Frame();
+		Assert.True(r.afo);
+		Assert.Equal(touched ? 1 : 0, (int)RaceTests.Field(퀞.쿝(), "bfz"));
+	}
+
+	// The rival shifts as its recorded rider did (each frame's gear aqe): up through 1 and 2 to 3 (퀡.퀄), then down to 1 (퀡.쿍).
+	[Fact]
+	public void TheRivalTakesTheRecordedGears()
+	{
+		MotoFantasma r = DriverTests.RivalAtTheGreen();
+		쿘[] line = ((쿘[][])RaceTests.Field(r.abf, "ghostFrames"))[r.aga];
+		int at = r.max1dentaux;
+		for (int i = at + 5; i < line.Length; i++) line[i].aqe = i < at + 25 ? 3 : 1;
+		for (int k = 0; k < 200 && r.max1dentaux < at + 24; k++) Host.Frame();
+		Assert.Equal(3, r.쾺());
+		Host.Frames(120);
+		Assert.Equal(1, r.쾺());
+	}
 }
