@@ -92,9 +92,9 @@ static class Prefabs
 		Tune(b);
 		// the tilt steering curve's left half (the inspector's curve is lost; the class default covers right tilts only)
 		if (b is ControlledMoto) ((ControlledMoto)b).steerCurve.AddKey(new Keyframe(-1f, -1f, 0f, 0f));
-		// the ghost marks under age
-		Scenes.Obj(h.gi.퀄퀠(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
-		Scenes.Obj(h.gi.퀄퀳(), b.age, typeof(MeshFilter), typeof(MeshRenderer));
+		// the ghost marks on the bike itself (age is the bike's own transform once it starts: coche.cs, 쿦/쿪 in Moto.cs)
+		Scenes.Obj(h.gi.퀄퀠(), t, typeof(MeshFilter), typeof(MeshRenderer));
+		Scenes.Obj(h.gi.퀄퀳(), t, typeof(MeshFilter), typeof(MeshRenderer));
 		foreach (Renderer r in go.GetComponentsInChildren<Renderer>(true)) r.sharedMaterial = new Material((Shader)null);	// each part's own (Skin.cs dresses them)
 		return go;
 	}
