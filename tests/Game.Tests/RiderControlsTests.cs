@@ -64,4 +64,21 @@ public class RiderControlsTests : TestHost
 		Host.Frames(frames);
 		Assert.InRange(me.쾺(), low, high);
 	}
+
+	// Fake road motion (ControlledMoto.Update, scrollRoad): on the in-bike views, level 0, the road's texture (the
+	// road found in Awake) scrolls by the speed above 20 (퀡.퀉(), 4.5 x m/s): against the direction of travel on the
+	// track, the other way on a reversed layout (퀡.aja, set by semaforo.2 for the player's bike); not below 20.
+	[Theory]
+	[InlineData(10f, 0, -1)]
+	[InlineData(10f, 1, 1)]
+	[InlineData(3f, 0, 0)]
+	public void TheRoadTextureScrollsWithTheBikeAbove20(float metresASecond, byte reversed, int sign)
+	{
+		RaceTests.LoadRace(0);
+		ControlledMoto me = (ControlledMoto)퀞.쿝().퀱();
+		me.aja = reversed;
+		Material road = GameObject.Find(Strings.instance.audPau).GetComponent<Renderer>().sharedMaterial;
+		for (int k = 0; k < 10; k++) { me.rigidbody.velocity = new Vector3(0f, 0f, metresASecond); Host.Frame(); }
+		Assert.Equal(sign, System.Math.Sign(road.mainTextureOffset.y));
+	}
 }

@@ -4,27 +4,10 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// Issue 9, phase 3: fake road motion (ControlledMoto) and the AI rival's fall offline (MotoFantasma on 퀡).
-public class W9CTests : TestHost
+// The AI rival (MotoFantasma on 퀡) offline: its fall and respawn, touches, recorded gears.
+public class RivalTests : TestHost
 {
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-	// Fake road motion (ControlledMoto.Update, scrollRoad): on the in-bike views, level 0, the road's texture (the
-	// road found in Awake) scrolls by the speed above 20 (퀡.퀉(), 4.5 x m/s): against the direction of travel on the
-	// track, the other way on a reversed layout (퀡.aja, set by semaforo.2 for the player's bike); not below 20.
-	[Theory]
-	[InlineData(10f, 0, -1)]
-	[InlineData(10f, 1, 1)]
-	[InlineData(3f, 0, 0)]
-	public void TheRoadTextureScrollsWithTheBikeAbove20(float metresASecond, byte reversed, int sign)
-	{
-		RaceTests.LoadRace(0);
-		ControlledMoto me = (ControlledMoto)퀞.쿝().퀱();
-		me.aja = reversed;
-		Material road = GameObject.Find(Strings.instance.audPau).GetComponent<Renderer>().sharedMaterial;
-		for (int k = 0; k < 10; k++) { me.rigidbody.velocity = new Vector3(0f, 0f, metresASecond); Host.Frame(); }
-		Assert.Equal(sign, System.Math.Sign(road.mainTextureOffset.y));
-	}
 
 	// After a fall offline the rival is put back on its recorded line (퀡.쿤, Moto.cs) at the frame it had reached (퀡.abe,
 	// copied to afs by the fall) and rides on: after a hard hit 5 s later; after dropping off the world (below y -10) on
