@@ -1,5 +1,6 @@
 // Members of the readable bike base `moto` that ControlledMoto.cs uses and for which no counterpart in 퀡 was found
-// (the found ones are used under 퀡's names), and the small helper types only ControlledMoto uses.
+// (the found ones are used under 퀡's names; showEndPausa, setupRestart and setupStart call the member doing the same
+// job; the other empty bodies are lost), and the small helper types only ControlledMoto uses.
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,14 +22,14 @@ public partial class ControlledMoto {
 	void actualizarPausa () {}
 	void izquierda (bool on) {}
 	void showPausa () {}
-	void showEndPausa () {}
+	void showEndPausa () { Camera.main.GetComponent<쿇.쿵> ().퀉 (); }	// the overlay slides out, as its resume button ends (_/_.14.cs)
 	void mostrarAviso () {}
 	void cerrarPantalla () {}
 	void resync () {}
 	void setVolume (float v) { AudioListener.volume = v / 5f; }
 	void disconnect () { Network.Disconnect (); }
 	public void setupRestart () {}
-	public void setupStart (bool restart) {}
+	public void setupStart (bool restart) { base.쿇 (restart); }	// 퀡's resume step: sectors and riders as before the pause
 	public void suspensionRate (byte step) {}
 	public void engineRate (byte step) {}
 }
