@@ -28,7 +28,7 @@ public partial class ControlledMoto {
 	void resync () {}
 	void setVolume (float v) { AudioListener.volume = v / 5f; }
 	void disconnect () { Network.Disconnect (); }
-	public void setupRestart () {}
+	public void setupRestart () { 쿝 (); }	// 퀡's own restart: back at its start spot, state reset (as semaforo's restart does)
 	public void setupStart (bool restart) { base.쿇 (restart); }	// 퀡's resume step: sectors and riders as before the pause
 	public void suspensionRate (byte step) {}
 	public void engineRate (byte step) {}
