@@ -307,7 +307,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 	}
 
 	public void 쿇(bool restart = false) {
-		if (restart || c.bestHits > 0 || Camera.main.GetComponent<Camera2>().startDelay > 0 || Corredor.쿝().퀱().GetComponent<ControlledMoto>().vuelta == 1) {
+		if (restart || c.bbr > 0 || Camera.main.GetComponent<Camera2>().cit > 0 || Corredor.쿝().퀱().GetComponent<ControlledMoto>().vuelta == 1) {
 			if (c.getPausas() > 7) {
 				c.setPausas((byte)1);
 				mostrarAviso();
@@ -343,7 +343,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 					Camera.main.GetComponent<Camera2>().zoom = 0f;
 					Camera.main.GetComponent<Camera2>().enabled = false;
 					c.퀱().GetComponent<ControlledMoto>().setupRestart();
-				} else if (Camera.main.GetComponent<Camera2>().startDelay > 0) {
+				} else if (Camera.main.GetComponent<Camera2>().cit > 0) {
 					bool isWorst = false;
 					for (int i = 0; i < datos.numBest; i++) {
 						if (datos.times[lapIndex] - vuelta <= datos.bestTimes[i]) {
@@ -358,11 +358,11 @@ public partial class ControlledMoto : 쿇.퀡 {
 						datos.numBest += 1;
 					}
 					restarts++;
-					Camera.main.GetComponent<Camera2>().startDelay--;
+					Camera.main.GetComponent<Camera2>().cit--;
 					Camera.main.GetComponent<Camera2>().zoom = 0f;
 					Camera.main.GetComponent<Camera2>().enabled = false;
 					c.퀱().GetComponent<ControlledMoto>().setupRestart();
-				} else if (c.bestHits > 0) {
+				} else if (c.bbr > 0) {
 					bool isWorst = false;
 					for (int i = 0; i < datos.numBest; i++) {
 						if (datos.times[lapIndex] - vuelta <= datos.bestTimes[i]) {
@@ -377,7 +377,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 						datos.numBest += 1;
 					}
 					restarts++;
-					c.bestHits--;
+					c.bbr--;
 					Prefs.guardar (Strings.instance.bestHits, 1);
 					Camera.main.GetComponent<Camera2>().zoom = 0f;
 					Camera.main.GetComponent<Camera2>().enabled = false;
@@ -397,7 +397,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 			aim = 0;
 			GameObject.Find(Strings.instance.reCount).GetComponent<Text>().enabled = false;
 			GameObject.Find(Strings.instance.auSc).GetComponent<GUITexture>().color = new Color (1f, 1f, 1f, 0.2f);
-		} else if (c.bestHits == 0) {
+		} else if (c.bbr == 0) {
 			Camera.main.GetComponent<Camera2>().yellowLightOn();
 		}
 	}

@@ -7,20 +7,23 @@ using 쿇;
 // test sets it after the pause.
 public class RestartCreditsTests : TestHost
 {
-	// Paused 40 m down the track, then resumed: a restart credit (퀞.bestHits) is spent on a restart; restart=true restarts
-	// without one; with no credit and no free restart (the camera's startDelay 0) nothing restarts: the race stays paused
+	// Paused 40 m down the track, then resumed: a free restart (the overlay's count 쿵.cit) is spent first, then a bought
+	// restart credit (퀞.bbr); restart=true restarts without either; with neither nothing restarts: the race stays paused
 	// (the camera's yellow light call). A restart counts itself and puts the bike back at its start spot (setupRestart).
 	[Theory]
-	[InlineData(1, false, true)]
-	[InlineData(0, true, true)]
-	[InlineData(0, false, false)]
-	public void ResumePastTheFirstLapRestartsOnACredit(int credits, bool restart, bool restarts)
+	[InlineData(1, 1, false, true)]
+	[InlineData(0, 1, false, true)]
+	[InlineData(0, 0, true, true)]
+	[InlineData(0, 0, false, false)]
+	public void ResumePastTheFirstLapRestartsOnACredit(int free, int credits, bool restart, bool restarts)
 	{
 		RaceTests.LoadRace();
 		RaceTests.Reach(Object.FindObjectOfType<dat>(), "i");	// hidden-name Invoke target: dat hands the bike its skid marks
 		퀞 game = 퀞.쿝();
 		ControlledMoto me = (ControlledMoto)game.퀱();
-		game.bestHits = credits;
+		game.bbr = credits;
+		쿵 overlay = Camera.main.GetComponent<쿵>();
+		overlay.cit = free;
 		Vector3 away = me.aii + new Vector3(0f, 0f, 40f);
 		me.transform.position = away;
 		me.퀉();
@@ -28,9 +31,10 @@ public class RestartCreditsTests : TestHost
 		me.vuelta = 2;
 		me.쿇(restart);
 		Assert.Equal(restarts ? 1 : 0, me.restarts);
-		Assert.Equal(restarts && !restart ? credits - 1 : credits, game.bestHits);
+		Assert.Equal(restarts && !restart && free == 0 ? credits - 1 : credits, game.bbr);
+		Assert.Equal(restarts && !restart && free > 0 ? free - 1 : free, overlay.cit);
 		Assert.Equal(!restarts, me.zx);
-		Assert.Equal(!restarts, Camera.main.GetComponent<쿵>().enabled);
+		Assert.Equal(!restarts, overlay.enabled);
 		Assert.Equal(restarts ? me.aii : away, me.transform.position);
 	}
 }

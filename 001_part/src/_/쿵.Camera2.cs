@@ -1,6 +1,6 @@
 /*
  * The members ControlledMoto calls on 쿵 under its readable name Camera2 (no 쿵 counterpart found):
- * the start view, zoom and start delay it sets, and the three calls it makes. What those calls did is
+ * the start view and zoom it sets, and the three calls it makes. What those calls did is
  * lost; they do nothing.
  */
 using UnityEngine;
@@ -9,7 +9,6 @@ namespace 쿇 {
 	public partial class 쿵 {
 		public Transform start;
 		public float zoom;
-		public int startDelay;
 		public void adjust() { }
 		public void yellowLightOn() { }
 		public void rotarCamara() { }
