@@ -121,6 +121,7 @@ static class Prefabs
 		b.aco = b.acq = 0.1f; b.acp = b.acr = -0.1f; b.adm = 330f; b.adn = 30f;
 		b.adr = b.ads = b.adt = b.adu = b.adw = b.adx = b.ady = 1f; b.aai = b.aak = 1f;
 		b.쿙 = 100f; b.쿬 = 20f; b.쿹 = 10f; b.쿰 = 5f; b.쾹 = 10f; b.퀁 = 4000f; b.쿴 = 100f;
+		b.ahy = b.ahz = true;	// the pedal and steer displays shown (the HUD settings axr/axs switch them off: coche.cs)
 	}
 
 	// Gives each unset public engine reference of c (GameObject, Transform or an engine component) a child object

@@ -239,10 +239,10 @@ static partial class Scenes
 		finish.sectorCount = 5; finish.finishLine = Obj("finish line", finish.transform);
 		Many(null, T(typeof(Light)), h.gi.쿍퀑(), h.gi.퀦퀚());
 		Many(null, T(typeof(WrongWayWarning)), "WrongWayWarning");
-		Many(null, T(typeof(GUITexture)), h.gi.쿆(), h.gi.퀄쿽(), h.gi.퀈쿈(), h.gi.퀈쿖(), h.gi.퀈쿣(), h.gi.퀈퀂(), h.gi.퀈퀛(), h.gi.퀈퀤());
+		Many(null, T(typeof(GUITexture)), h.gi.쿆(), h.gi.퀄쿽(), h.gi.퀈쿈(), h.gi.퀈쿖(), h.gi.퀈쿣(), h.gi.퀈퀂(), h.gi.퀈퀛(), h.gi.퀈퀤(), h.gi.퀄퀄());
 		Many(null, T(typeof(MeshFilter), typeof(MeshRenderer)), h.gi.퀖(), h.gi.퀉퀭(), h.gi.퀄쿼(), h.gi.퀄퀊());
 		Many(null, T(), h.gi.쾺퀮(), h.gi.쿄(), h.gi.쿌퀁(), h.gi.퀄쿪(), h.gi.퀈쿲(), h.gi.퀈쿳(), h.gi.퀈퀅(), h.gi.퀈퀵(), h.gi.퀉쿅(),
-			h.gi.퀄퀉(), h.gi.퀄퀄(), h.gi.퀉쿭(), h.gi.퀉쿷(), h.gi.퀉퀨(), h.gi.쿩(), h.gi.퀈쿻(), h.gi.퀉쾼(), h.gi.퀈쿊(), h.gi.퀈쿋(),
+			h.gi.퀄퀉(), h.gi.퀉쿭(), h.gi.퀉쿷(), h.gi.퀉퀨(), h.gi.쿩(), h.gi.퀈쿻(), h.gi.퀉쾼(), h.gi.퀈쿊(), h.gi.퀈쿋(),
 			h.gi.퀈쿏(), h.gi.퀈쿐(), h.gi.퀈쿔(), h.gi.퀈쿕(), h.gi.퀈쿘(), h.gi.퀈쿚(), h.gi.퀈쿥(), h.gi.퀈쿫(), h.gi.퀈쿰(), h.gi.퀈쿹(),
 			h.gi.퀈쿾(), h.gi.퀈퀒(), h.gi.퀈퀓(), h.gi.퀈퀕(), h.gi.퀈퀚(), h.gi.퀈퀜(), h.gi.퀈퀞(), h.gi.퀈퀥(), h.gi.퀈퀴(), h.gi.퀈퀶());
 		Transform own = GameObject.Find(h.gi.쿩()).transform;	// the player's own name label (퀡.쿿): GUIText form, uGUI form's two texts

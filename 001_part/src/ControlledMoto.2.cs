@@ -9,10 +9,9 @@ public partial class ControlledMoto {
 	public enum Traccion { Trasera, Delantera, Total }
 	public class Wheel { public WheelCollider wheelCollider; }
 
-	public bool antiWheelie, antiWheelieDefault, autoShift, autoShiftEnabled = true, separateBrake, steerLocked, bloqueado, showPedals, showSteer, vibrar, activo = true, sinGas, decBraking;
+	public bool antiWheelie, antiWheelieDefault, autoShift, autoShiftEnabled = true, separateBrake, steerLocked, bloqueado, vibrar, activo = true, sinGas, decBraking;
 	public int toTake, dificultad, roadType, roadDetail, estadoCaida, lapIndex, syncCounter, frameFlag, vuelta;
-	public float accelIndicatorX, brakeIndicatorX;
-	public Transform accelIndicator, brakeIndicator, steerIndicator, camStart;
+	public Transform camStart;
 	public GameObject cas, prn, front, rti;
 	public Traccion traccion;
 	public List<Wheel> wheels = new List<Wheel> ();

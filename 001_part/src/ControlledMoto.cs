@@ -1033,22 +1033,22 @@ public partial class ControlledMoto : 쿇.퀡 {
 			}
 		}
 
-		if (showPedals) {
-			accelIndicator.position = new Vector3 (accelIndicatorX, throttle * 1.1f - 0.6f, -1f);
+		if (ahy) {
+			ahv.position = new Vector3 (쿜, throttle * 1.1f - 0.6f, -1f);
 			if (separateBrake) {
-				brakeIndicator.position = new Vector3 (brakeIndicatorX, brake * 1.1f - 0.6f, -1f);
+				ahw.position = new Vector3 (쿩, brake * 1.1f - 0.6f, -1f);
 			} else {
-				brakeIndicator.position = new Vector3 (brakeIndicatorX, -0.6f - throttle * 1.1f, -1f);
+				ahw.position = new Vector3 (쿩, -0.6f - throttle * 1.1f, -1f);
 			}
 		}
-		if (showSteer) {
-			steerIndicator.position = new Vector3 (0.5f + steer / 6f, 0f, -1f);
+		if (ahz) {
+			ahx.position = new Vector3 (0.5f + steer / 6f, 0f, -1f);
 			if (aao > 0.6f) {
-				steerIndicator.localScale = new Vector3 (0.02f + Mathf.Abs (steer) / 3f, 0.04f, 1f);
+				ahx.localScale = new Vector3 (0.02f + Mathf.Abs (steer) / 3f, 0.04f, 1f);
 			} else {
-				steerIndicator.localScale = new Vector3 (0.02f + Mathf.Abs (steer) / 3f, 0.02f, 1f);
+				ahx.localScale = new Vector3 (0.02f + Mathf.Abs (steer) / 3f, 0.02f, 1f);
 			}
-			steerIndicator.guiTexture.color = new Color (aao, 1f - aao, 0f, 0.8f);
+			ahx.guiTexture.color = new Color (aao, 1f - aao, 0f, 0.8f);
 		}
 		if (vibrar && aao > 0.5f) {
 			Vibrator.getInstance ().vibrate ((long)(20f * aao), (int)(255f * aao));

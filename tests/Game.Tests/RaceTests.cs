@@ -25,13 +25,14 @@ public class RaceTests : TestHost
 		watch = Object.FindObjectOfType<cronometro>();
 	}
 
-	internal static void LoadRace(byte controls = 1)
+	internal static void LoadRace(byte controls = 1, byte displays = 1)
 	{
 		Scenes.Register();
 		Host.LoadScene(Scenes.Boot);
 		Host.Frame();
 		퀞.쿝().쿎(퀞.쿝().퀊());	// the menu's rider count (rivals + the player), as its setter leaves it
 		퀞.쿝().bba = controls;	// the settings' control type (1 touch, the default; 0 keyboard)
+		퀞.쿝().axr = 퀞.쿝().axs = displays;	// the settings' pedal and steer displays (1 shown, the default)
 		Host.RegisterScene("race", Scenes.BuildRace);
 		Host.LoadScene("race");
 		퀞.쿝().퀉(true);	// the loader's last step (_/ui_parent_cs.cs: game.퀉(true)) once the scene is in

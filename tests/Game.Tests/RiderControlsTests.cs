@@ -6,9 +6,9 @@ using 쿇;
 // (RaceTests.LoadRace), after the green light.
 public class RiderControlsTests : TestHost
 {
-	static ControlledMoto Race(byte controls)
+	static ControlledMoto Race(byte controls, byte displays = 1)
 	{
-		RaceTests.LoadRace(controls);
+		RaceTests.LoadRace(controls, displays);
 		semaforo lights = Object.FindObjectOfType<semaforo>();
 		for (int k = 0; k < 60 && !(bool)RaceTests.Field(lights, "dvx"); k++) Host.Frames(10);
 		return (ControlledMoto)퀞.쿝().퀱();
@@ -63,6 +63,23 @@ public class RiderControlsTests : TestHost
 		Host.SetAxis(Strings.instance.axVert, axis);
 		Host.Frames(frames);
 		Assert.InRange(me.쾺(), low, high);
+	}
+
+	// The pedal and steer displays (the bike's set-up in coche.cs finds them; the settings switch them off): the
+	// throttle pedal rises with the throttle, the brake's falls with it (one pedal for both), the steer mark moves to
+	// the steering side; switched off, they stay where they are.
+	[Theory]
+	[InlineData(1, 0.5f, -1.7f, 0.5f + 1f / 6f)]
+	[InlineData(0, 0f, 0f, 0f)]
+	public void ThePedalAndSteerDisplaysFollowTheRider(byte displays, float pedal, float brake, float mark)
+	{
+		ControlledMoto me = Race(0, displays);
+		Host.SetAxis(Strings.instance.axVert, 1f);
+		Host.SetAxis(Strings.instance.axHor, 1f);
+		Host.Frames(3);
+		Assert.Equal(pedal, me.ahv.position.y, 3);
+		Assert.Equal(brake, me.ahw.position.y, 3);
+		Assert.Equal(mark, me.ahx.position.x, 3);
 	}
 
 	// Fake road motion (ControlledMoto.Update, scrollRoad): on the in-bike views, level 0, the road's texture (the
