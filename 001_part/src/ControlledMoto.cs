@@ -197,7 +197,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 
 		leftX = (int)(Screen.width / 2f);
 		rightX = leftX;
-		if (c.zurdo == 1) {
+		if (c.bbb == 1) {
 			flipped = true;
 		}
 

@@ -1,0 +1,41 @@
+using System;
+using UnityEngine;
+using Xunit;
+using 쿇;
+
+// The rider's settings (퀞's, as the settings left them: profile and PlayerPrefs) reaching the player's bike in the next
+// race (ControlledMoto reads them in Awake and at pause).
+public class RiderSettingsTests : TestHost
+{
+	// The settings set and saved in one run (the profile by 쿧, the zone heights by their setters' PlayerPrefs), then the
+	// game started again and the race loaded (RaceTests.LoadRace) with control type 6 (touch halves), after the green light.
+	ControlledMoto RaceAfter(Action<퀞> settings)
+	{
+		Scenes.Register();
+		Host.LoadScene(Scenes.Boot);
+		Host.Frames(2);
+		settings(퀞.쿝());
+		퀞.쿝().쿧((byte)0);
+		Host.Reset();
+		Host.Log = log.Add;
+		RaceTests.LoadRace(6);
+		semaforo lights = UnityEngine.Object.FindObjectOfType<semaforo>();
+		for (int k = 0; k < 60 && !(bool)RaceTests.Field(lights, "dvx"); k++) Host.Frames(10);
+		return (ControlledMoto)퀞.쿝().퀱();
+	}
+
+	// Left-handed (퀞.bbb 1, saved with control types 1 and 6; the menu and the tutorial put the throttle bar at the
+	// right, coche.cs the throttle display): a thumb at the top of the right half is the throttle, else the brake.
+	[Theory]
+	[InlineData(0, 0f, 1f)]
+	[InlineData(1, 1f, 0f)]
+	public void LeftHandedSwapsTheTouchHalves(byte leftHanded, float throttle, float brake)
+	{
+		ControlledMoto me = RaceAfter(g => g.bbb = leftHanded);
+		me.abd = false;
+		Host.TouchDown(0, Screen.width - 10f, Screen.height - 10f);
+		Host.Frames(3);
+		Assert.Equal(throttle, me.throttle, 3);
+		Assert.Equal(brake, me.brake, 3);
+	}
+}
