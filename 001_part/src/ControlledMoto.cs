@@ -192,8 +192,8 @@ public partial class ControlledMoto : 쿇.퀡 {
 		preCam.enabled = false;
 		preCam.ciu = this;
 
-		accelHeight = (int)(c.accelHeight () / ((float)Corredor.쿝 ().baseHeight / Screen.height));
-		brakeHeight = (int)(c.brakeHeight () / ((float)Corredor.쿝 ().baseHeight / Screen.height));
+		accelHeight = (int)(c.쿙 () / ((float)Corredor.쿝 ().bak / Screen.height));
+		brakeHeight = (int)(c.쿬 () / ((float)Corredor.쿝 ().bak / Screen.height));
 
 		leftX = (int)(Screen.width / 2f);
 		rightX = leftX;

@@ -38,7 +38,7 @@ public class RiderControlsTests : TestHost
 		ControlledMoto me = Race(1);
 		me.antiWheelie = on;
 		me.abd = false;	// no falls: the test tips the bike up at once
-		Host.TouchDown(0, 10f, 10f);	// a thumb on the throttle half
+		Host.TouchDown(0, 10f, Screen.height - 10f);	// a thumb on the throttle half, above its zone's height (full pressure)
 		me.transform.rotation = Quaternion.Euler(-30f, 0f, 0f);	// nose up 30°: the front wheel lifts
 		Host.Frames(5);
 		Assert.True(me.aer);

@@ -38,4 +38,21 @@ public class RiderSettingsTests : TestHost
 		Assert.Equal(throttle, me.throttle, 3);
 		Assert.Equal(brake, me.brake, 3);
 	}
+
+	// The throttle and brake zones' heights (퀞.쿓/퀲(int), kept in PlayerPrefs, the menu draws the throttle bar that
+	// high over the screen height bak): a touch at a fifth of the screen height presses by its place in its own zone,
+	// (log2(0.1 + y/height) + 3) / 3 — the full screen height gives 0.421, a quarter of it 0.949.
+	[Theory]
+	[InlineData(720, 180, 0.421f, 0.949f)]
+	[InlineData(180, 720, 0.949f, 0.421f)]
+	public void TheZoneHeightsSetThePressureOfATouch(int throttleHeight, int brakeHeight, float throttle, float brake)
+	{
+		ControlledMoto me = RaceAfter(g => { g.쿓(throttleHeight); g.퀲(brakeHeight); });
+		me.abd = false;
+		Host.TouchDown(0, 10f, 144f);
+		Host.TouchDown(1, Screen.width - 10f, 144f);
+		Host.Frames(3);
+		Assert.Equal(throttle, me.throttle, 3);
+		Assert.Equal(brake, me.brake, 3);
+	}
 }

@@ -331,7 +331,7 @@ namespace 쿇
         // Settings read by ControlledMoto (Corredor) and MotoFantasma (control) under readable names; no 퀞 counterpart found.
         public bool isMultiplayer, shift, endInMode, antiWheelie, autoCenter, invertedAcc, invertedBrk, cScreen, inputPriority, asx;
         public byte pausas, nivelJugador;
-        public int nivelDificultad, baseHeight, soundPause, numberRestarts, modo, fallmargin;
+        public int nivelDificultad, soundPause, numberRestarts, modo, fallmargin;
         public float suspAdjust, abaa, abaagr;
         public string axisAcc, axisBrk, axisDir;
         public UnityEngine.Vector3 perv;
@@ -341,8 +341,6 @@ namespace 쿇
         public void setPausas(byte n) { pausas = n; }
         public bool frenoSeparado() { return false; }
         public bool decBraking() { return false; }
-        public int accelHeight() { return baseHeight; }
-        public int brakeHeight() { return baseHeight; }
         public int recordIndice() { return 0; }
         public void actualizar(bool b) { }
         public int s_perversao() { return 0; }
