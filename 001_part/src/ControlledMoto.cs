@@ -282,7 +282,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 		showPausa();
 		zx = true;
 		vuelta = 1;
-		if (c.soundPause != 1) {
+		if (c.axp != 1) {
 			setVolume (0f);
 			AudioListener.pause = true;
 		}
@@ -320,7 +320,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 			} else {
 				Time.maximumDeltaTime = 0.06f;
 			}
-			if (c.soundPause != 1) {
+			if (c.axp != 1) {
 				setVolume (5f);
 				AudioListener.pause = false;
 			}

@@ -55,4 +55,20 @@ public class RiderSettingsTests : TestHost
 		Assert.Equal(throttle, me.throttle, 3);
 		Assert.Equal(brake, me.brake, 3);
 	}
+
+	// Sound off (퀞.axp 1, as the bike's own replay pause reads it): the pause leaves the sound alone; with sound on
+	// it pauses the sound and the resume lets it go on.
+	[Theory]
+	[InlineData(0, true)]
+	[InlineData(1, false)]
+	public void PauseSilencesTheSoundOnlyWhenItIsOn(byte soundOff, bool silenced)
+	{
+		ControlledMoto me = RaceAfter(g => { });
+		퀞.쿝().axp = soundOff;
+		AudioListener.pause = false;
+		me.퀉();
+		Assert.Equal(silenced, AudioListener.pause);
+		me.쿇(false);
+		Assert.False(AudioListener.pause);
+	}
 }

@@ -331,7 +331,7 @@ namespace 쿇
         // Settings read by ControlledMoto (Corredor) and MotoFantasma (control) under readable names; no 퀞 counterpart found.
         public bool isMultiplayer, shift, endInMode, antiWheelie, autoCenter, invertedAcc, invertedBrk, cScreen, inputPriority, asx;
         public byte pausas, nivelJugador;
-        public int nivelDificultad, soundPause, numberRestarts, modo, fallmargin;
+        public int nivelDificultad, numberRestarts, modo, fallmargin;
         public float suspAdjust, abaa, abaagr;
         public string axisAcc, axisBrk, axisDir;
         public UnityEngine.Vector3 perv;
