@@ -9,7 +9,7 @@ public partial class ControlledMoto {
 	public enum Traccion { Trasera, Delantera, Total }
 	public class Wheel { public WheelCollider wheelCollider; }
 
-	public bool antiWheelie, antiWheelieDefault, autoShift, autoShiftEnabled = true, separateBrake, steerLocked, bloqueado, vibrar, activo = true, sinGas, decBraking;
+	public bool antiWheelie, antiWheelieDefault, autoShiftEnabled = true, separateBrake, steerLocked, bloqueado, vibrar, activo = true, sinGas, decBraking;
 	public int toTake, dificultad, roadType, roadDetail, estadoCaida, lapIndex, syncCounter, frameFlag, vuelta;
 	public Transform camStart;
 	public GameObject cas, prn, front, rti;

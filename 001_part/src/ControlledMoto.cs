@@ -131,7 +131,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 				if (Corredor.쿝 ().쿉() > 0 && Corredor.쿝 ().endInMode) {
 					dificultad = Corredor.쿝 ().nivelDificultad;
 					if (dificultad == 3) {
-						autoShift = false;
+						zy = false;
 					}
 				}
 				antiWheelieDefault = c.antiWheelie;
@@ -600,7 +600,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 			}
 
 			if (Input.GetKeyDown (Strings.instance.mY)) {
-				autoShift = !autoShift;
+				zy = !zy;
 			}
 
 			if (Input.GetKeyDown (Strings.instance.iL)) {
@@ -1053,7 +1053,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 		if (vibrar && aao > 0.5f) {
 			Vibrator.getInstance ().vibrate ((long)(20f * aao), (int)(255f * aao));
 		}
-		if (autoShift && autoShiftEnabled && !bloqueado) {
+		if (zy && autoShiftEnabled && !bloqueado) {
 			if (쾺 () == 1 && throttle < 0f) {
 				쿍 ();
 			} else if (쾺 () == 0 && throttle > 0f) {

@@ -78,19 +78,16 @@ public class RaceTests : TestHost
 		Assert.Equal(start - 1f, watch.dmv);
 	}
 
-	// Keyboard controls (type 0): the shift-up key puts it in first gear (autoshift is off), the held throttle axis drives it.
+	// Keyboard controls (type 0): the held throttle axis drives it (the automatic gearbox, on by default, puts it in gear).
 	[Fact]
 	public void HoldingTheThrottleMovesThePlayersBikeForward()
 	{
 		StartRace(0);
 		CountDown();
 		Vector3 start = me.transform.position;
-		Host.KeyDown(Strings.instance.mW);
-		Host.Frame();
-		Host.KeyUp(Strings.instance.mW);
 		Host.SetAxis(Strings.instance.axVert, 1f);
 		Host.Frames(100);
-		Assert.Equal(1, me.쾺());
+		Assert.True(me.쾺() >= 1);
 		Assert.True(me.transform.position.z > start.z + 5f, "throttle: " + start + " -> " + me.transform.position);
 	}
 }

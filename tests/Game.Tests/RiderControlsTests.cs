@@ -45,9 +45,9 @@ public class RiderControlsTests : TestHost
 		Assert.Equal(throttle, me.throttle, 3);
 	}
 
-	// Autoshift (its key toggles it on; keyboard controls): from neutral the throttle engages first gear, held it
-	// shifts up past upshiftRpm; standing in fourth at idle (under the bike's downshift rpm aal) it shifts down;
-	// off, the gear stays.
+	// Autoshift (the settings' automatic gearbox, on by default, copied to the bike's zy by coche.cs; its key toggles
+	// it; keyboard controls): from neutral the throttle engages first gear, held it shifts up past upshiftRpm; standing
+	// in fourth at idle (under the bike's downshift rpm aal) it shifts down; toggled off, the gear stays.
 	[Theory]
 	[InlineData(true, 0, 1f, 25, 1, 1)]
 	[InlineData(true, 0, 1f, 150, 3, 6)]
@@ -57,7 +57,7 @@ public class RiderControlsTests : TestHost
 	{
 		ControlledMoto me = Race(0);
 		me.abd = false;	// no falls while standing in gear
-		if (on) { Host.KeyDown(Strings.instance.mY); Host.Frame(); Host.KeyUp(Strings.instance.mY); }
+		if (!on) { Host.KeyDown(Strings.instance.mY); Host.Frame(); Host.KeyUp(Strings.instance.mY); }
 		if (gear > 0) { me.퀄(gear); Host.Frames(20); }
 		Assert.Equal(gear, me.쾺());
 		Host.SetAxis(Strings.instance.axVert, axis);
