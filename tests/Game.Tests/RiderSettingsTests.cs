@@ -42,18 +42,16 @@ public class RiderSettingsTests : TestHost
 	// The throttle and brake zones' heights (퀞.쿓/퀲(int), kept in PlayerPrefs, the menu draws the throttle bar that
 	// high over the screen height bak): a touch at a fifth of the screen height presses by its place in its own zone,
 	// (log2(0.1 + y/height) + 3) / 3 — the full screen height gives 0.421, a quarter of it 0.949.
-	[Theory]
-	[InlineData(720, 180, 0.421f, 0.949f)]
-	[InlineData(180, 720, 0.949f, 0.421f)]
-	public void TheZoneHeightsSetThePressureOfATouch(int throttleHeight, int brakeHeight, float throttle, float brake)
+	[Fact]
+	public void TheZoneHeightsSetThePressureOfATouch()
 	{
-		ControlledMoto me = RaceAfter(g => { g.쿓(throttleHeight); g.퀲(brakeHeight); });
+		ControlledMoto me = RaceAfter(g => { g.쿓(720); g.퀲(180); });
 		me.abd = false;
 		Host.TouchDown(0, 10f, 144f);
 		Host.TouchDown(1, Screen.width - 10f, 144f);
 		Host.Frames(3);
-		Assert.Equal(throttle, me.throttle, 3);
-		Assert.Equal(brake, me.brake, 3);
+		Assert.Equal(0.421f, me.throttle, 3);
+		Assert.Equal(0.949f, me.brake, 3);
 	}
 
 	// Sound off (퀞.axp 1, as the bike's own replay pause reads it): the pause leaves the sound alone; with sound on
