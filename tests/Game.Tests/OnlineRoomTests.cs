@@ -310,18 +310,12 @@ public class OnlineRoomTests : TestHost
 		Assert.Equal(1f, Time.timeScale);
 	}
 
-	// B pauses (250): A gets a notice and pauses its own bike (ControlledMoto.퀉(): overlay on, time stopped). A's race
-	// slots are filled by dat's online spawn, dat.i() (reached by a hidden Invoke), from the host's grid order 퀞.bht.
+	// B pauses (250): A gets a notice and pauses its own bike (ControlledMoto.퀉(): overlay on, time stopped); A's race
+	// slots are filled by the spawn.
 	[Fact]
 	public void PauseFromTheOtherPeerPausesTheLocalBike()
 	{
-		Connect();
-		g.쿎((byte)0);
-		Host.LoadScene("1");
-		g.퀉(true);
-		Host.Frames(2);
-		g.bht = new byte[] { 0, 1 };
-		As(A, () => typeof(dat).GetMethod("i", Priv).Invoke(UnityEngine.Object.FindObjectOfType<dat>(), null));
+		SpawnRace();
 		Assert.Equal(2, A.dun.Count);
 		Assert.NotNull(UnityEngine.Object.FindObjectOfType<semaforo>().dwa.atd[0]);
 		Host.Frame();	// the spawned bikes start
@@ -338,13 +332,7 @@ public class OnlineRoomTests : TestHost
 	[Fact]
 	public void SeekFromTheOtherPeerMovesTheLocalBikeToThatFrame()
 	{
-		Connect();
-		g.쿎((byte)0);
-		Host.LoadScene("1");
-		g.퀉(true);
-		Host.Frames(2);
-		g.bht = new byte[] { 0, 1 };
-		typeof(dat).GetMethod("i", Priv).Invoke(UnityEngine.Object.FindObjectOfType<dat>(), null);
+		SpawnRace();
 		Host.Frame();
 		typeof(쿿).GetMethod("i", Priv).Invoke(GameObject.Find(h.gi.퀌()).GetComponent<쿿>(), null);
 		semaforo light = UnityEngine.Object.FindObjectOfType<semaforo>();
@@ -359,6 +347,19 @@ public class OnlineRoomTests : TestHost
 		As(B, () => B.퀄(3f));
 		Host.Frames(1);
 		Assert.Equal(3, me.ail);
+	}
+
+	// The connected room's race scene with both riders spawned on A's side by dat's online spawn, dat.i() (reached by a
+	// hidden Invoke), from the host's grid order 퀞.bht.
+	void SpawnRace()
+	{
+		Connect();
+		g.쿎((byte)0);
+		Host.LoadScene("1");
+		g.퀉(true);
+		Host.Frames(2);
+		g.bht = new byte[] { 0, 1 };
+		As(A, () => typeof(dat).GetMethod("i", Priv).Invoke(UnityEngine.Object.FindObjectOfType<dat>(), null));
 	}
 
 	ControlledMoto Bike(Vector3 at)

@@ -6,7 +6,7 @@ using 쿇;
 // (RaceTests.LoadRace), after the green light.
 public class RiderControlsTests : TestHost
 {
-	static ControlledMoto Race(byte controls, byte displays = 1)
+	internal static ControlledMoto Race(byte controls, byte displays = 1)
 	{
 		RaceTests.LoadRace(controls, displays);
 		semaforo lights = Object.FindObjectOfType<semaforo>();

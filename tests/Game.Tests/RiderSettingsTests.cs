@@ -18,10 +18,7 @@ public class RiderSettingsTests : TestHost
 		퀞.쿝().쿧((byte)0);
 		Host.Reset();
 		Host.Log = log.Add;
-		RaceTests.LoadRace(6);
-		semaforo lights = UnityEngine.Object.FindObjectOfType<semaforo>();
-		for (int k = 0; k < 60 && !(bool)RaceTests.Field(lights, "dvx"); k++) Host.Frames(10);
-		return (ControlledMoto)퀞.쿝().퀱();
+		return RiderControlsTests.Race(6);
 	}
 
 	// Left-handed (퀞.bbb 1, saved with control types 1 and 6; the menu and the tutorial put the throttle bar at the
