@@ -1,8 +1,10 @@
 // Stand-in of the engine's Android bridge (AndroidJavaObject, AndroidJavaClass, AndroidJNI, AndroidJNIHelper, jvalue,
-// AndroidJavaRunnable), written from the game's calls. There is no Java VM: every call is logged and answers
-// default(T) (null, 0, false), unless the host or a test put an answer for that member name in the object's
-// Answers table (used to build the ad events from a stand-in Java object). It never answers anything on its own:
-// no signature, package name or licence answer comes from here.
+// AndroidJavaRunnable), written from the game's calls. A device stand-in: there is no Java VM. Every call is logged
+// and answers from the object's Answers table where the host or a test put one for that member name (used to build
+// the ad events); else a call whose answer is a Java object (AndroidJavaObject, AndroidJavaClass) answers a stand-in
+// Java object named after the member, as on a phone these objects always exist, and any other call answers
+// default(T) (null, 0, false). It never answers anything the code compares with an expected value: no signature,
+// package name, installer or licence answer comes from here, so the start-up check in _/_.12.cs does not pass.
 using System;
 using System.Collections.Generic;
 
@@ -38,6 +40,8 @@ namespace UnityEngine
 			Log(what, className + "." + name, args);
 			object v;
 			if (name != null && Answers.TryGetValue(name, out v) && v is T) return (T)v;
+			if (typeof(T) == typeof(AndroidJavaClass)) return (T)(object)new AndroidJavaClass(name);
+			if (typeof(T) == typeof(AndroidJavaObject)) return (T)(object)new AndroidJavaObject(name);
 			return default(T);
 		}
 

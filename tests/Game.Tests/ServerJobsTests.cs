@@ -93,6 +93,7 @@ public class ServerJobsTests : TestHost
 	public void UploadedResultShowsBothBoardsAndTheXpBar()
 	{
 		쿿 race = RaceEnd(61.5f);
+		int points = game.쿒();
 		race.쾺();
 		Until(() => race.GetComponents<퀇>().Length == 2);
 		Result r = Assert.Single(server.Results);
@@ -100,8 +101,9 @@ public class ServerJobsTests : TestHost
 		Assert.NotEmpty(r.Ghost);
 		퀇[] boards = race.GetComponents<퀇>();
 		foreach (퀇 b in boards) Assert.Equal(61.5f, Get<쿏[]>(b, "filas")[0].aqq);
-		// the XP bar is filled up to its Android query (퀞.퀦(), which the stand-in answers null): points stay uncredited
+		// the XP bar is filled (past its Android query 퀞.퀦()) and the XP points are credited
 		Assert.True(Get<float>(race.oc, "porcentaje") > 0f);
+		Assert.True(game.쿒() > points);
 	}
 
 	[Fact]
@@ -125,6 +127,7 @@ public class ServerJobsTests : TestHost
 		int before = logins;
 		server.ExpireTokens();
 		쿿 race = RaceEnd(61.5f);
+		int points = game.쿒();
 		race.쾺();
 		Until(() => race.GetComponents<퀇>().Length == 2);
 		Assert.Equal(before + 1, logins);
