@@ -1,7 +1,7 @@
 // The start: does the host's part of the engine. It registers the scenes and prefabs (Scenes.cs), loads the
 // boot scene, then runs frames while it reads the input script, one command a line:
 //   wait N | click X Y | down X Y | up | key NAME down|up | axis NAME VALUE | tilt X Y Z |
-//   touch ID X Y | untouch ID | screen | quit        (screen positions in pixels, y up as Input.mousePosition)
+//   touch ID X Y | untouch ID | screen | app pause|resume | quit   (positions in pixels, y up as Input.mousePosition)
 //   run SECONDS (frames for that real time: network peers in other processes)
 // Settings: GAME_DATA, GAME_SERVER, GAME_SCREEN (see README); they may also be given as NAME=VALUE arguments.
 using System;
@@ -30,6 +30,7 @@ static class Program
 			if (line.Length == 0 || line.StartsWith("#")) continue;
 			if (!Run(line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))) break;
 		}
+		Host.ApplicationQuit();
 		return 0;
 	}
 
@@ -63,6 +64,7 @@ static class Program
 		case "touch": Host.TouchDown(int.Parse(c[1]), F(c[2]), F(c[3])); Host.Frame(); break;
 		case "untouch": Host.TouchUp(int.Parse(c[1])); Host.Frame(); break;
 		case "screen": ShowScreen(); break;
+		case "app": Host.ApplicationPause(c[1] == "pause"); Host.Frame(); break;
 		case "run": for (DateTime end = DateTime.Now.AddSeconds(F(c[1])); DateTime.Now < end; System.Threading.Thread.Sleep(10)) Host.Frame(); break;
 		case "quit": return false;
 		default: Host.Log("unknown command: " + c[0]); break;

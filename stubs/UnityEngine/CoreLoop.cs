@@ -164,8 +164,11 @@ namespace UnityEngine
 		static void RunStarts()
 		{
 			foreach (MonoBehaviour b in Live())
-				if (b.awoken && !b.started && b.enabled) { b.started = true; Message(b, "Start"); }
+				if (b.awoken && !b.started && b.enabled) { b.started = true; Message(b, "Start"); if (!b.destroyed) Message(b, "OnApplicationPause", false, true); }
 		}
+		// The application's events to every live script: the user leaves the game (true) and comes back (false); it ends.
+		public static void ApplicationPause(bool paused) { foreach (MonoBehaviour b in Live()) Message(b, "OnApplicationPause", paused, true); }
+		public static void ApplicationQuit() { foreach (MonoBehaviour b in Live()) Message(b, "OnApplicationQuit"); }
 		static void Each(string message)
 		{
 			foreach (MonoBehaviour b in Live())

@@ -69,6 +69,22 @@ public class PauseOverlayTests : TestHost
 		Assert.True(Time.time > t + 0.04f);
 	}
 
+	// The user leaves the game (the engine's OnApplicationPause(true)): the bike pauses the race; coming back
+	// (OnApplicationPause(false)) leaves it paused: only the rider's resume runs it again.
+	[Fact]
+	public void LeavingTheGamePausesTheRaceUntilTheRiderResumes()
+	{
+		Race();
+		ControlledMoto me = (ControlledMoto)퀞.쿝().퀱();
+		Host.ApplicationPause(true);
+		Host.Frame();
+		Assert.True(me.zx);
+		Host.ApplicationPause(false);
+		Host.Frames(2);
+		Assert.True(me.zx);
+		Assert.Equal(0.0001f, Time.timeScale);
+	}
+
 	// Restart (key 퀘퀡, in Update) and exit (key 쿂, in OnGUI) both fade out, then 쾺() stores the run and loads the menu.
 	[Theory]
 	[InlineData(true)]
