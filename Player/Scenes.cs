@@ -134,16 +134,17 @@ static partial class Scenes
 	}
 
 	// ---- menu scene (menu.cs .. menu.8.cs, 퀎, buttons.cs lookups)
-	// The buttons wired to menu.p(n), n = 1..29: a grid of 6 columns from the top left of the screen, each
-	// ButtonW x ButtonH pixels; button n's centre is ButtonAt(n) (what boot.script clicks).
-	public const int ButtonW = 200, ButtonH = 100;
+	// The buttons wired to menu.p(n), n = 1..29: a grid of 6 columns from the top of the screen, GridLeft pixels
+	// from its left (clear of the LAN screen's IMGUI buttons), each ButtonW x ButtonH pixels; button n's centre is
+	// ButtonAt(n) (what boot.script clicks).
+	public const int ButtonW = 150, ButtonH = 100, GridLeft = 380;
 	public static Vector2 ButtonAt(int n)
 	{
-		return new Vector2(((n - 1) % 6) * ButtonW + ButtonW / 2, Screen.height - ((n - 1) / 6) * ButtonH - ButtonH / 2);
+		return new Vector2(GridLeft + ((n - 1) % 6) * ButtonW + ButtonW / 2, Screen.height - ((n - 1) / 6) * ButtonH - ButtonH / 2);
 	}
 
 	// Track button i (1..) of the event screens: the bottom row, below button 25.
-	public static Vector2 TrackAt(int i) { return new Vector2((i - 1) * ButtonW + ButtonW / 2, Screen.height - 5 * ButtonH - ButtonH / 2); }
+	public static Vector2 TrackAt(int i) { return new Vector2(GridLeft + (i - 1) * ButtonW + ButtonW / 2, Screen.height - 5 * ButtonH - ButtonH / 2); }
 
 	static void BuildMenu()
 	{

@@ -54,7 +54,7 @@ public class LanRaceTests : TestHost
 	{
 		string script = Path.Combine(dataFolder, "host.script");
 		Directory.CreateDirectory(dataFolder);
-		File.WriteAllLines(script, new[] { "wait 60", "click 900 570", "wait 60", "click 224 594", "run 6", "quit" });
+		File.WriteAllLines(script, new[] { "wait 60", "click 1055 570", "wait 60", "click 224 594", "run 6", "quit" });
 		ProcessStartInfo psi = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
 		psi.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Player.dll"));
 		psi.ArgumentList.Add("GAME_DATA=" + Path.Combine(dataFolder, "p2"));
