@@ -1,6 +1,8 @@
-// Stand-in of the Google Play Games invitation inbox (RealTime.GetAllInvitations), written from the game's call
-// (퀞.t()). The inbox holds what the host or a test put in RealTimeHub.Inbox, and with the setting GPG_INVITATION
-// (environment: a room id) one invitation to that room; the answer runs on the main thread.
+// Stand-in of the Google Play Games invitations, written from the game's calls: the inbox (RealTime.GetAllInvitations,
+// 퀞.t()) and the invitation delegate (RegisterInvitationDelegate, 퀞 at sign-in). The inbox holds what the host or a
+// test put in RealTimeHub.Inbox, and with the setting GPG_INVITATION (environment: a room id) one invitation to that
+// room. The setting stands for the invitation the user opened the game from: the delegate, once registered, gets it
+// with shouldAutoAccept true, as the plug-in does. Answers run on the main thread.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -18,9 +20,24 @@ namespace GooglePlayGames.BasicApi.Multiplayer
 	}
 }
 
+namespace GooglePlayGames.BasicApi
+{
+	public delegate void InvitationReceivedDelegate(Multiplayer.Invitation invitation, bool shouldAutoAccept);
+}
+
 namespace GooglePlayGames
 {
 	using GooglePlayGames.BasicApi.Multiplayer;
+
+	public partial class PlayGamesPlatform
+	{
+		public void RegisterInvitationDelegate(BasicApi.InvitationReceivedDelegate deleg)
+		{
+			string room = Environment.GetEnvironmentVariable("GPG_INVITATION");
+			if (!string.IsNullOrEmpty(room))
+				MainThreadQueue.Post(() => deleg(new Invitation(Invitation.InvType.RealTime, room, new Participant("Inviter", "inviter"), 0), true));
+		}
+	}
 
 	public partial class RealTimeClient
 	{

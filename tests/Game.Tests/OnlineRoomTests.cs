@@ -77,6 +77,20 @@ public class OnlineRoomTests : TestHost
 		Assert.Equal(signedIn, 퀞.bik != null);
 	}
 
+	// Started from an invitation (the setting GPG_INVITATION): the menu takes it as it starts (OnApplicationPause(false),
+	// 퀞.t()) and the sign-in's invitation delegate (퀞.쿇(invitation, true)) joins its room.
+	[Fact]
+	public void InvitationSettingIsTakenByTheMenuAndJoinsTheRoomAtStart()
+	{
+		string room = "room-" + Guid.NewGuid().ToString("N");
+		Environment.SetEnvironmentVariable("GPG_INVITATION", room);
+		try { Boot(); Host.Frames(3); }
+		finally { Environment.SetEnvironmentVariable("GPG_INVITATION", null); }
+		Assert.Equal(room, GameObject.Find(h.gi.퀉쿳()).GetComponent<menu>().bwi.InvitationId);
+		Assert.NotNull(PlayGamesPlatform.Instance.RealTime.GetSelf());
+		Assert.Contains(log, l => l.Contains("joins room " + room));
+	}
+
 	[Fact]
 	public void InvitationAcceptedConnectsTheRoomAndExchangesProfiles()
 	{

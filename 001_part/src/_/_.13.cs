@@ -64,6 +64,7 @@ namespace 쿇
             {
                 bcy = true;
                 bik = new global::퀉.쿤();
+                GooglePlayGames.PlayGamesPlatform.Instance.RegisterInvitationDelegate(쿇);
                 Invoke(h.gi.쿝(), 1.0f);
             }
             else
