@@ -17,6 +17,16 @@ namespace GooglePlayGames.BasicApi.Multiplayer
 	public static partial class RealTimeHub
 	{
 		public static readonly List<Invitation> Inbox = new List<Invitation>();
+
+		// The setting's invitation (GPG_INVITATION: a room id), put in the inbox once; null without the setting.
+		internal static Invitation SettingInvitation()
+		{
+			string room = Environment.GetEnvironmentVariable("GPG_INVITATION");
+			if (string.IsNullOrEmpty(room)) return null;
+			Invitation inv = Inbox.Find(i => i.InvitationId == room);
+			if (inv == null) Inbox.Add(inv = new Invitation(Invitation.InvType.RealTime, room, new Participant("Inviter", "inviter"), 0));
+			return inv;
+		}
 	}
 }
 
@@ -33,9 +43,8 @@ namespace GooglePlayGames
 	{
 		public void RegisterInvitationDelegate(BasicApi.InvitationReceivedDelegate deleg)
 		{
-			string room = Environment.GetEnvironmentVariable("GPG_INVITATION");
-			if (!string.IsNullOrEmpty(room))
-				MainThreadQueue.Post(() => deleg(new Invitation(Invitation.InvType.RealTime, room, new Participant("Inviter", "inviter"), 0), true));
+			Invitation inv = RealTimeHub.SettingInvitation();
+			if (inv != null) MainThreadQueue.Post(() => deleg(inv, true));
 		}
 	}
 
@@ -43,9 +52,7 @@ namespace GooglePlayGames
 	{
 		public void GetAllInvitations(Action<Invitation[]> callback)
 		{
-			string room = Environment.GetEnvironmentVariable("GPG_INVITATION");
-			if (!string.IsNullOrEmpty(room) && !RealTimeHub.Inbox.Exists(i => i.InvitationId == room))
-				RealTimeHub.Inbox.Add(new Invitation(Invitation.InvType.RealTime, room, new Participant("Inviter", "inviter"), 0));
+			RealTimeHub.SettingInvitation();
 			Invitation[] all = RealTimeHub.Inbox.ToArray();
 			MainThreadQueue.Post(() => callback(all));
 		}

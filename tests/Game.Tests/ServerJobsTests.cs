@@ -127,7 +127,6 @@ public class ServerJobsTests : TestHost
 		int before = logins;
 		server.ExpireTokens();
 		쿿 race = RaceEnd(61.5f);
-		int points = game.쿒();
 		race.쾺();
 		Until(() => race.GetComponents<퀇>().Length == 2);
 		Assert.Equal(before + 1, logins);
