@@ -77,7 +77,9 @@ static class Prefabs
 		Animation an = rider.GetComponent<Animation>();
 		for (int i = 0; i < 8; i++) an.AddClip(new AnimationClip(), "clip" + i);
 		GameObject rag = Scenes.Obj(h.gi.퀄퀦(), rider.transform, typeof(Rigidbody));
-		for (int i = 1; i < 11; i++) Scenes.Obj("bone" + i, rag.transform, typeof(Rigidbody));
+		Transform spine = Scenes.Obj(h.gi.퀄쿻(), rag.transform, typeof(Rigidbody)).transform;	// the fall's pose (퀡.퀰) finds it and three limbs on it
+		foreach (string n in new[] { h.gi.퀄쿲(), h.gi.퀄쿳(), h.gi.퀄쿐() }) Scenes.Obj(n, spine, typeof(Rigidbody));
+		for (int i = 5; i < 11; i++) Scenes.Obj("bone" + i, rag.transform, typeof(Rigidbody));
 		rag.SetActive(false);
 		Scenes.Obj(h.gi.퀄쿉(), rider.transform, typeof(MeshFilter), typeof(MeshRenderer));
 		b.agt = rider.transform;
@@ -99,12 +101,13 @@ static class Prefabs
 		return go;
 	}
 
-	// PlaneShadows under parent: it clones model, follows its own renderer (the anchor), switches its luzfalsa and
-	// flattens onto the bike's own ground plane (the root, at the wheels' contact).
+	// PlaneShadows under parent: it clones model (for both its planar and its projection shadow, which a fall switches
+	// to), follows its own renderer (the anchor), switches its luzfalsa and flattens onto the bike's own ground plane
+	// (the root, at the wheels' contact).
 	static void Shadow(Transform parent, Renderer model)
 	{
 		PlaneShadows s = Scenes.Obj("shadow", parent, typeof(MeshFilter), typeof(MeshRenderer), typeof(luzfalsa), typeof(PlaneShadows)).GetComponent<PlaneShadows>();
-		s.modelRenderer = model;
+		s.modelRenderer = s.projectionModelRenderer = model;
 		s.anchorRenderer = s.GetComponent<Renderer>();
 		s.groundPlane = parent.root;
 	}
