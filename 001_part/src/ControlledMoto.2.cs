@@ -1,6 +1,8 @@
 // Members of the readable bike base `moto` that ControlledMoto.cs uses and for which no counterpart in 퀡 was found
 // (the found ones are used under 퀡's names; showEndPausa, setupRestart and setupStart call the member doing the same
 // job; the other empty bodies are lost), and the small helper types only ControlledMoto uses.
+// prepararPausa adds nothing to 퀡's state: the replay head ail stays at the present (0) at the pause, since the
+// countdown after resume (퀡.퀊) cuts the recording back by ail frames, and the rider's drag (퀡.쿇(byte)) steps it back.
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;

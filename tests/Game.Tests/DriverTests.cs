@@ -92,7 +92,7 @@ public class DriverTests : TestHost
 
 	// The rival's set-up up to the green light (the track's ghost file is not bundled: points 0.3 m apart along z at
 	// 15 m/s, paced 0.05 s a point), placed before the start (init) as semaforo.4.cs:208 does.
-	internal static MotoFantasma RivalAtTheGreen()
+	internal static MotoFantasma RivalAtTheGreen(int track = 0)
 	{
 		Scenes.Register();
 		Host.LoadScene(Scenes.Boot);
@@ -111,6 +111,7 @@ public class DriverTests : TestHost
 		rec.oa = 40;	// the track's racing line, as BikeTests.Ride() lays it
 		for (int i = 0; i < rec.oa; i++) rec.nc[i] = new Vector3(0f, 0f, 5f * i);
 		rec.mt[r.aga] = 0.05f;
+		퀞.쿝().퀦(track);	// the map id the menu's track choice sets
 		r.init(0, line.Length - 1, 0);
 		((MonoBehaviour)퀞.쿝().퀱()).enabled = false;	// the player's driver off: the test sets its speed (abq), which its own step would overwrite
 		for (int k = 0; k < 60 && !(bool)typeof(semaforo).GetField("dvx", Any).GetValue(lights); k++) Host.Frames(10);

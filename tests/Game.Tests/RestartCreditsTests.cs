@@ -9,7 +9,8 @@ public class RestartCreditsTests : TestHost
 {
 	// Paused 40 m down the track, then resumed: a free restart (the overlay's count 쿵.cit) is spent first, then a bought
 	// restart credit (퀞.bbr); restart=true restarts without either; with neither nothing restarts: the race stays paused
-	// (the camera's yellow light call). A restart counts itself and puts the bike back at its start spot (setupRestart).
+	// and the pause marker turns yellow (Camera2.yellowLightOn; white again on a resume). A restart counts itself and puts
+	// the bike back at its start spot (setupRestart).
 	[Theory]
 	[InlineData(1, 1, false, true)]
 	[InlineData(0, 1, false, true)]
@@ -36,5 +37,6 @@ public class RestartCreditsTests : TestHost
 		Assert.Equal(!restarts, me.zx);
 		Assert.Equal(!restarts, overlay.enabled);
 		Assert.Equal(restarts ? me.aii : away, me.transform.position);
+		Assert.Equal(restarts ? new Color(1f, 1f, 1f, 0.2f) : new Color(1f, 1f, 0f, 0.2f), GameObject.Find(Strings.instance.auSc).GetComponent<GUITexture>().color);
 	}
 }

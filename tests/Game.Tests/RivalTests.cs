@@ -40,6 +40,18 @@ public class RivalTests : TestHost
 		Assert.True(r.max1dentaux > at && r.transform.position.z > line[at].쿇.z + 0.5f, "rides on: " + r.transform.position + " from " + line[at].쿇 + " frame " + r.max1dentaux);
 	}
 
+	// The rival's per-track setting (MotoFantasma.init's switch on get_tpp, the id of the track being raced): on track 4
+	// its lane offset fades out up to z 560 (mediak), on track 1 it keeps the offset all along (zeromsalv off).
+	[Theory]
+	[InlineData(4, 560f, true)]
+	[InlineData(1, 360f, false)]
+	public void TheRivalTakesTheSettingOfTheTrackBeingRaced(int track, float fadeEnd, bool fades)
+	{
+		MotoFantasma r = DriverTests.RivalAtTheGreen(track);
+		Assert.Equal(fadeEnd, (float)RaceTests.Field(r, "mediak"));
+		Assert.Equal(fades, (bool)RaceTests.Field(r, "zeromsalv"));
+	}
+
 	// A light touch by the player's bike (OnCollisionEnter under 10 m/s) is remembered (쿛, ahi): when the rival then falls
 	// within 4 s (here off the world) the player takes the penalty (퀞.퀦 counts it in bfz); untouched, it falls alone.
 	[Theory]

@@ -328,7 +328,8 @@ namespace 쿇
         public string bij;
         public static global::퀉.쿤 bik;
         public static System.Collections.Generic.List<Participant> bil;
-        // Settings read by ControlledMoto (Corredor) and MotoFantasma (control) under readable names; no 퀞 counterpart found.
+        // Settings read by ControlledMoto (Corredor) and MotoFantasma (control) under readable names; no 퀞 counterpart found
+        // but for get_tpp, the id of the track being raced (퀩()).
         public bool isMultiplayer, shift, endInMode, antiWheelie, autoCenter, invertedAcc, invertedBrk, cScreen, inputPriority, asx;
         public byte pausas, nivelJugador;
         public int nivelDificultad, numberRestarts, modo, fallmargin;
@@ -345,7 +346,7 @@ namespace 쿇
         public void actualizar(bool b) { }
         public int s_perversao() { return 0; }
         public int es_psel_ctc() { return nivelDificultad; }
-        public int get_tpp() { return 0; }
+        public int get_tpp() { return 퀩(); }
         public int s_clfxflkf() { return nivelDificultad; }
         public int s_exit() { return 쾻(); }
         public int s_modo() { return modo; }
