@@ -23,7 +23,7 @@ public class PauseOverlayTests : TestHost
 
 	static void Reach<T>() where T : Component { typeof(T).GetMethod("i", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Object.FindObjectOfType<T>(), null); }
 
-	ControlledMoto Paused()
+	ControlledMoto Paused(System.Action<ControlledMoto> before = null)
 	{
 		Race();
 		퀞.쿝().퀉(true);	// the loader's last step: the start lights then take the bike and the recorder
@@ -32,6 +32,7 @@ public class PauseOverlayTests : TestHost
 		Reach<dat>();
 		ControlledMoto me = (ControlledMoto)퀞.쿝().퀱();
 		퀞.쿝().bhc = 0;
+		before?.Invoke(me);
 		me.퀉();
 		Host.Frame();
 		return me;
@@ -67,6 +68,36 @@ public class PauseOverlayTests : TestHost
 		float t = Time.time;
 		Host.Frames(3);
 		Assert.True(Time.time > t + 0.04f);
+	}
+
+	// A ridden race paused: the replay head ail stands at the present (0), and the overlay's drag back (퀡.쿇(byte)) steps it
+	// back from there; the rewind body (퀖) then stops at a number format from the hidden table (amj_JsonReceiver.cs:461).
+	// The rewind keeps the first 100 recorded frames out of reach, so the race runs past them first.
+	[Fact]
+	public void TheRewindStepsTheHeadBackFromThePresent()
+	{
+		RaceTests.LoadRace();
+		RaceTests.Reach(Object.FindObjectOfType<dat>(), "i");
+		ControlledMoto me = (ControlledMoto)퀞.쿝().퀱();
+		for (int k = 0; k < 100 && me.abf.nj < 150; k++) Host.Frames(10);
+		me.퀉();
+		Host.Frame();
+		Assert.Equal(0, me.ail);
+		me.쿇((byte)1);
+		Host.Frame();
+		Assert.Equal(1, me.ail);
+	}
+
+	// Resume after a fall (ControlledMoto.쿇 -> Camera2.adjust -> 퀡.퀉(true)): the race view saved at the fall (aka) is the
+	// camera's view again, in place of the fall view 6.
+	[Fact]
+	public void ResumingAfterAFallPutsTheRaceViewBack()
+	{
+		byte view = 0;
+		ControlledMoto me = Paused(m => { view = 퀞.쿝().퀋(); m.퀘(0); Assert.Equal(6, 퀞.쿝().퀋()); });
+		me.쿇(false);
+		Assert.Equal(view, 퀞.쿝().퀋());
+		Assert.Equal(99, me.aka);
 	}
 
 	// The user leaves the game (the engine's OnApplicationPause(true)): the bike pauses the race; coming back
