@@ -240,8 +240,8 @@ public class BikeTests : TestHost
 		Assert.True(Vector3.Distance(m.abf.쿇(m.aga, 1).쿇, m.transform.position) < 0.5f);
 	}
 
-	// Watch the replay: the race freezes and the replay starts at the oldest frame; resuming from where it was watched
-	// to cuts the recording there and runs time again. (The replay's own frames stop at a hidden number format.)
+	// Watch the replay: the race freezes and the replay plays on from the oldest frame, the gear display with it; resuming
+	// from where it was watched to cuts the recording there and runs time again.
 	[Fact]
 	public void WatchingTheReplayFreezesTheRaceAndResumingCutsTheRecording()
 	{
@@ -249,9 +249,11 @@ public class BikeTests : TestHost
 		m.퀈();
 		m.퀄(1);
 		Drive(m, 100, 0f, 1f, 0f);
+		m.ahs.text = "";
 		m.퀧();
 		Assert.True(Time.timeScale < 0.001f && m.rigidbody.isKinematic);
-		Assert.True(m.ail >= m.abf.nj - 1);
+		Assert.InRange(m.ail, m.abf.nj - 10, m.abf.nj - 1);
+		Assert.Equal("1", m.ahs.text);
 		m.ail = 30;
 		m.퀊();
 		Assert.Equal(1f, Time.timeScale);

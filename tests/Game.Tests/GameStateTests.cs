@@ -6,14 +6,6 @@ using 쿇;
 // The game state 퀞 as the Player starts it: boot scene -> 퀞's Awake (profile loaded or made) -> menu.
 public class GameStateTests : TestHost
 {
-	// A purchase's server report formats the wear with a hidden number format: the call stops there, after the
-	// coins are taken and the bike changed (its save and analytics event are not reached).
-	static void Pay(System.Action buy)
-	{
-		System.Exception e = Record.Exception(buy);
-		Assert.True(e == null || e is System.FormatException, "" + e);
-	}
-
 	static 퀞 Boot()
 	{
 		Scenes.Register();
@@ -41,7 +33,7 @@ public class GameStateTests : TestHost
 		Assert.Equal(1, g.쿻());
 		Assert.Equal(2, g.쿞((byte)0).쿇);
 		g.퀧(90000);
-		Pay(() => g.쿇((byte)3, 20000u, 300000000ul, 0ul));
+		g.쿇((byte)3, 20000u, 300000000ul, 0ul);
 		g.퀠((byte)1);
 		g.쿇(1);
 		g.퀦(7);
@@ -87,7 +79,7 @@ public class GameStateTests : TestHost
 		Assert.Equal(before, SavedProfile());
 
 		g.퀧(price);
-		Pay(buy);
+		buy();
 		Assert.Equal(0, g.퀟());
 	}
 
@@ -103,8 +95,8 @@ public class GameStateTests : TestHost
 	{
 		퀞 g = Boot();
 		g.퀧(100000);
-		Pay(() => g.쿇((byte)3, 1000u, 300000000ul, 0ul));
-		Pay(() => g.쿇((byte)5, 1000u, 500000000ul, 0ul));
+		g.쿇((byte)3, 1000u, 300000000ul, 0ul);
+		g.쿇((byte)5, 1000u, 500000000ul, 0ul);
 		g.쿡((byte)2);
 		Assert.Equal(2, g.쿼());
 		g.쿤((byte)1);
@@ -159,7 +151,7 @@ public class GameStateTests : TestHost
 		Assert.Equal(0, g.퀠(90f));
 		Assert.Equal(2, g.퀠(70f));
 		g.퀧(100000);
-		Pay(() => g.쿇((byte)3, 1000u, 300000000ul, 0ul));
+		g.쿇((byte)3, 1000u, 300000000ul, 0ul);
 		g.쿡((byte)1);
 		Assert.Equal(1, g.퀠(75f));
 		g.퀦(5);

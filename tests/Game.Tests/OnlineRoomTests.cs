@@ -342,7 +342,8 @@ public class OnlineRoomTests : TestHost
 		Assert.Equal(0.0001f, Time.timeScale);
 	}
 
-	// Seek from the other peer (0xf4): the local bike, recording since the green light, moves to that recorded frame.
+	// Seek from the other peer (0xf4): the local bike, recording since the green light, moves to that recorded frame,
+	// and the frame step (퀡.퀠) runs on past the speed label to the gear display.
 	[Fact]
 	public void SeekFromTheOtherPeerMovesTheLocalBikeToThatFrame()
 	{
@@ -358,9 +359,11 @@ public class OnlineRoomTests : TestHost
 		Host.Frames(20);
 		퀡 me = g.퀱().GetComponent<퀡>();
 		Assert.True(me.abf.nj > 5);
+		me.ahs.text = "";
 		As(B, () => B.퀄(3f));
 		Host.Frames(1);
 		Assert.Equal(3, me.ail);
+		Assert.Equal(me.aeh.ToString(), me.ahs.text);
 	}
 
 	// The connected room's race scene with both riders spawned on A's side by dat's online spawn, dat.i() (reached by a

@@ -194,8 +194,8 @@ public class RaceHudTests : TestHost
 	}
 
 	// The skill challenge in distance mode on the race scene's player bike (at rest, reading 0): each accident costs
-	// 10 more than the last, a frame keeps the best reading less the penalties, a failed run starts over.
-	// (The finish stops at its number format, a hidden string.)
+	// 10 more than the last, a frame keeps the best reading less the penalties, the bike at the finish line sets the
+	// final score and shows it, a failed run starts over.
 	[Fact]
 	public void SkillChallengeScoresAccidentsAndStartsOverOnFailure()
 	{
@@ -217,6 +217,9 @@ public class RaceHudTests : TestHost
 		car.rigidbody.isKinematic = true;
 		Host.Frames(1);
 		Assert.Equal(-20f, score.distanceScore);
+		Call(line, "OnTriggerEnter", car.collider);
+		Assert.Equal(-20f, score.finalScore);
+		Assert.StartsWith(퀞.쿝().awx.쿇(h.gi.퀳쿉()), GameObject.Find(h.gi.퀶()).GetComponent<UnityEngine.UI.Text>().text);
 		score.OnMissionFailed();
 		Assert.Equal(new[] { 0f, 9999f }, new[] { score.distanceScore, score.heightScore });
 	}

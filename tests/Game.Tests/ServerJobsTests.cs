@@ -184,4 +184,21 @@ public class ServerJobsTests : TestHost
 		Assert.Equal(5000, Get<int>(game, "bdp"));
 		System.IO.Directory.Delete(dataFolder + "-fresh", true);
 	}
+
+	// A garage upgrade (퀞.퀘): the coins are taken, the level raised and saved, and the bike report reaches the server,
+	// which ranks the bike by what was spent on it; the game reads the answer (퀞.쿨 logs it). The next start keeps it.
+	[Fact]
+	public void UpgradeIsReportedToTheServerAndKeptAtTheNextStart()
+	{
+		game.퀧(100000);
+		int cost = game.쿌((byte)0);
+		game.퀘((byte)0);
+		User u = Assert.Single(server.Users);
+		Until(() => log.Contains("1 " + u.Id + " " + cost + " 0 " + u.Name + " 1 " + cost / 10));
+		Assert.Equal(cost, u.Bikes[0].Spent);
+		Host.Reset();
+		Boot();
+		Assert.Equal(1, game.쿞((byte)0).쿌);
+		Assert.Equal(100000 - cost, game.퀟());
+	}
 }

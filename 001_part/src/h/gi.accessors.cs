@@ -3,8 +3,9 @@
  * with a slot of its own from 1000 up; and the table's machinery, eao (the cache) and eap (the slot
  * filler). The table's text is not part of the project, so eap decodes nothing: it gives each slot an
  * opaque token made from the slot number alone, so that two accessors never agree and one accessor
- * always gives the same. The table's other names (GameStrings.StringTable, Strings, Language, Cadenas,
- * Params, a.d) read the same slots through eao and eap.
+ * always gives the same. The token is "s_" and the number: no .NET standard format reads that form, so a
+ * number formatted with a token comes out as an opaque label and goes on. The table's other names
+ * (GameStrings.StringTable, Strings, Language, Cadenas, Params, a.d) read the same slots through eao and eap.
  */
 namespace h
 {
@@ -12,7 +13,7 @@ namespace h
 	{
 		internal static readonly string[] eao = new string[2479];
 
-		internal static string eap(int slot, int start, int count) => eao[slot] = "s" + slot;
+		internal static string eap(int slot, int start, int count) => eao[slot] = "s_" + slot;
 		public static string 쾷() => eao[1000] ?? eap(1000, 0, 0);
 		public static string 쾹() => eao[1001] ?? eap(1001, 0, 0);
 		public static string 쾺() => eao[1002] ?? eap(1002, 0, 0);
