@@ -72,6 +72,10 @@ static class Prefabs
 		// parts the menu's garage sets up before the bike starts (inspector references of the prefab)
 		b.ahj = b.ahk = go.AddComponent<actualizador>();
 		b.zf = go.AddComponent<LODobject>();
+		// the bike's other level-of-detail parts, which the replay's steps switch with zf (zb..ze, zg)
+		LODobject[] lod = new LODobject[5];
+		for (int i = 0; i < 5; i++) lod[i] = Scenes.Obj("lod" + i, t, typeof(MeshFilter), typeof(MeshRenderer), typeof(LODobject)).GetComponent<LODobject>();
+		b.zb = lod[0]; b.zc = lod[1]; b.zd = lod[2]; b.ze = lod[3]; b.zg = lod[4];
 		// rider
 		GameObject rider = Scenes.Obj("agt", t, typeof(Animation));
 		Animation an = rider.GetComponent<Animation>();

@@ -70,8 +70,8 @@ public class PauseOverlayTests : TestHost
 		Assert.True(Time.time > t + 0.04f);
 	}
 
-	// A ridden race paused: the replay head ail stands at the present (0), and the overlay's drag back (퀡.쿇(byte)) steps it
-	// back from there; the rewind body (퀖) then stops at a number format from the hidden table (amj_JsonReceiver.cs:461).
+	// A ridden race paused: the replay head ail stands at the present (0), and the overlay's drag back (퀡.쿇(byte)) rewinds
+	// from there: 2 steps of 2 recorded frames each, then the rewind is done (its busy flag aiu cleared).
 	// The rewind keeps the first 100 recorded frames out of reach, so the race runs past them first.
 	[Fact]
 	public void TheRewindStepsTheHeadBackFromThePresent()
@@ -85,7 +85,8 @@ public class PauseOverlayTests : TestHost
 		Assert.Equal(0, me.ail);
 		me.쿇((byte)1);
 		Host.Frame();
-		Assert.Equal(1, me.ail);
+		Assert.Equal(4, me.ail);
+		Assert.False(me.aiu);
 	}
 
 	// Resume after a fall (ControlledMoto.쿇 -> Camera2.adjust -> 퀡.퀉(true)): the race view saved at the fall (aka) is the

@@ -30,7 +30,7 @@ public class RaceTests : TestHost
 		Scenes.Register();
 		Host.LoadScene(Scenes.Boot);
 		Host.Frame();
-		퀞.쿝().쿎(퀞.쿝().퀊());	// the menu's rider count (rivals + the player), as its setter leaves it
+		퀞.쿝().쿎((byte)1);	// the menu's rider count for a ride against the ghost (mode 1, offline: menu.5.cs 퀦): one rival
 		퀞.쿝().bba = controls;	// the settings' control type (1 touch, the default; 0 keyboard)
 		퀞.쿝().axr = 퀞.쿝().axs = displays;	// the settings' pedal and steer displays (1 shown, the default)
 		Host.RegisterScene("race", Scenes.BuildRace);
