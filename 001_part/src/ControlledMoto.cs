@@ -672,24 +672,17 @@ public partial class ControlledMoto : 쿇.퀡 {
 		return new Vector3 (readShortDelta (data, reference.x, index), readShortDelta (data, reference.y, index + 2), readShortDelta (data, reference.z, index + 4));
 	}
 
-	int normalizeAngle (int angle) {
-		if (angle >= 360) {
-			angle %= 360;
-		} else if (angle <= -360) {
-			angle = -(-angle % 360);
-		}
-		return angle;
-	}
-
 	int writeAngleDelta (byte[] data, float value, float reference, int index) {
-		int delta = (int)(value - reference);
-		delta = normalizeAngle (delta);
+		int delta = (int)(value - reference) % 3600;
+		if (delta > 1800) {
+			delta -= 3600;
+		} else if (delta < -1800) {
+			delta += 3600;
+		}
 		if (delta > 127f) {
-			int wrapped = delta - 360;
-			data [index] = (byte)(128 + wrapped);
+			data [index] = 255;
 		} else if (delta < -128f) {
-			int wrapped = 360 + delta;
-			data [index] = (byte)(128 + wrapped);
+			data [index] = 0;
 		} else {
 			data [index] = (byte)(128 + delta);
 		}

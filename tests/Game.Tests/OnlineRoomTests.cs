@@ -170,6 +170,17 @@ public class OnlineRoomTests : TestHost
 		As(A, () => typeof(ControlledMoto).GetMethod("sendState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(local, null));
 		Host.Frames(2);
 		Assert.Equal(new Vector3(10f, 0f, 20f), remote.hc.쿇);
+		// A turns 30 degrees, then sends rotation deltas (type 6, sent once the peer reports lag: 쾷 down from its
+		// 99999 s): each carries up to 12.7 degrees, and B's copy reaches the turn.
+		local.쿆 = 100f;
+		local.쾷 = 0f;
+		for (int i = 0; i < 4; i++) {	// a position, then three deltas, within the full state's 0.1 s
+			local.transform.rotation = Quaternion.Euler(0f, 30f, 0f);
+			As(A, () => typeof(ControlledMoto).GetMethod("sendState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(local, null));
+			Host.Frame();
+		}
+		Host.Frames(2);
+		Assert.Equal(30f, remote.hc.apy.eulerAngles.y, 0.5f);
 	}
 
 	// B falls (0xe9): A writes B's fall time into the track's time table at B's slot.
