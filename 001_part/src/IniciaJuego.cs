@@ -226,13 +226,14 @@ public class IniciaJuego : MonoBehaviour
     void Start()
     {
         okstart = false;
-        if (Screen.sleepTimeout > 0)
+        if (Screen.sleepTimeout != SleepTimeout.NeverSleep)
         {
             Screen.sleepTimeout = SleepTimeout.NeverSleep;
         }
         if (GameMaster.instance.showplayercam)
         {
-            cs = GameObject.Find(StringTable.Instance.CameraObjectName()).GetComponent<ControlScript>();
+            GameObject camObj = GameObject.Find(StringTable.Instance.CameraObjectName());
+            cs = camObj != null ? camObj.GetComponent<ControlScript>() : null;
             if (cs == null)
                 Invoke(StringTable.Instance.CameraRetryMethodName() , 0.1f);
             else
@@ -242,7 +243,8 @@ public class IniciaJuego : MonoBehaviour
 
     void T()
     {
-        cs = GameObject.Find(StringTable.Instance.CameraObjectName()).GetComponent<ControlScript>();
+        GameObject camObj = GameObject.Find(StringTable.Instance.CameraObjectName());
+        cs = camObj != null ? camObj.GetComponent<ControlScript>() : null;
         if (cs == null)
             Invoke(StringTable.Instance.CameraRetryMethodName(), 0.1f);
         else
