@@ -15,6 +15,7 @@ public class LODobject : MonoBehaviour
     public GameObject padreparent;
 
 	private LODLevel nivelDeDetalleActivado = LODLevel.LOD0;
+	private bool lodCercanoAplicado;
 	private MeshFilter mf; 
 	private Transform tran;
 	private Transform cameratransform;
@@ -52,9 +53,10 @@ public class LODobject : MonoBehaviour
 	{
 		float distanceToCamera = Vector3.Distance (tran.position, cameratransform.position);
 		if (pla > 0) {
-			if (distanceToCamera < distCercanoLejano && nivelDeDetalleActivado != LODLevel.LOD0) {
+			if (distanceToCamera < distCercanoLejano && (nivelDeDetalleActivado != LODLevel.LOD0 || !lodCercanoAplicado)) {
 			
 				nivelDeDetalleActivado = LODLevel.LOD0;
+				lodCercanoAplicado = true;
 				if (pla > 3 && meshMaxima != null) {
 					mf.mesh = meshMaxima;
 				} else {
