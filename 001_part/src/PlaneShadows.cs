@@ -60,9 +60,9 @@ public class PlaneShadows : MonoBehaviour {
     /// </summary>
     private int distanceCheckCounter = 0;
     /// <summary>
-    /// Holds 1 while LateUpdate has hidden the shadow for being far away, otherwise 0. OnEnable
-    /// leaves a far-hidden shadow off, while the Use methods, SetHidden(false) and reini reset it
-    /// to 0.
+    /// Holds 1 while LateUpdate has hidden the shadow for being far away, 2 while SetHidden(true)
+    /// has hidden it, otherwise 0. OnEnable leaves a hidden shadow off, while the Use methods,
+    /// SetHidden(false) and reini reset it to 0.
     /// </summary>
     private int hiddenByDistance = 0;
 
@@ -243,6 +243,7 @@ public class PlaneShadows : MonoBehaviour {
  
         if (activeShadow) {
             if (hidden) {
+                hiddenByDistance = 2;
                 activeShadow.renderer.enabled = false;
             } else {
                 hiddenByDistance = 0;
