@@ -21,7 +21,7 @@ namespace 퀉 {
                 loc.y = -loc.y;
                 transform.position = mirror.transform.TransformPoint(loc);
                 
-                Vector3 up = mirror.transform.localRotation * new Vector3(0,1,0);
+                Vector3 up = mirror.transform.rotation * new Vector3(0,1,0);
                 Plane p = new Plane(up, mirror.transform.position);
                 float distance = float.MaxValue;
                 Ray ray = new Ray(source.transform.position,source.transform.forward);
