@@ -67,15 +67,15 @@ namespace 퀉 {
                                        select instance.matrix.MultiplyPoint(v));
             // Normals go through the inverse transpose so they stay perpendicular to the surface
             // under non-uniform scale, and are renormalized afterwards.
-            this.normals.AddRange(from v in instance.mesh.normals
-                                        select instance.matrix.inverse.transpose.MultiplyVector(v).normalized);
-            // The tangent direction is transformed like the normal, while w, the handedness sign,
-            // is kept as it is.
-            this.tangents.AddRange(from v in instance.mesh.tangents
-                                       select new Vector4(instance.matrix.inverse.transpose.MultiplyVector(new Vector3(v.x, v.y, v.z)).normalized.x, instance.matrix.inverse.transpose.MultiplyVector(new Vector3(v.x, v.y, v.z)).normalized.y, instance.matrix.inverse.transpose.MultiplyVector(new Vector3(v.x, v.y, v.z)).normalized.z, v.w));
-            this.uv.AddRange(instance.mesh.uv);
-            this.uv1.AddRange(instance.mesh.uv1);
-            this.colors.AddRange(instance.mesh.colors);
+            AddAttribute(this.normals, (from v in instance.mesh.normals
+                                        select instance.matrix.inverse.transpose.MultiplyVector(v).normalized).ToArray(), num, instance.mesh.vertexCount);
+            // The tangent direction is transformed by the matrix and renormalized, while w, the
+            // handedness sign, is kept as it is.
+            AddAttribute(this.tangents, (from v in instance.mesh.tangents
+                                       select new Vector4(instance.matrix.MultiplyVector(new Vector3(v.x, v.y, v.z)).normalized.x, instance.matrix.MultiplyVector(new Vector3(v.x, v.y, v.z)).normalized.y, instance.matrix.MultiplyVector(new Vector3(v.x, v.y, v.z)).normalized.z, v.w)).ToArray(), num, instance.mesh.vertexCount);
+            AddAttribute(this.uv, instance.mesh.uv, num, instance.mesh.vertexCount);
+            AddAttribute(this.uv1, instance.mesh.uv1, num, instance.mesh.vertexCount);
+            AddAttribute(this.colors, instance.mesh.colors, num, instance.mesh.vertexCount);
             if (this.useStrips) {
                 int[] triangleStrip = instance.mesh.GetTriangleStrip(instance.sourceSubMesh);
                 this.ReserveStrips(instance.targetSubMesh,new[] { triangleStrip.Length });
@@ -138,9 +138,9 @@ namespace 퀉 {
             mesh.uv = this.uv.ToArray();
             mesh.uv1 = this.uv1.ToArray();
             mesh.tangents = this.tangents.ToArray();
-            // The submesh count is the number of distinct target submesh keys, and each key is
+            // The submesh count is one more than the highest target submesh key, and each key is
             // used directly as a submesh index.
-            mesh.subMeshCount = this.useStrips ? this.stripIndices.Count : this.triangleIndices.Count;
+            mesh.subMeshCount = (this.useStrips ? this.stripIndices.Keys : this.triangleIndices.Keys).DefaultIfEmpty(-1).Max() + 1;
             if (this.useStrips) {
                 foreach (KeyValuePair<int, List<int>> keyValuePair in this.stripIndices)
                     mesh.SetTriangleStrip(keyValuePair.Value.ToArray(),keyValuePair.Key);
@@ -163,6 +163,15 @@ namespace 퀉 {
             var triangleMesh = new TriangleMesh(useStrips);
             triangleMesh.AddInstances(instances);
             return triangleMesh.CreateMesh();
+        }
+
+        private static void AddAttribute<T>(List<T> list, T[] values, int offset, int count) {
+            if (values.Length == 0 && list.Count == 0) return;
+            while (list.Count < offset) list.Add(default(T));
+            if (values.Length == 0) {
+                while (list.Count < offset + count) list.Add(default(T));
+            }
+            else list.AddRange(values);
         }
  
         private readonly List<Color> colors = new List<Color>();
