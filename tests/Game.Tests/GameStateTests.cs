@@ -58,16 +58,18 @@ public class GameStateTests : TestHost
 	[InlineData("repair")]
 	[InlineData("paint")]
 	[InlineData("sticker")]
+	[InlineData("first level")]
 	public void PurchaseIsRefusedWithTooFewCoins(string what)
 	{
 		퀞 g = Boot();
-		int price = what == "bike" ? 20000 : what == "upgrade" ? g.쿌((byte)0) : what == "repair" ? 7 * 1000 : what == "paint" ? g.퀦((byte)2) : g.퀳((byte)2);
+		int price = what == "bike" ? 20000 : what == "upgrade" ? g.쿌((byte)0) : what == "repair" ? 7 * 1000 : what == "paint" ? g.퀦((byte)2) : what == "sticker" ? g.퀳((byte)2) : 100;
 		System.Action buy = () => {
 			if (what == "bike") g.쿇((byte)3, 20000u, 300000000ul, 0ul);
 			else if (what == "upgrade") g.퀘((byte)0);
 			else if (what == "repair") g.쾻((byte)0);
 			else if (what == "paint") g.퀠((byte)2);
-			else g.퀖((byte)2);
+			else if (what == "sticker") g.퀖((byte)2);
+			else g.퀄((byte)0, (byte)0);
 		};
 		if (what == "repair") SetTyreLevel(g, 7);
 		g.퀧(price - 1);

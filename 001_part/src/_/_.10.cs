@@ -658,6 +658,7 @@ namespace 쿇
 			{
 				if(aws[7] == 0)
 				{
+					if(bec < 100){ return; }
 					bec -= 100;
 					beq[index].퀑 = level;
 					bee += 100;
@@ -707,6 +708,7 @@ namespace 쿇
 			{
 				if(aws[6] == 0)
 				{
+					if(bec < 100){ return; }
 					bec -= 100;
 					beq[index].퀖 = level;
 					bee += 100;
@@ -756,6 +758,7 @@ namespace 쿇
 			{
 				if(aws[5] == 0)
 				{
+					if(bec < 100){ return; }
 					bec -= 100;
 					beq[index].퀳 = level;
 					bee += 100;
@@ -805,6 +808,7 @@ namespace 쿇
 			{
 				if(aws[4] == 0)
 				{
+					if(bec < 100){ return; }
 					bec -= 100;
 					beq[index].퀠 = level;
 					bee += 100;
@@ -854,6 +858,7 @@ namespace 쿇
 			{
 				if(level <= 9 && bes[index].쾺 > 0)
 				{
+					if(bec < 100){ return; }
 					bec -= 100;
 					ber[index].쿇 = level;
 					bee += 100;
@@ -876,6 +881,7 @@ namespace 쿇
 			{
 				if(aws[2] == 0)
 				{
+					if(bec < 100){ return; }
 					bec -= 100;
 					beq[index].쾺 = level;
 					bee += 100;
@@ -910,6 +916,7 @@ namespace 쿇
 			{
 				if(aws[3] == 0)
 				{
+					if(bec < 100){ return; }
 					bec -= 100;
 					beq[index].퀦 = level;
 					bee += 100;
@@ -984,6 +991,7 @@ namespace 쿇
 			{
 				if(aws[1] == 0)
 				{
+					if(bec < 100){ return; }
 					bec -= 100;
 					beq[index].퀄 = level;
 					bee += 100;
