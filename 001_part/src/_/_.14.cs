@@ -1114,6 +1114,7 @@ namespace 쿇 {
 									AndroidJavaObject activity = playerClass.GetStatic<AndroidJavaObject>(h.gi.쾺퀰());
 									if (activity != null) {
 										activity.Call(h.gi.퀑퀗(),h.gi.퀑쿸(), h.gi.퀑퀆(), h.gi.퀑퀣(), game.bhj);
+										activity.Dispose();
 									}
 								}
 								if (!game.azy) {
