@@ -30,7 +30,10 @@ public class 퀡 {
 
          public bool LoadImage(byte[] data)
          { 
-         return texture.LoadImage(data);
+         bool loaded = texture.LoadImage(data);
+         width = texture.width;
+         height = texture.height;
+         return loaded;
          }
 
          public Color GetPixel(int x, int y) {
