@@ -415,7 +415,7 @@ namespace 쿇
                         agd = abg[zw].aqg;
                         aac = true;
                     }
-                    if (abg[zw].aql < agj.kb[playerCount])
+                    if (abg[zw].aql < agj.kb[aaf > 0 ? aga : zw])
                     {
                         if (ahl.쿷() != 4)
                         {
