@@ -638,7 +638,7 @@ namespace 쿇
 						else if(roll > 350f && a < 0.1f) 최고각속도 = 0.15f;
 						else 최고각속도 = 0.05f;
 						if(afp < afr && rot < 최고각속도) {
-							if(afz == 1 || aaf > 0) {
+							if(afz == 1 || aaf > 0 && aga <= zw) {
 								
 								float 회전속도차 = rot - this.퀜;
 								this.퀜 = rot;
@@ -979,7 +979,7 @@ namespace 쿇
 								aau.emit = true;
 								aau.maxEmission = aid*this.쿥;
 							} else {
-								this.퀢 = this.쿥 - abn;
+								this.퀢 = this.쿥 - abm;
 								aas.emit = true;
 								aas.maxEmission = aic*this.쿥;
 							}
@@ -1306,14 +1306,14 @@ namespace 쿇
 								// doubles. brakeAmount stays 0 then, which leaves front grip
 								// unreduced.
 								if(abq < 6f) {
-									wheel.brakeTorque = this.adb*this.퀓*6/abq;
+									wheel.brakeTorque = abq > 0f ? this.adb*this.퀓*6/abq : this.adb*this.퀓*6;
 								} else {
 									wheel.brakeTorque = this.adb*this.퀓;
 									brakeAmount = this.퀓;
 								}
 							} else {
 								if(abq < 6) {
-									wheel.brakeTorque = this.adb*this.쿾*6/abq;
+									wheel.brakeTorque = abq > 0f ? this.adb*this.쿾*6/abq : this.adb*this.쿾*6;
 								} else {
 									wheel.brakeTorque = this.adb*this.쿾;
 									brakeAmount = this.쿾;
