@@ -472,7 +472,10 @@ namespace 쿇
 			}
 			if (afz == 0 && aad != 1)
 			{
-				aei.volume -= 0.1f;
+				if (rpm > adq + 1f || throttle > 0f)
+				{
+					aei.volume -= 0.1f;
+				}
 				aek.volume -= 0.1f;
 			}
 			float strain = abx / 8000000f;
