@@ -610,7 +610,7 @@ namespace 쿇
 								}else if(stepBlend > 0.6f){
 									stepBlend = 0.6f;
 								}
-								smoothedStep = (int)Mathf.Lerp(smoothedStep, targetStep, stepBlend);
+								smoothedStep = Mathf.Lerp(smoothedStep, targetStep, stepBlend);
 								aiq = Mathf.RoundToInt(smoothedStep);
 							}
 						}
@@ -1204,7 +1204,7 @@ namespace 쿇
 					ahl.awz = aix;
 					ahl.axa = aiy;
 				}
-				if(steps > 60 && Screen.sleepTimeout == 0 && aaf == 0){
+				if(steps > 60 && Screen.sleepTimeout == -1 && aaf == 0){
 					Screen.sleepTimeout = -2;
 				}
 				aiu = false;
