@@ -545,16 +545,16 @@ namespace 쿇
         }
         public string 퀦()
         {
-            AndroidJavaClass javaClass = new AndroidJavaClass(h.gi.쾺쿓());
-            AndroidJavaObject instance = javaClass.CallStatic<AndroidJavaObject>(h.gi.쾺퀲(), new object[0]);
-            AndroidJavaObject argument = javaClass.GetStatic<AndroidJavaObject>(h.gi.쾺퀟());
-            string value = instance.Call<string>(h.gi.쾺쾿(), new object[]
-			{
-				argument
-			});
             string result;
             try
             {
+                AndroidJavaClass javaClass = new AndroidJavaClass(h.gi.쾺쿓());
+                AndroidJavaObject instance = javaClass.CallStatic<AndroidJavaObject>(h.gi.쾺퀲(), new object[0]);
+                AndroidJavaObject argument = javaClass.GetStatic<AndroidJavaObject>(h.gi.쾺퀟());
+                string value = instance.Call<string>(h.gi.쾺쾿(), new object[]
+				{
+					argument
+				});
                 result = value;
             }
             catch
@@ -603,7 +603,7 @@ namespace 쿇
         {
             int minutes = (int)(return_time / 60f);
             int seconds = (int)(return_time - (float)(minutes * 60));
-            int millis = (int)((return_time - (float)(minutes * 60 + seconds)) * 1000f) + 1;
+            int millis = (int)((return_time - (float)(minutes * 60 + seconds)) * 1000f);
             string text = minutes + h.gi.쾺쿤();
             if (seconds < 10)
             {
@@ -619,7 +619,11 @@ namespace 쿇
             {
                 text = text + seconds + h.gi.쿪();
             }
-            if (millis < 100)
+            if (millis < 10)
+            {
+                text = text + h.gi.퀉퀞() + h.gi.퀉퀞() + millis;
+            }
+            else if (millis < 100)
             {
                 text = text + h.gi.퀉퀞() + millis;
             }
