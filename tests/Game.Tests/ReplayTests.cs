@@ -12,14 +12,14 @@ public class ReplayTests : TestHost
 	쿿 rec;
 	퀡 bike;
 
-	void Race(int mode)
+	void Race(int mode, byte rivals = 1)
 	{
 		Scenes.Register();
 		Host.LoadScene(Scenes.Boot);
 		Host.Frame();
 		퀞 g = 퀞.쿝();
 		g.퀉(1);
-		g.쿎((byte)1);
+		g.쿎(rivals);
 		g.퀟(mode);
 		g.쿁((byte)1);
 		Host.LoadScene("1");
@@ -46,13 +46,13 @@ public class ReplayTests : TestHost
 
 	// Records n frames of the player's bike moving along z from the start line (z 177: the ghost writer stores only
 	// runs that begin there), as the bike's step does.
-	void Record(int n, float speed)
+	void Record(int n, float speed, int slot = 1)
 	{
 		Transform[] parts = new Transform[11];
 		for (int i = 0; i < n; i++) {
 			bike.transform.localPosition = new Vector3(1f, 0.5f, 177f + i * speed);
 			bike.transform.localRotation = Quaternion.Euler(0f, i, 0f);
-			rec.쿇(1, bike.gameObject, 0.1f * (i % 5), 1f, 2, false, 0f, 1, 0, 0f, 0f, parts, (ushort)(i * 3), (ushort)(1000 + i), 1, 0f, 0f, 0f, 0f, 0, 0f, i, false);
+			rec.쿇(slot, bike.gameObject, 0.1f * (i % 5), 1f, 2, false, 0f, 1, 0, 0f, 0f, parts, (ushort)(i * 3), (ushort)(1000 + i), 1, 0f, 0f, 0f, 0f, 0, 0f, i, false);
 		}
 	}
 
@@ -131,6 +131,49 @@ public class ReplayTests : TestHost
 			Assert.InRange(Mathf.DeltaAngle(before[b - 1].apy.eulerAngles.y, f.apy.eulerAngles.y), -1f, 1f);	// whole degrees
 			Assert.Equal(before[b - 1].aqi, f.aqi);
 		}
+	}
+
+	// A skill challenge's replay keeps its category (grade*3 + level, level 1..3) and the rider's id: the stopwatch
+	// time goes in the header's bytes 16..19, not over the id at 8..15.
+	[Fact]
+	public void ASkillChallengeReplayLoadsWithItsLevelGradeAndId()
+	{
+		Race(3, 0);
+		퀞 g = 퀞.쿝();
+		g.쿦((byte)1);
+		g.쿪((byte)0);
+		GameObject.Find(h.gi.쿫()).GetComponent<global::퀉.퀃>().dth = 12.5f;
+		Record(40, 0.5f, 0);
+		rec.쿇(20f, 0f, 0, 0);
+		g.baz = true;
+		rec.쿝();
+		Host.Frames(12);
+		ulong id = g.쿇(g.쿼(), (byte)254);
+		// opened in a race whose player's slot (1) lies past the replay's riders, it takes the rider's id from the header
+		g.쿎((byte)1);
+		Host.LoadScene("1");
+		Host.Frames(2);
+		rec = GameObject.Find(h.gi.퀌()).GetComponent<쿿>();
+		g.쿦((byte)3);
+		g.쿪((byte)2);
+		Assert.True(rec.쿇(g.bhj));
+		Assert.Equal(1, g.퀏());
+		Assert.Equal(0, g.쿛());
+		Assert.Equal(id, rec.mw[1]);
+	}
+
+	// The rider's pose is kept for each frame it lies fallen, for the race's falls together: past the 600 poses there is
+	// room for, the last one is written over.
+	[Fact]
+	public void ARaceWithMoreThan600FallenFramesGoesOnRecording()
+	{
+		Race(1);
+		Transform[] parts = new Transform[11];
+		for (int p = 0; p < parts.Length; p++) parts[p] = new GameObject("part" + p).transform;
+		for (int i = 0; i < 610; i++)
+			rec.쿇(1, bike.gameObject, 0f, 0f, 1, true, 0f, 0, 0, 0f, 0f, parts, 0, 1000, 1, 0f, 0f, 0f, 0f, 0, 0f, i, false);
+		Assert.Equal(610, rec.퀖(1));
+		Assert.Equal(599, rec.mm[1]);
 	}
 
 	// The race scene bundles a racing line and a level-0 bot ghost made by the recorder (Player/RaceGhosts.cs): ot()

@@ -1367,6 +1367,19 @@ namespace 쿇
 			StartCoroutine(ReloginThenFetch(퀳()));
 		}
 
+		private IEnumerator Relogin(WWW request)
+		{
+			yield return request;
+			if (string.IsNullOrEmpty(request.error))
+			{
+				JsonData json = JsonMapper.ToObject(request.data);
+				if (json[h.gi.퀉쿏()][h.gi.퀉퀜()].ToString() == h.gi.퀉퀞())
+				{
+					lu.퀠(lu.퀉(lu.bid + json[h.gi.퀉쿏()][h.gi.퀉쿙()].ToString()));
+				}
+			}
+		}
+
 		private IEnumerator ReloginThenFetch(WWW request)
 		{
 			yield return request;
@@ -1898,7 +1911,7 @@ namespace 쿇
 								}
 								else
 								{
-									퀳();
+									StartCoroutine(Relogin(퀳()));
 									퀦(slot);
 									퀮 += 1;
 								}
@@ -2774,7 +2787,7 @@ namespace 쿇
 			}
 			if (퀞.쿝().쿷() == 3)
 			{
-				WriteFloat(replay, GameObject.Find(h.gi.쿫()).GetComponent<global::퀉.퀃>().dth, 12);
+				WriteFloat(replay, GameObject.Find(h.gi.쿫()).GetComponent<global::퀉.퀃>().dth, 16);
 			}
 			replay[20] = 퀞.쿝().퀊();
 			int offset = 21;
@@ -3191,7 +3204,7 @@ namespace 쿇
 			if (퀞.쿝().쿷() == 3)
 			{
 				lapsLeft = 1;
-				byte tier = (byte)(data[6] / 3 - 1);
+				byte tier = (byte)((data[6] - 1) / 3);
 				퀞.쿝().쿪(tier);
 				퀞.쿝().쿦((byte)(data[6] - tier * 3));
 				퀞.쿝().퀖(1);
@@ -3673,9 +3686,9 @@ namespace 쿇
 				}
 				track[index].aqf = mm[slot];
 				mm[slot]++;
-				if (mm[slot] >= eventCapacity - 1)
+				if (mm[slot] >= mk.GetLength(1) - 1)
 				{
-					mm[slot] = eventCapacity - 1;
+					mm[slot] = mk.GetLength(1) - 1;
 				}
 			}
 			else if (slot != playerSlot)
