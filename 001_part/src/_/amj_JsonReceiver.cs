@@ -259,7 +259,10 @@ if(amj.abf.nu[marca]==total-amj.ail)
 {
  Color colorg=new Color(0.05f,0.35f,0.00005f,0.2f);
  indicador.color=colorg;
+ if(marca>0)
+ {
  marca=marca-1;
+ }
 }
 }
 tempint=0;
