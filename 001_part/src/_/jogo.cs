@@ -21,7 +21,8 @@ namespace 쿇
             Host = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName());
             foreach (System.Net.IPAddress IP in Host.AddressList)
             {
-                Hostname = IP.ToString();
+                if (IP.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                    Hostname = IP.ToString();
 
             }
             return Hostname;
@@ -32,7 +33,10 @@ namespace 쿇
            
 
             string hostname = 쿆();
-
+            if (hostname.LastIndexOf(h.gi.쿪()) < 0)
+            {
+                return;
+            }
             string subnet = hostname.Substring(0, hostname.LastIndexOf(h.gi.쿪()));
 
 
@@ -64,10 +68,14 @@ namespace 쿇
                     {
                         FileInfo info = new FileInfo(path);
                         long length = info.Length;
+                        if (length < 4)
+                        {
+                            return false;
+                        }
                         reader.BaseStream.Seek(length - 4, SeekOrigin.Begin);
                         reader.Read(sizeBytes, 0, 4);
                         int size = 퀉(sizeBytes, 0);
-                        if (size < 0)
+                        if (size < 0 || size > length - 4)
                         {
                             return false;
                         }
@@ -1401,7 +1409,7 @@ namespace 쿇
 
         public void 쿜()
         {
-            if (Screen.width != baj && Screen.height != bak)
+            if (Screen.width != baj || Screen.height != bak)
             {
                 Screen.SetResolution(baj, bak, false);
             }
