@@ -100,14 +100,14 @@ public class buttons : MonoBehaviour
 		if(this.moto == null){
 			if(쿇.퀞.쿝().퀱() != null) this.moto = (ControlledMoto)쿇.퀞.쿝().퀱();
 			if(this.moto == null) {
-				if(Time.timeScale != 0.0001f) Invoke(h.gi.쿠(),.1f); else i();
+				if(Time.timeScale != 0.0001f) Invoke(h.gi.쿠(),.1f);
 			}
 		}
 			
 	}
 	
 	void Update () {
-		if(this.moto == null) return;
+		if(this.moto == null) { if(!IsInvoking(h.gi.쿠())) i(); return; }
 		if(dmj==4)
 		{
 			if(Input.GetMouseButtonDown(0)){

@@ -42,6 +42,24 @@ public class SmallPartsTests : TestHost
 		Assert.DoesNotContain("4", labels);
 		Assert.DoesNotContain("7", labels);
 	}
+
+	// The pause control, started while the race is paused (time scale 0.0001) before the rider's bike exists, keeps
+	// looking for it each frame and takes it once it is there.
+	[Fact]
+	public void AControlStartedWhilePausedTakesTheBikeOnceItExists()
+	{
+		Boot();
+		Time.timeScale = 0.0001f;
+		GameObject go = new GameObject("button4", typeof(GUITexture), typeof(GUIText));
+		buttons control = go.AddComponent<buttons>();
+		control.dmi = go.GetComponent<GUITexture>();
+		control.dmj = 4;
+		Host.Frames(2);
+		ControlledMoto bike = ((GameObject)Object.Instantiate(Resources.Load(h.gi.퀉퀎()), Vector3.zero, Quaternion.identity)).GetComponent<ControlledMoto>();
+		퀞.쿝().쿇((MonoBehaviour)bike);
+		Host.Frames(2);
+		Assert.Same(bike, typeof(buttons).GetField("moto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control));
+	}
 }
 
 public class AdEventTests
