@@ -91,6 +91,11 @@ public class choque : MonoBehaviour {
 						sondio.clip=para16;
 						sondio.volume=coso/50;
 						sondio.pitch=2+coso/50;
+						if(!sondio.isPlaying)
+						{
+							sondio.loop = true;
+							sondio.Play();
+						}
 					}else
 					{
 						sondio.Stop();
