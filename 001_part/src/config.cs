@@ -107,8 +107,9 @@ public class config : MonoBehaviour
 						{
 							carrierObject.renderer.enabled = true;
 							
-							foreach(Transform carrierChild in carrierObject.transform)
+							for(int c = carrierObject.transform.childCount - 1; c >= 0; c--)
 							{
+								Transform carrierChild = carrierObject.transform.GetChild(c);
 								if(carrierChild.childCount > 0)
 									carrierChild.renderer.enabled = false;
 								else
