@@ -9,18 +9,20 @@ public class cono : MonoBehaviour {
 	cronometro stopwatch;
 	퀉.퀃 tracker;
 	Vector3 startPosition;
+	Quaternion startRotation;
 	bool armed= true;
 	void Start () {
 		stopwatch = GameObject.Find(h.gi.쾾()).GetComponent<cronometro>();
 		tracker = GameObject.Find(h.gi.쿫()).GetComponent<퀉.퀃>();
 		startPosition = transform.position;
+		startRotation = transform.rotation;
 	}
 	
 	public void 쿇()
 	{
 		armed= true;
 		transform.position= startPosition;
-		transform.rotation = Quaternion.identity;
+		transform.rotation = startRotation;
 	}
 	
 	void Update () {
