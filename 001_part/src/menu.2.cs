@@ -263,11 +263,11 @@ public partial class menu : MonoBehaviour{
 				buv.active=false;
 				buw.active=true;
 				(GameObject.Find(h.gi.쾺퀅()).GetComponent<Text> ()).text = bwm.쿇(h.gi.퀳쿞());
-				float percentD = (float)bwl.bgd/(float)(bwl.bgd+bwl.bgi)*100f;
-				float percentI = (float)bwl.bgi/(float)(bwl.bgd+bwl.bgi)*100f;
-				float percentG = (float)bwl.bgg/(float)(bwl.bgd+bwl.bgi)*100f;
-				float percentH = (float)bwl.bgh/(float)(bwl.bgc+bwl.bgh)*100f;
-				float percentC = (float)bwl.bgc/(float)(bwl.bgc+bwl.bgh)*100f;
+				float percentD = (bwl.bgd+bwl.bgi)==0 ? 0f : (float)bwl.bgd/(float)(bwl.bgd+bwl.bgi)*100f;
+				float percentI = (bwl.bgd+bwl.bgi)==0 ? 0f : (float)bwl.bgi/(float)(bwl.bgd+bwl.bgi)*100f;
+				float percentG = (bwl.bgd+bwl.bgi)==0 ? 0f : (float)bwl.bgg/(float)(bwl.bgd+bwl.bgi)*100f;
+				float percentH = (bwl.bgc+bwl.bgh)==0 ? 0f : (float)bwl.bgh/(float)(bwl.bgc+bwl.bgh)*100f;
+				float percentC = (bwl.bgc+bwl.bgh)==0 ? 0f : (float)bwl.bgc/(float)(bwl.bgc+bwl.bgh)*100f;
 				(GameObject.Find(h.gi.퀳퀰()).GetComponent<Text> ()).text = string.Concat(new object[]{bwm.쿇(h.gi.퀳쿒()), h.gi.퀳퀝(), bwl.bgc, h.gi.퀦퀜(), percentC.ToString(h.gi.퀄퀎()), h.gi.퀳쿽(), bwm.쿇(h.gi.퀳쿦()), h.gi.퀳쿪(), bwl.bgf, h.gi.퀄쿅(), bwm.쿇(h.gi.퀳쿓()), h.gi.퀳퀝(), bwl.bgd, h.gi.퀦퀜(), percentD.ToString(h.gi.퀄퀎()), h.gi.퀳쿽(), bwm.쿇(h.gi.퀳퀲()), h.gi.퀳퀟(), bwl.bgh, h.gi.퀦퀜(), percentH.ToString(h.gi.퀄퀎()), h.gi.퀳쿽(), bwm.쿇(h.gi.퀳쾿()), h.gi.퀳퀟(), bwl.bgi, h.gi.퀦퀜(), percentI.ToString(h.gi.퀄퀎()), h.gi.퀳쿽(), bwm.쿇(h.gi.퀳퀃()), h.gi.퀳쿤(), bwl.bgg, h.gi.퀦퀜(), percentG.ToString(h.gi.퀄퀎()), h.gi.퀳쿽(), bwm.쿇(h.gi.퀳쿁()), h.gi.퀳쾸(), bwl.bgj/1000f, h.gi.퀄쿅(), bwm.쿇(h.gi.퀳퀡()), h.gi.퀳쿂(), bwl.bgk});
 			}
 		}
