@@ -183,11 +183,12 @@ public partial class menu : MonoBehaviour
 				준비.RedirectStandardOutput = true;
 				준비.UseShellExecute = false;
 				준비.CreateNoWindow = true;
-				System.Diagnostics.Process proc = new System.Diagnostics.Process();
+				using (System.Diagnostics.Process proc = new System.Diagnostics.Process()) {
 				proc.StartInfo = 준비;
 				proc.Start();
 				proc.WaitForExit();
 				s1 = proc.StandardOutput.ReadToEnd();
+				}
 				if (s1.Length < 16) {
 					s1 = Application.persistentDataPath;
 				}
@@ -196,7 +197,7 @@ public partial class menu : MonoBehaviour
 
 
 			int num = s1.IndexOf(h.gi.쾺퀫 ());
-			if (num > 3) {
+			if (num > 3 && num + 12 <= s1.Length) {
 				global::쿇.퀞.쿝 ().퀖 (s1.Substring (num - 4, 16));
 			}
 		}
