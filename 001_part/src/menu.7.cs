@@ -422,7 +422,7 @@ public partial class menu : MonoBehaviour {
                                     break;
                             }
                         }
-                        if (this.playerListed == 0)
+                        if ((this.playerListed == 0) && (this.count > 0))
                         {
                             int last = this.count - 1;
                             this.rows[last].쿇 = last;
