@@ -121,6 +121,8 @@ public class notifica : MonoBehaviour {
 								}
 						}
 
+				} else {
+						lastTime = Time.realtimeSinceStartup;
 				}
 				
 		} else {

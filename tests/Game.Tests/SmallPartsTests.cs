@@ -26,6 +26,8 @@ public class SmallPartsTests : TestHost
 		Assert.False(hidden);
 		Host.Frames(160);
 		Assert.True(hidden);
+		Assert.InRange(go.transform.position.y, 0.941f, 1.07f);	// sliding out, not gone at once
+		Host.Frames(60);
 		Assert.False(go);
 	}
 
