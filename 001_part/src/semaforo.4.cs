@@ -705,7 +705,7 @@ public partial class semaforo : MonoBehaviour
 							dvz = Time.time;
 						}
 						bool allTheVehiclesCorrect = true;
-						for (int i = 0; i < 퀞.쿝().퀊()+퀞.쿝().bbq; i++)
+						for (int i = 0; i < 퀞.쿝().퀊()+퀞.쿝().bbq + 1; i++)
 						{
 							if(i==dvn)
 							{
