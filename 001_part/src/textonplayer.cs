@@ -52,6 +52,7 @@ void SetVisible(bool visible)	{
 	background.enabled=visible;
 }
 void Update()	{
+	if(cam==null)	return;
 	if(useDistanceFade)	{
 		if(frameCounter>=5)	{
 			frameCounter=0;
