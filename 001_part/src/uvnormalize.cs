@@ -39,6 +39,7 @@ public class uvnormalize : MonoBehaviour
 			}
 			
 			int[] triangles = mesh.GetTriangles(subMesh);
+			if(triangles.Length == 0) continue;
 			
 			int[] segmentStarts = {0, -1, -1, -1, -1, -1, -1, -1, -1, -1 };
 			
