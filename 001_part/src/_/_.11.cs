@@ -55,6 +55,7 @@ namespace 쿇
 		public void 퀘(byte slot, byte level) {
 			if (level <= bes[slot].퀉) {
 				if (aws[0] == 0) {
+					if (bec < 100) { return; }
 					bec -= 100;
 					beq[slot].퀉 = level;
 					bee += 100;
