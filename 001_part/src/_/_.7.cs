@@ -496,7 +496,7 @@ namespace 쿇
 									}
 								}
 							}
-							if(abg[zw].aql < agj.kb[carCount]){
+							if(abg[zw].aql < agj.kb[aaf > 0 ? aga : zw]){
 								if(ahl.쿷() != 4){
 									aht.text = (ahl.쾻() - abg[zw].aql) + h.gi.퀕() + ahl.쾻();
 								}
