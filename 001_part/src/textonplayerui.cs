@@ -81,6 +81,7 @@ void SetTextAlpha(float alpha)	{
 	thirdText.color=WithAlpha(thirdText.color,alpha);
 }
 void Update()	{
+	if(cam==null)	return;
 	if(useDistanceFade)	{
 		if(frameCounter>=5)	{
 			frameCounter=0;
