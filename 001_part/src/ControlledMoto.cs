@@ -290,7 +290,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 		Camera.main.GetComponent<Camera2>().zoom = 0f;
 		Camera.main.GetComponent<Camera2>().enabled = true;
 
-		if (Screen.sleepTimeout == 0 && netMode == 0) {
+		if (Screen.sleepTimeout == -1 && netMode == 0) {
 			Screen.sleepTimeout = -2; 
 		}
 		Camera.main.GetComponent<Camera2>().ciu = this;
@@ -435,7 +435,7 @@ public partial class ControlledMoto : 쿇.퀡 {
 	}
 
 	void keepScreenOn () {
-		if(Screen.sleepTimeout > 0){
+		if(Screen.sleepTimeout != -1){
 			Screen.sleepTimeout = -1;
 		}
 	}

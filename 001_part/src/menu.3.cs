@@ -206,7 +206,7 @@ public partial class menu : MonoBehaviour {
 		
 		bwl.쿜();
 		
-		if (Screen.sleepTimeout == 0 && bwl.쿉() == 0)
+		if (Screen.sleepTimeout == SleepTimeout.NeverSleep && bwl.쿉() == 0)
 			Screen.sleepTimeout = SleepTimeout.SystemSetting;	
 		
 		if (bwl.퀧() > 1) {

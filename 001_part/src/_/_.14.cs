@@ -396,7 +396,7 @@ namespace 쿇 {
 			}
 			GameObject.Find(h.gi.쿧()).GetComponent<semaforo>().쿇(resumedInMode3);
 	        ciu.zx = false;
-			if (Screen.sleepTimeout > 0) {
+			if (Screen.sleepTimeout != SleepTimeout.NeverSleep) {
 				Screen.sleepTimeout = SleepTimeout.NeverSleep;
 			}
 			cit = game.bbs;
@@ -790,7 +790,7 @@ namespace 쿇 {
 							}
 							GameObject.Find(h.gi.쿧()).GetComponent<semaforo>().쿇(false);
 							ciu.zx = false;
-							if (Screen.sleepTimeout > 0) {
+							if (Screen.sleepTimeout != SleepTimeout.NeverSleep) {
 								Screen.sleepTimeout = SleepTimeout.NeverSleep;
 							}
 							cit = game.bbs;

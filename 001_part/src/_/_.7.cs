@@ -61,7 +61,7 @@ namespace 쿇
 				aiu = true;
 				ahl.awu = 1;
 				ahn[1].aku.transform.localRotation = Quaternion.identity;
-				if(steps > 60 && Screen.sleepTimeout > 0){
+				if(steps > 60 && Screen.sleepTimeout != -1){
 					Screen.sleepTimeout = -1;
 				}
 				ait = 1;
