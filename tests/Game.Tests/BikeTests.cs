@@ -3,13 +3,13 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// 퀡, the bike (issue 6): the Player's bike prefab in the Player's race scene on the stand-in's flat ground.
+// 퀡, the bike: the Player's bike prefab in the Player's race scene on the stand-in's flat ground.
 public class BikeTests : TestHost
 {
 	// The race scene (boot, then the Player's race scene under a track name; dat makes the recorder 쿿) and the player's
 	// bike from the Player's prefab, made the player's as dat does it (hf, abd, afz, 퀞's bike, 쿿.i() links abf: its
-	// Invoke names a hidden method, so the test calls it). Start sets it up; its driver (ControlledMoto's FixedUpdate,
-	// issue 9) is then switched off: the test drives the step.
+	// Invoke names a hidden method, so the test calls it). Start sets it up; its driver (ControlledMoto's FixedUpdate)
+	// is then switched off: the test drives the step.
 	internal static ControlledMoto Ride()
 	{
 		Scenes.Register();

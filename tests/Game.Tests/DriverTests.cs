@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// ControlledMoto, the rider's driver of the bike 퀡 (issue 9), on the Player's race scene (BikeTests.Ride()), its
+// ControlledMoto, the rider's driver of the bike 퀡, on the Player's race scene (BikeTests.Ride()), its
 // FixedUpdate and Update switched back on.
 public class DriverTests : TestHost
 {

@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// The menu's requests (issue 16) against the server stand-in on a free loopback port: user data (ax), boards (ay),
+// The menu's requests against the server stand-in on a free loopback port: user data (ax), boards (ay),
 // market (az). The posts that nothing in the code calls (SendUserData, SendAction1..8) are called directly.
 public class MenuServerTests : TestHost
 {
@@ -84,7 +84,7 @@ public class MenuServerTests : TestHost
 		Assert.Equal((byte)0, (byte)Field("byq"));
 	}
 
-	// Ghost challenge: a first place with its ghost is uploaded (issue 12's path), the next login names it (퀞.beo);
+	// Ghost challenge: a first place with its ghost is uploaded (ServerJobsTests' path), the next login names it (퀞.beo);
 	// screen 11 (p 8 with a bike of the type) and its button ask the challenge (ba, action 13), then download its ghost
 	// (bb): kept in the data folder, its header's bike codes, the level, laps and track set the challenge race.
 	[Fact]

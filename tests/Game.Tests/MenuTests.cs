@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// The menu scene (issues 4 and 16) through the Player's scene builders.
+// The menu scene through the Player's scene builders.
 public class MenuTests : TestHost
 {
 	protected menu m;

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// Issue 13 (race HUD and scene helpers) and issue 15 (joystick_mob), through the Player's scenes and prefabs.
+// The race HUD and scene helpers and joystick_mob, through the Player's scenes and prefabs.
 public class RaceHudTests : TestHost
 {
 	static void Boot()

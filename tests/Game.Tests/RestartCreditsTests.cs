@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// Restart from the pause (ControlledMoto.쿇(bool), issue 9) in the Player's race scene (RaceTests.LoadRace). The restart
+// Restart from the pause (ControlledMoto.쿇(bool)) in the Player's race scene (RaceTests.LoadRace). The restart
 // branch needs the bike past its first lap (vuelta > 1); no code sets vuelta above 1 (the pause sets it to 1), so the
 // test sets it after the pause.
 public class RestartCreditsTests : TestHost

@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// Issue 12: the game's own requests (퀞's coroutines, the race recorder 쿿, the bike report) against the server
+// The game's own requests (퀞's coroutines, the race recorder 쿿, the bike report) against the server
 // stand-in, started on a free loopback port that GAME_SERVER points the engine's WWW at.
 public class ServerJobsTests : TestHost
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// Issues 13-15: the race HUD helpers, the ad events, the race bootstrap and the vehicle set-up.
+// The race HUD helpers, the ad events, the race bootstrap and the vehicle set-up.
 public class SmallPartsTests : TestHost
 {
 	// The Player start: boot, then the menu (the game state 퀞 alive).

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// Issue 8's track jobs (restart, controls tutorial, checkpoints/laps/wrong way, scrape sound, gear display,
+// The track jobs (restart, controls tutorial, checkpoints/laps/wrong way, scrape sound, gear display,
 // the menu showcase bike's stop) through the Player's race and menu scenes.
 public class TrackTests : TestHost
 {
