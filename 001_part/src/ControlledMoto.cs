@@ -290,8 +290,8 @@ public partial class ControlledMoto : 쿇.퀡 {
 		Camera.main.GetComponent<Camera2>().zoom = 0f;
 		Camera.main.GetComponent<Camera2>().enabled = true;
 
-		if (Screen.sleepTimeout == -1 && netMode == 0) {
-			Screen.sleepTimeout = -2; 
+		if (Screen.sleepTimeout == SleepTimeout.NeverSleep && netMode == 0) {
+			Screen.sleepTimeout = SleepTimeout.SystemSetting; 
 		}
 		Camera.main.GetComponent<Camera2>().ciu = this;
 		if (c.쾷() != Strings.instance.sD) {
@@ -435,8 +435,8 @@ public partial class ControlledMoto : 쿇.퀡 {
 	}
 
 	void keepScreenOn () {
-		if(Screen.sleepTimeout != -1){
-			Screen.sleepTimeout = -1;
+		if(Screen.sleepTimeout != SleepTimeout.NeverSleep){
+			Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		}
 	}
 

@@ -61,8 +61,8 @@ namespace 쿇
 				aiu = true;
 				ahl.awu = 1;
 				ahn[1].aku.transform.localRotation = Quaternion.identity;
-				if(steps > 60 && Screen.sleepTimeout != -1){
-					Screen.sleepTimeout = -1;
+				if(steps > 60 && Screen.sleepTimeout != SleepTimeout.NeverSleep){
+					Screen.sleepTimeout = SleepTimeout.NeverSleep;
 				}
 				ait = 1;
 				if(aaf > 0){
@@ -1204,8 +1204,8 @@ namespace 쿇
 					ahl.awz = aix;
 					ahl.axa = aiy;
 				}
-				if(steps > 60 && Screen.sleepTimeout == -1 && aaf == 0){
-					Screen.sleepTimeout = -2;
+				if(steps > 60 && Screen.sleepTimeout == SleepTimeout.NeverSleep && aaf == 0){
+					Screen.sleepTimeout = SleepTimeout.SystemSetting;
 				}
 				aiu = false;
 				yield return null;
