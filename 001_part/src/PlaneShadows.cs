@@ -64,7 +64,7 @@ public class PlaneShadows : MonoBehaviour {
     /// has hidden it, otherwise 0. OnEnable leaves a hidden shadow off, while the Use methods,
     /// SetHidden(false) and reini reset it to 0.
     /// </summary>
-    private int hiddenByDistance = 0;
+    private int hiddenBy = 0;
 
     void Awake() {
         // When 퀞.쿝().쿫() is not 1 and no object named by gi.퀳퀴() exists, the component removes
@@ -194,7 +194,7 @@ public class PlaneShadows : MonoBehaviour {
     /// shown until Build has run.
     /// </summary>
     void OnEnable() {
-        if(null!=activeShadow)  if(0==hiddenByDistance) activeShadow.renderer.enabled = true;
+        if(null!=activeShadow)  if(0==hiddenBy) activeShadow.renderer.enabled = true;
     }
  
     void OnDestroy() {
@@ -208,7 +208,7 @@ public class PlaneShadows : MonoBehaviour {
         if (initialized) {
             activeShadow.renderer.enabled = false;
             activeShadow = planarShadow;
-            hiddenByDistance = 0;
+            hiddenBy = 0;
             activeShadow.renderer.enabled = true;
             fakeLight.enabled = true;
             activeMaterial = planarMaterial;
@@ -224,7 +224,7 @@ public class PlaneShadows : MonoBehaviour {
         if (initialized) {
             activeShadow.renderer.enabled = false;
             activeShadow = projectionShadow;
-            hiddenByDistance = 0;
+            hiddenBy = 0;
             activeShadow.renderer.enabled = true;
             fakeLight.enabled = true;
             activeMaterial = projectionMaterial;
@@ -243,10 +243,10 @@ public class PlaneShadows : MonoBehaviour {
  
         if (activeShadow) {
             if (hidden) {
-                hiddenByDistance = 2;
+                hiddenBy = 2;
                 activeShadow.renderer.enabled = false;
             } else {
-                hiddenByDistance = 0;
+                hiddenBy = 0;
                 activeShadow.renderer.enabled = true;
                 fakeLight.enabled = true;
             }
@@ -265,22 +265,22 @@ public class PlaneShadows : MonoBehaviour {
             }
             else {
                 distanceCheckCounter++;
-                if(1==hiddenByDistance) return;
+                if(1==hiddenBy) return;
             }
  
             // Past 150 units, the clone and luzfalsa are disabled once, and the flag then skips
             // that work; every such call returns before any matrix work.
             if(cameraDistance>150) {
-                if (0 == hiddenByDistance) {
-                    hiddenByDistance = 1;
+                if (0 == hiddenBy) {
+                    hiddenBy = 1;
                     activeShadow.renderer.enabled=false;
                     fakeLight.enabled=false;
                 }
                 return;
             }
  
-            if (1 == hiddenByDistance) {
-                hiddenByDistance = 0;
+            if (1 == hiddenBy) {
+                hiddenBy = 0;
 
                 activeShadow.renderer.enabled = true;
                 fakeLight.enabled = true;
@@ -361,7 +361,7 @@ public class PlaneShadows : MonoBehaviour {
     /// run first.
     /// </summary>
     public void reini() {
-        hiddenByDistance = 0;
+        hiddenBy = 0;
  
         activeShadow.renderer.enabled = true;
         fakeLight.enabled = true;
