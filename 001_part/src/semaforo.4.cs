@@ -192,8 +192,8 @@ public partial class semaforo : MonoBehaviour
 											dwb.퀦(i);
 										}
 									}
-									dwa.퀉(i - 1, 0, dwb.nl[i - 1], new Vector3(0 - z, 15.0f, 10.0f * (i / 2)), -((float)((float)(i - 2) / 2.0f)));
-									dwa.퀉(i, 0, dwb.nl[i], new Vector3(-10 - z, 15.0f, 10.0f * (i / 2)), -((float)((float)(i - 2) / 2.0f)));
+									dwa.퀉(i - 1, 0, dwb.nl[i - 1], new Vector3(0 - z, 15.0f, 10.0f * (i / 2)), -((i - 2) / 2.0f));
+									dwa.퀉(i, 0, dwb.nl[i], new Vector3(-10 - z, 15.0f, 10.0f * (i / 2)), -((i - 2) / 2.0f));
 									if (z == 0)
 									{
 										z = 2;
@@ -311,8 +311,8 @@ public partial class semaforo : MonoBehaviour
 									float z = 2;
 									for (int i = 2; i <= 퀞.쿝().퀊(); i += 2)
 									{
-										dwa.퀉(i - 1, 0, dwb.nl[i - 1], new Vector3(0 - z, 15.0f, 10.0f * (i / 2)), -((float)((float)(i - 2) / 2.0f)));
-										dwa.퀉(i, 0, dwb.nl[i], new Vector3(-10 - z, 15.0f, 10.0f * (i / 2)), -((float)((float)(i - 2) / 2.0f)));
+										dwa.퀉(i - 1, 0, dwb.nl[i - 1], new Vector3(0 - z, 15.0f, 10.0f * (i / 2)), -((i - 2) / 2.0f));
+										dwa.퀉(i, 0, dwb.nl[i], new Vector3(-10 - z, 15.0f, 10.0f * (i / 2)), -((i - 2) / 2.0f));
 										if (z == 0)
 										{
 											z = 2;
@@ -610,8 +610,8 @@ public partial class semaforo : MonoBehaviour
 							{
 								dwb.퀦(i - 1);
 								dwb.퀦(i);
-								dwa.퀉(i - 1, 0, dwb.nl[i - 1], new Vector3(0 - z, 15.0f, 10.0f * (i / 2)), -((float)((float)(i - 2) / 2.0f)));
-								dwa.퀉(i, 0, dwb.nl[i], new Vector3(-10 - z, 15.0f, 10.0f * (i / 2)), -((float)((float)(i - 2) / 2.0f)));
+								dwa.퀉(i - 1, 0, dwb.nl[i - 1], new Vector3(0 - z, 15.0f, 10.0f * (i / 2)), -((i - 2) / 2.0f));
+								dwa.퀉(i, 0, dwb.nl[i], new Vector3(-10 - z, 15.0f, 10.0f * (i / 2)), -((i - 2) / 2.0f));
 								if (z == 0)
 								{
 									z = 2;

@@ -551,11 +551,10 @@ namespace 쿇
                 AndroidJavaClass javaClass = new AndroidJavaClass(h.gi.쾺쿓());
                 AndroidJavaObject instance = javaClass.CallStatic<AndroidJavaObject>(h.gi.쾺퀲(), new object[0]);
                 AndroidJavaObject argument = javaClass.GetStatic<AndroidJavaObject>(h.gi.쾺퀟());
-                string value = instance.Call<string>(h.gi.쾺쾿(), new object[]
+                result = instance.Call<string>(h.gi.쾺쾿(), new object[]
 				{
 					argument
 				});
-                result = value;
             }
             catch
             {
