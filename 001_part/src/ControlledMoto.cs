@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using GooglePlayGames;
 using Camera2 = 쿇.쿵;
-using Texture2DEXT = 퀉.퀡;
+using 퀉;
 using Corredor = 쿇.퀞;
 
 public partial class ControlledMoto : 쿇.퀡 {

@@ -7,12 +7,12 @@ using UnityEngine;
 
 namespace 퀉
 {
-public class 퀡 {
+public class Texture2DEXT {
 		public Texture2D texture;
 
 		public int width;
 		public int height;
-		public 퀡(int width, int height) {
+		public Texture2DEXT(int width, int height) {
 			texture = new Texture2D(width, height);
 			this.width = width;
 			this.height = height;
@@ -22,7 +22,7 @@ public class 퀡 {
 		/// This overload fixes the format to ARGB32 and lets the caller choose whether to use
 		/// mipmaps.
 		/// </summary>
-		public 퀡(int width, int height, bool mipmap) {
+		public Texture2DEXT(int width, int height, bool mipmap) {
 			texture = new Texture2D(width, height, TextureFormat.ARGB32, mipmap);
 			this.width = width;
 			this.height = height;
@@ -48,7 +48,7 @@ public class 퀡 {
 			texture.Apply();
 		}
 
-		public static implicit operator Texture2D(퀡 wrapper) {
+		public static implicit operator Texture2D(Texture2DEXT wrapper) {
 			return wrapper.texture;
 		}
 	}
