@@ -1,5 +1,5 @@
 /*
- * Skid marks of the wheels: 쿇(pos, normal, intensity, last) adds a segment joined to segment
+ * Skid marks of the wheels: AddSkidMark(pos, normal, intensity, last) adds a segment joined to segment
  * last (-1 starts a new mark) and returns its index; 퀉() takes the newest segment back (replay
  * rewind); 쿇() clears all. Drawing is the engine's part; the segments are kept as data.
  */
@@ -18,7 +18,7 @@ public partial class Skidmarks : MonoBehaviour
 	public int maxMarks = 1024;
 	public System.Collections.Generic.List<Marca> marcas = new System.Collections.Generic.List<Marca>();
 
-	public int 쿇(Vector3 pos, Vector3 normal, float intensity, int last)
+	public int AddSkidMark(Vector3 pos, Vector3 normal, float intensity, int last)
 	{
 		if (intensity > 1f) intensity = 1f;
 		if (intensity < 0f) return -1;

@@ -675,7 +675,7 @@ namespace 쿇
                     }
                     if (frontSlip[car] > 0)
                     {
-                        akc[car].ajt = afx.쿇(hit.point, hit.normal, frontSlip[car] / 10f + 0.2f, akc[car].ajt);
+                        akc[car].ajt = afx.AddSkidMark(hit.point, hit.normal, frontSlip[car] / 10f + 0.2f, akc[car].ajt);
                         if (aad != 1)
                         {
                             akc[car].aej.mute = false;
@@ -724,11 +724,11 @@ namespace 쿇
                     {
                         if (akc[car].aey)
                         {
-                            akc[car].aju = afy.쿇(hit.point, hit.normal, rearSlip[car] / 10f + 0.2f, akc[car].aju);
+                            akc[car].aju = afy.AddSkidMark(hit.point, hit.normal, rearSlip[car] / 10f + 0.2f, akc[car].aju);
                         }
                         else
                         {
-                            akc[car].ajs = afw.쿇(hit.point, hit.normal, rearSlip[car] / 10f + 0.2f, akc[car].ajs);
+                            akc[car].ajs = afw.AddSkidMark(hit.point, hit.normal, rearSlip[car] / 10f + 0.2f, akc[car].ajs);
                         }
                         if (aad != 1)
                         {
@@ -923,7 +923,7 @@ namespace 쿇
                 }
                 if (frontSlip[zw] > 0)
                 {
-                    ajt = afx.쿇(hit.point, hit.normal, frontSlip[zw] / 10f + 0.2f, ajt);
+                    ajt = afx.AddSkidMark(hit.point, hit.normal, frontSlip[zw] / 10f + 0.2f, ajt);
                     if (aad != 1)
                     {
                         aej.mute = false;
@@ -973,11 +973,11 @@ namespace 쿇
                 {
                     if (aey)
                     {
-                        aju = afy.쿇(hit.point, hit.normal, rearSlip[zw] / 10f + 0.2f, aju);
+                        aju = afy.AddSkidMark(hit.point, hit.normal, rearSlip[zw] / 10f + 0.2f, aju);
                     }
                     else
                     {
-                        ajs = afw.쿇(hit.point, hit.normal, rearSlip[zw] / 10f + 0.2f, ajs);
+                        ajs = afw.AddSkidMark(hit.point, hit.normal, rearSlip[zw] / 10f + 0.2f, ajs);
                     }
                     if (aad != 1)
                     {

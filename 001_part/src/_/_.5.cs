@@ -986,10 +986,10 @@ namespace 쿇
 							if(후륜) {
 								// The value returned by 쿇 is kept and passed back on the next
 								// call; -1 is stored whenever the wheel stops sliding.
-								if(!aey) ajs = afw.쿇(contactPoint, hit.normal, this.쿥-abn+0.2f, ajs);
-								else aju = afy.쿇(contactPoint, hit.normal, this.쿥-abn+0.2f, aju);
+								if(!aey) ajs = afw.AddSkidMark(contactPoint, hit.normal, this.쿥-abn+0.2f, ajs);
+								else aju = afy.AddSkidMark(contactPoint, hit.normal, this.쿥-abn+0.2f, aju);
 							} else {
-								if(!aey) ajt = afx.쿇(contactPoint, hit.normal, this.쿥-abm+0.2f, ajt);
+								if(!aey) ajt = afx.AddSkidMark(contactPoint, hit.normal, this.쿥-abm+0.2f, ajt);
 								else ajt = -1;
 							}
 							if(aad != 1 && !afo) {

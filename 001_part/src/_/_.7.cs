@@ -725,7 +725,7 @@ namespace 쿇
 								wheelPosition.y = -(akc[car].aag + akc[car].acv);
 							}
 							if(frontSkid[car] > 0){
-								akc[car].ajt = afx.쿇(hit.point, hit.normal, frontSkid[car]/10f + 0.2f, akc[car].ajt);
+								akc[car].ajt = afx.AddSkidMark(hit.point, hit.normal, frontSkid[car]/10f + 0.2f, akc[car].ajt);
 								if(!akc[car].afo && aad != 1){
 									akc[car].aej.mute = false;
 									akc[car].aej.loop = true;
@@ -788,9 +788,9 @@ namespace 쿇
 							}
 							if(rearSkid[car] > 0){
 								if(akc[car].aey){
-									akc[car].aju = afy.쿇(hit.point, hit.normal, rearSkid[car]/10f + 0.2f, akc[car].aju);
+									akc[car].aju = afy.AddSkidMark(hit.point, hit.normal, rearSkid[car]/10f + 0.2f, akc[car].aju);
 								}else{
-									akc[car].ajs = afw.쿇(hit.point, hit.normal, rearSkid[car]/10f + 0.2f, akc[car].ajs);
+									akc[car].ajs = afw.AddSkidMark(hit.point, hit.normal, rearSkid[car]/10f + 0.2f, akc[car].ajs);
 								}
 								if(!akc[car].afo && aad != 1){
 									akc[car].aej.mute = false;
@@ -931,7 +931,7 @@ namespace 쿇
 							aas.emit = false;
 						}
 						if(frontSkid[zw] > 0){
-							ajt = afx.쿇(hit.point, hit.normal, frontSkid[zw]/10f + 0.2f, ajt);
+							ajt = afx.AddSkidMark(hit.point, hit.normal, frontSkid[zw]/10f + 0.2f, ajt);
 							if(!afo && aad != 1){
 								aej.mute = false;
 								aej.loop = true;
@@ -995,9 +995,9 @@ namespace 쿇
 						}
 						if(rearSkid[zw] > 0){
 							if(aey){
-								aju = afy.쿇(hit.point, hit.normal, rearSkid[zw]/10f + 0.2f, aju);
+								aju = afy.AddSkidMark(hit.point, hit.normal, rearSkid[zw]/10f + 0.2f, aju);
 							}else{
-								ajs = afw.쿇(hit.point, hit.normal, rearSkid[zw]/10f + 0.2f, ajs);
+								ajs = afw.AddSkidMark(hit.point, hit.normal, rearSkid[zw]/10f + 0.2f, ajs);
 							}
 							if(!afo && aad != 1){
 								aej.mute = false;
