@@ -3100,12 +3100,12 @@ namespace 쿇
 			}
 			else
 			{
-				쾺 encoder = new 쾺(snapshot, 20f);
-				while (!encoder.쿇)
+				JPGEncoder encoder = new JPGEncoder(snapshot, 20f);
+				while (!encoder.isDone)
 				{
 					yield return 0;
 				}
-				file.Write(encoder.퀄(), 0, encoder.퀄().Length);
+				file.Write(encoder.GetBytes(), 0, encoder.GetBytes().Length);
 			}
 			file.Write(data, 0, data.Length);
 			byte[] lengthBytes = new byte[4];
