@@ -138,7 +138,7 @@ public partial class menu : MonoBehaviour {
 		audio.PlayOneShot(bnu);
 
 		if (fade) {
-			global::쿇.쿇.gw(Color.black, false, 0.5f, 0f, callback);
+			global::쿇.CameraFade.StartAlphaFade(Color.black, false, 0.5f, 0f, callback);
 		} else {
 			callback();
 		}

@@ -129,7 +129,7 @@ namespace 쿇 {
 				if (effect != null) {
 					Destroy(effect);
 				}
-				global::쿇.쿇.gw(Color.black,false,0.3f,0,OnRestartFaded);
+				global::쿇.CameraFade.StartAlphaFade(Color.black,false,0.3f,0,OnRestartFaded);
 				game.bhj = null;
 			}
 			if (Input.GetKeyDown(h.gi.퀘쿂())) {
@@ -698,7 +698,7 @@ namespace 쿇 {
 					if (effect != null) {
 						Destroy(effect);
 					}
-					global::쿇.쿇.gw(Color.black,false,0.3f,0,OnExitFaded);
+					global::쿇.CameraFade.StartAlphaFade(Color.black,false,0.3f,0,OnExitFaded);
 					game.bih = false;
 				}
 				if (Event.current.type.Equals(EventType.Repaint)) {

@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace 쿇
 {
-	public class 쿇 : MonoBehaviour
+	public class CameraFade : MonoBehaviour
 	{
 		Color color;
 		bool clear;
@@ -14,9 +14,9 @@ namespace 쿇
 		Action done;
 		Texture2D cover;
 
-		public static void gw(Color color, bool clear, float duration, float delay, Action done)
+		public static void StartAlphaFade(Color color, bool clear, float duration, float delay, Action done)
 		{
-			쿇 fader = new GameObject(typeof(쿇).Name).AddComponent<쿇>();
+			CameraFade fader = new GameObject(typeof(CameraFade).Name).AddComponent<CameraFade>();
 			fader.color = color;
 			fader.clear = clear;
 			fader.duration = duration;
