@@ -116,7 +116,7 @@ static class Prefabs
 		s.groundPlane = parent.root;
 	}
 
-	// The inspector's tuning that the physics step (_.5.cs) reads and no code sets: values of the Player's own
+	// The inspector's tuning that the physics step (퀡.PhysicsStep.cs) reads and no code sets: values of the Player's own
 	// choosing for a light bike (wheels of radius acy, rear-driven, 6 gears, rev limit aee, idle adq; downshift rpm aal
 	// under ControlledMoto's upshiftRpm over the gear steps, so its autoshift does not hunt).
 	static void Tune(퀡 b)

@@ -1,5 +1,5 @@
 // The race scene's bootstrap of another code line, IniciaJuego (not in the race scene: it spawns and registers a second
-// player's bike beside the scene's own, which _.2.cs and dat find by name; only tests build it), and the prefabs it
+// player's bike beside the scene's own, which 퀡.RestartAndAudio.cs and dat find by name; only tests build it), and the prefabs it
 // loads: the player's bike 1-6 (the Player's bike), the UI root and the uGUI rider label (textonplayerui on an Image, its three texts Text1..3 and the three
 // children IniciaJuego sizes by name).
 using UnityEngine;

@@ -18,7 +18,7 @@ static partial class Scenes
 	{
 		Host.RegisterScene(Boot, BuildBoot);
 		Host.RegisterScene(h.gi.퀦퀢(), BuildMenu);
-		// Loaded only by the grafted start-up in _.12.cs (StartGame, LoadScene), which nothing calls: nothing is known
+		// Loaded only by the grafted start-up in 퀞.Startup.cs (StartGame, LoadScene), which nothing calls: nothing is known
 		// of what they held, so they load empty rather than fail.
 		Host.RegisterScene(h.gi.퀦쿔(), Empty);
 		Host.RegisterScene(h.gi.퀦퀶(), Empty);
@@ -133,7 +133,7 @@ static partial class Scenes
 		Add<carga>("boot", null).쿇 = game;
 	}
 
-	// ---- menu scene (menu.cs .. menu.8.cs, 퀎, buttons.cs lookups)
+	// ---- menu scene (menu.cs and its pieces menu.*.cs, 퀎, buttons.cs lookups)
 	// The buttons wired to menu.p(n), n = 1..29: a grid of 6 columns from the top of the screen, GridLeft pixels
 	// from its left (clear of the LAN screen's IMGUI buttons), each ButtonW x ButtonH pixels; button n's centre is
 	// ButtonAt(n) (what boot.script clicks).
@@ -149,7 +149,7 @@ static partial class Scenes
 	static void BuildMenu()
 	{
 		made.Clear();
-		// scenery, switched off by menu.5 퀍() as the race loads: the menu camera, the showroom anchor
+		// scenery, switched off by menu.UpdateAndRaceLaunch 퀍() as the race loads: the menu camera, the showroom anchor
 		Transform scenery = Obj(h.gi.퀠퀥(), null).transform;
 		GameObject cam = Obj("menu camera", scenery, typeof(Camera), typeof(AudioSource), typeof(AudioListener));
 		cam.tag = "MainCamera";
@@ -221,7 +221,7 @@ static partial class Scenes
 		쿵 overlay = cam.AddComponent<쿵>();
 		overlay.civ = cam.GetComponent<SmoothFollow>();
 		overlay.enabled = false;
-		// the track's checkpoints, trigger boxes numbered in track order (cma 1..5; the reversed layout in semaforo.2 numbers 퀔..쾷 2..5)
+		// the track's checkpoints, trigger boxes numbered in track order (cma 1..5; the reversed layout in semaforo.TrackSetup numbers 퀔..쾷 2..5)
 		string[] sectors = { h.gi.퀮(), h.gi.쾷(), h.gi.퀪(), h.gi.퀩(), h.gi.퀔() };
 		for (int j = 0; j < 5; j++) { GameObject s = Obj(sectors[j], null, typeof(BoxCollider), typeof(sector)); s.collider.isTrigger = true; s.GetComponent<sector>().cma = (byte)(j + 1); }
 		cronometro watch = Obj(h.gi.쾾(), null, typeof(GUIText), typeof(cronometro)).GetComponent<cronometro>();
@@ -272,7 +272,7 @@ static partial class Scenes
 			Obj(h.gi.쿔(), label.transform, typeof(Text));
 			foreach (string t in new[] { "Text1", "Text2", "Text3" }) Obj(t, label.transform, typeof(Text));
 		}
-		// the track's gate markers, which the start lights gather once the path is built (semaforo.3 퀉)
+		// the track's gate markers, which the start lights gather once the path is built (semaforo.GatePlacement 퀉)
 		for (int j = 0; j < 3; j++) {
 			GameObject gate = Obj("gate" + j, null);
 			gate.tag = Params.gi.xones_tag;
@@ -292,7 +292,7 @@ static partial class Scenes
 		gear.lp = gear.GetComponent<Text>(); gear.lq = (RectTransform)gear.transform; made.Add(gear.gameObject);
 		bike.GetComponent<ControlledMoto>().hf = true;	// the local rider's bike reads the controls (dat sets it online; the prefab is shared with remote bikes)
 		// the road: the stand-in's flat ground stands for the track's mesh, on the track layer (11) the bike's surface ray
-		// looks for (_.5.cs: no track under the rear wheel for 3 s throws the rider off)
+		// looks for (퀡.PhysicsStep.cs: no track under the rear wheel for 3 s throws the rider off)
 		GameObject road = Obj("road", null, typeof(MeshRenderer), typeof(BoxCollider));
 		road.layer = Host.GroundLayer = 11;
 		Host.GroundCollider = road.GetComponent<BoxCollider>();

@@ -22,7 +22,7 @@ public partial class ControlledMoto {
 	void actualizarPausa () {}
 	void izquierda (bool on) {}
 	void showPausa () {}
-	void showEndPausa () { Camera.main.GetComponent<쿇.쿵> ().퀉 (); }	// the overlay slides out, as its resume button ends (_/_.14.cs)
+	void showEndPausa () { Camera.main.GetComponent<쿇.쿵> ().퀉 (); }	// the overlay slides out, as its resume button ends (쿵.PauseOverlay.cs)
 	void mostrarAviso () {}
 	void cerrarPantalla () {}
 	void resync () {}

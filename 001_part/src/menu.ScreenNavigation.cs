@@ -862,7 +862,7 @@ public partial class menu : MonoBehaviour{
 	void 퀆(){ byl = true; 퀉((byte)13); }
 	void 퀣(){ byl = false; 퀉((byte)13); }
 	
-	// Google Play room connected (_.16.cs): back to the main screen, where the race is chosen.
+	// Google Play room connected (퀉/쿤.cs): back to the main screen, where the race is chosen.
 	public void 퀦(){ 쿇((byte)0); }
 	
 	void 쿉(){ ApplyGraphicsSettings(); }

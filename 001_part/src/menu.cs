@@ -335,7 +335,7 @@ public partial class menu : MonoBehaviour
         public int aqs;
     }
 
-    // The names _.12.cs reads for its tamper check.
+    // The names 퀞.Startup.cs reads for its tamper check.
     [Serializable]
     public class PantallaControl
     {

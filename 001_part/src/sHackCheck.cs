@@ -1,4 +1,4 @@
-// Types that the other game's start-up in _.12.cs uses, written from those calls: the menu's name and language
+// Types that the other game's start-up in 퀞.Startup.cs uses, written from those calls: the menu's name and language
 // (메뉴클래스), the holder of the encoded paths of its anti-tamper check (sHackCheck) and its message sender.
 using UnityEngine;
 

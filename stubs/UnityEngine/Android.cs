@@ -4,7 +4,7 @@
 // the ad events); else a call whose answer is a Java object (AndroidJavaObject, AndroidJavaClass) answers a stand-in
 // Java object named after the member, as on a phone these objects always exist, and any other call answers
 // default(T) (null, 0, false). It never answers anything the code compares with an expected value: no signature,
-// package name, installer or licence answer comes from here, so the start-up check in _/_.12.cs does not pass.
+// package name, installer or licence answer comes from here, so the start-up check in 퀞.Startup.cs does not pass.
 using System;
 using System.Collections.Generic;
 

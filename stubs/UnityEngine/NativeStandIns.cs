@@ -1,4 +1,4 @@
-// Stand-ins of code outside the game and the engine that the start-up in _/_.12.cs calls: the native plug-in
+// Stand-ins of code outside the game and the engine that the start-up in 퀞.Startup.cs calls: the native plug-in
 // (NativeBridge, INativeHandler, NativeHandler, NativeQuery) and the ad plug-in (MyAdmob). Written from those calls.
 // No native library here: every call is logged; a probe of NativeQuery cannot run, so it is never answered as
 // passed (it answers true, "found"), and no ad is shown.

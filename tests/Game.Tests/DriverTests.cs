@@ -91,7 +91,7 @@ public class DriverTests : TestHost
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
 	// The rival's set-up up to the green light (the track's ghost file is not bundled: points 0.3 m apart along z at
-	// 15 m/s, paced 0.05 s a point), placed before the start (init) as semaforo.4.cs:208 does.
+	// 15 m/s, paced 0.05 s a point), placed before the start (init) as semaforo.StartCountdown.cs:208 does.
 	internal static MotoFantasma RivalAtTheGreen(int track = 0)
 	{
 		Scenes.Register();

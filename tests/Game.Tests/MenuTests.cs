@@ -189,7 +189,7 @@ public class MenuTests : TestHost
 	}
 
 	// The settings screen (p 6, screen 6) cycles the race length; the control layout screen (p 20, screen 30) saves the
-	// layout on back (p 7). Both are read back at the next start (save file in 퀞's StartUp, PlayerPrefs before _.12.cs:343).
+	// layout on back (p 7). Both are read back at the next start (save file in 퀞's StartUp, PlayerPrefs before 퀞.Startup.cs:343).
 	[Fact]
 	public void SettingsAreSavedAndReadBackAtTheNextStart()
 	{
@@ -221,7 +221,7 @@ public class MenuTests : TestHost
 		Call("퀈");
 		Host.Frame();
 		Assert.Single(((Transform)Field("bon")).GetComponentsInChildren<MotoFantasma>(true));
-		Assert.False(bike.gameObject.activeSelf);	// shown by Invoke(h.gi.퀄쿝()) (menu.4.cs:89), whose target is lost
+		Assert.False(bike.gameObject.activeSelf);	// shown by Invoke(h.gi.퀄쿝()) (menu.ShowroomBike.cs:89), whose target is lost
 	}
 
 	// The tutorial (on for a new game) goes a step on by its key; the skip button ends it, and that is saved.

@@ -8,7 +8,7 @@ using 쿇;
 using Room = 퀉.쿤;
 
 // 퀉.쿤, online races over Play Games rooms: two users in one process (each its own platform and listener, relayed
-// by the plug-in stand-in's hub) on the one game state 퀞 and world the Player starts. _.16.cs finds its scene objects
+// by the plug-in stand-in's hub) on the one game state 퀞 and world the Player starts. 퀉/쿤.cs finds its scene objects
 // by literal names ("GameController", "Countdown", "cidade", "trofeu") that the Player's scenes do not use (they name
 // them by the string table): the tests give those names to the objects they need.
 public class OnlineRoomTests : TestHost

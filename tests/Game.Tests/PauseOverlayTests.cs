@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// 쿵, the pause/replay overlay on the race camera, in the Player's race scene. Its Awake stops at _.14.cs:373
+// 쿵, the pause/replay overlay on the race camera, in the Player's race scene. Its Awake stops at 쿵.PauseOverlay.cs:373
 // (AddComponent by a hidden type name), so its touch strip, 쿿 link and shop rect stay unset: OnGUI throws at the
 // progress bar (line 1001, levelInfo) once the overlay has faded in (ciw > 0.39), and at line 567 while the tutorial
 // is on. The tests turn the tutorial off (bhc 0, as a player past it) and act before the fade-in ends.

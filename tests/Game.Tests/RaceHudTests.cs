@@ -19,7 +19,7 @@ public class RaceHudTests : TestHost
 		return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
 	}
 
-	// The menu's garage bike: menu.3 gives its PlaneShadows the material, the light and the camera.
+	// The menu's garage bike: menu.Setup gives its PlaneShadows the material, the light and the camera.
 	[Fact]
 	public void BikeShadowFollowsTheSwitchAndHidesBeyond150m()
 	{

@@ -30,12 +30,12 @@ public class RaceTests : TestHost
 		Scenes.Register();
 		Host.LoadScene(Scenes.Boot);
 		Host.Frame();
-		퀞.쿝().쿎((byte)1);	// the menu's rider count for a ride against the ghost (mode 1, offline: menu.5.cs 퀦): one rival
+		퀞.쿝().쿎((byte)1);	// the menu's rider count for a ride against the ghost (mode 1, offline: menu.UpdateAndRaceLaunch.cs 퀦): one rival
 		퀞.쿝().bba = controls;	// the settings' control type (1 touch, the default; 0 keyboard)
 		퀞.쿝().axr = 퀞.쿝().axs = displays;	// the settings' pedal and steer displays (1 shown, the default)
 		Host.RegisterScene("race", Scenes.BuildRace);
 		Host.LoadScene("race");
-		퀞.쿝().퀉(true);	// the loader's last step (_/ui_parent_cs.cs: game.퀉(true)) once the scene is in
+		퀞.쿝().퀉(true);	// the loader's last step (ui_parent_cs.cs: game.퀉(true)) once the scene is in
 		Host.Frame();
 		Reach(Object.FindObjectOfType<쿿>(), "i");	// the recorder takes the player's bike
 	}

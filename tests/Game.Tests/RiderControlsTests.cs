@@ -84,7 +84,7 @@ public class RiderControlsTests : TestHost
 
 	// Fake road motion (ControlledMoto.Update, scrollRoad): on the in-bike views, level 0, the road's texture (the
 	// road found in Awake) scrolls by the speed above 20 (퀡.퀉(), 4.5 x m/s): against the direction of travel on the
-	// track, the other way on a reversed layout (퀡.aja, set by semaforo.2 for the player's bike); not below 20.
+	// track, the other way on a reversed layout (퀡.aja, set by semaforo.TrackSetup for the player's bike); not below 20.
 	[Theory]
 	[InlineData(10f, 0, -1)]
 	[InlineData(10f, 1, 1)]

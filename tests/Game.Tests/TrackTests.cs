@@ -43,7 +43,7 @@ public class TrackTests : TestHost
 		RaceTests.LoadRace(0);	// keyboard controls (bba 0): the tutorial shows no single-control prompts
 		퀞.쿝().bhb = 1;
 		퀞.쿝().axp = 0;	// sound on: the prompt is spoken through the Android bridge (퀞.쿇(string))
-		퀞.쿝().퀄();	// the activity that speaks, as the menu's first frame takes it (menu.5.cs:24)
+		퀞.쿝().퀄();	// the activity that speaks, as the menu's first frame takes it (menu.UpdateAndRaceLaunch.cs:24)
 		Host.Frames(20);
 		Assert.True((bool)RaceTests.Field(lights = Object.FindObjectOfType<semaforo>(), "dwy"));	// the scene is ready, 퀄() ran
 		Assert.Equal(1, 퀞.쿝().bhb);

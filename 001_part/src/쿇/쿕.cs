@@ -1,4 +1,4 @@
-// Types only the menu uses, written from their callers (menu.6.cs, menu.7.cs): a saved-race slot (쿕)
+// Types only the menu uses, written from their callers (menu.StagesAndRequests.cs, menu.Coroutines.cs): a saved-race slot (쿕)
 // and an offer of the bike market (쿫).
 namespace 쿇
 {

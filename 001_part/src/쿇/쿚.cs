@@ -1,4 +1,4 @@
-// The bike records that 퀞 keeps per garage slot, written from their callers (jogo.cs, _.9-_.11.cs, menu.4.cs).
+// The bike records that 퀞 keeps per garage slot, written from their callers (jogo.cs, 퀞.FieldsAndCodecs.cs, 퀞.GaragePurchases.cs, 퀞.UpgradesAndProfile.cs, menu.ShowroomBike.cs).
 namespace 쿇
 {
 	// A bike code, one decimal digit per field: 쿌 10^9 (engine tier) ... 퀑 10^0; 쿇 is the bike type (1-6).

@@ -20,7 +20,7 @@ namespace 쿇
 
 		// One slot per rider of the race (the bikes read the array in their Start; the net spawns fill it).
 		// Offline the rivals are made here, before the start: slot i (0 .. 퀊()-1) rides the bike type 쿑(i) (1..6, the
-		// prefabs menu.4 shows); the player's slot is 퀊().
+		// prefabs menu.ShowroomBike shows); the player's slot is 퀊().
 		void Awake()
 		{
 			atd = new 퀡[퀞.쿝().퀤()];

@@ -88,7 +88,7 @@ namespace 쿇
             StartCoroutine(new al { request = new WWW(bhu), owner = this });
         }
 
-        // The menu's session call (menu.3/menu.5; its status request was lost): like am's fallback, it fetches the
+        // The menu's session call (menu.Setup/menu.UpdateAndRaceLaunch; its status request was lost): like am's fallback, it fetches the
         // server URL and logs in only while no URL was fetched, so the menu does not log in a second time.
         public void 쿍()
         {
