@@ -72,7 +72,8 @@ namespace 퀉 {
             // The tangent direction is transformed by the matrix and renormalized, while w, the
             // handedness sign, is kept as it is.
             AddAttribute(this.tangents, (from v in instance.mesh.tangents
-                                       select new Vector4(instance.matrix.MultiplyVector(new Vector3(v.x, v.y, v.z)).normalized.x, instance.matrix.MultiplyVector(new Vector3(v.x, v.y, v.z)).normalized.y, instance.matrix.MultiplyVector(new Vector3(v.x, v.y, v.z)).normalized.z, v.w)).ToArray(), num, instance.mesh.vertexCount);
+                                       let t = instance.matrix.MultiplyVector(new Vector3(v.x, v.y, v.z)).normalized
+                                       select new Vector4(t.x, t.y, t.z, v.w)).ToArray(), num, instance.mesh.vertexCount);
             AddAttribute(this.uv, instance.mesh.uv, num, instance.mesh.vertexCount);
             AddAttribute(this.uv1, instance.mesh.uv1, num, instance.mesh.vertexCount);
             AddAttribute(this.colors, instance.mesh.colors, num, instance.mesh.vertexCount);
