@@ -107,6 +107,22 @@ public class OnlineRoomTests : TestHost
 		Assert.Equal(g.쿸(), B.dul[0]);
 	}
 
+	// In a room of six, the ranking's holder (bho) takes the profiles as they come: the ranking it sends after each one
+	// passes over the peers not heard from yet, and the fifth peer gets index 4.
+	[Fact]
+	public void RankingHolderTakesTheProfilesOfFivePeersOneByOne()
+	{
+		Connect();
+		g.bho = true;
+		string[] peers = { B.dtu, "p_c", "p_d", "p_e", "p_f" };
+		퀞.bil = new List<Participant> { pa.RealTime.GetSelf(), pb.RealTime.GetSelf() };
+		for (int i = 1; i < peers.Length; i++) 퀞.bil.Add(new Participant("Rider" + i, peers[i]));
+		for (int i = 1; i < peers.Length; i++) As(A, () => A.OnRealTimeMessageReceived(true, peers[i], new byte[] { 1, (byte)(10 + i), 0, 0, 0 }));
+		Assert.Equal(5, A.dum.Count);
+		Assert.Equal(4, (byte)A.dum["p_f"]);
+		Assert.Equal(14, A.dui[4]);
+	}
+
 	static string[] KeysOf(System.Collections.Hashtable t) { var l = new List<string>(); foreach (object k in t.Keys) l.Add((string)k); return l.ToArray(); }
 
 	[Fact]

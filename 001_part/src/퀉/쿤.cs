@@ -37,10 +37,10 @@ namespace 퀉
         private byte maxPlayers = 10;
         private byte maxOpponents = 9;
         public string dtu = string.Empty;
-        public byte[] dui = new byte[4];
-        public byte[] duj = new byte[4];
-        public byte[] duk = new byte[4];
-        public byte[] dul = new byte[4];
+        public byte[] dui = new byte[8];
+        public byte[] duj = new byte[8];
+        public byte[] duk = new byte[8];
+        public byte[] dul = new byte[8];
         public Hashtable dum = new Hashtable();
         public Hashtable dun = new Hashtable();
         private Hashtable pingTimes = new Hashtable();
@@ -1429,9 +1429,13 @@ namespace 퀉
                 {
                     num = 0x10;
                 }
-                else
+                else if (퀞.bik.dum.ContainsKey(participant.ParticipantId))
                 {
                     num = (byte) (((byte) 퀞.bik.dum[participant.ParticipantId]) + 1);
+                }
+                else
+                {
+                    continue;
                 }
                 for (int i = 0; i < 0x10; i++)
                 {
