@@ -1896,7 +1896,7 @@ public class networkController : MonoBehaviour
                 {
                     label.GetComponent<textonplayerui>().target = gameObject.transform;
                     label.GetComponent<textonplayerui>().enabled = true;
-                    label.GetComponent<RectTransform>().anchoredPosition = new Vector2((float)UnityEngine.Screen.width * 0.45f, (float)UnityEngine.Screen.height * (0.83f - ((float)spawnIndex - 0.05f)));
+                    label.GetComponent<RectTransform>().anchoredPosition = new Vector2((float)UnityEngine.Screen.width * 0.45f, (float)UnityEngine.Screen.height * (0.83f - (float)(spawnIndex - 1) / 20f));
                     label.transform.Find(h.gi.퀴()).GetComponent<UnityEngine.UI.Text>().text = names[(int)slots[id]];
                     label.transform.Find(h.gi.쿔()).GetComponent<UnityEngine.UI.Text>().text = names[(int)slots[id]];
                     label.GetComponentInChildren<UnityEngine.UI.Text>().enabled = true;

@@ -201,7 +201,8 @@ public class LanRaceTests : TestHost
 	}
 
 	// Grid spawn of a late joiner in the race scene (kept across the load, as menu.퀠 keeps it): a remote bike past the
-	// race's slots grows the slot array (the `>=` mended: with `>` the second joiner wrote past its end).
+	// race's slots grows the slot array (the `>=` mended: with `>` the second joiner wrote past its end). Each rider's
+	// name label (the uGUI form, the default) goes a twentieth of the screen below the one before.
 	[Fact]
 	public void LateJoinerGetsANewRaceSlot()
 	{
@@ -218,6 +219,8 @@ public class LanRaceTests : TestHost
 		Call("JoinPlayer", default(NetworkViewID), Vector3.zero, 9);
 		Assert.Equal(2, g.bbq);
 		Assert.Equal(new 퀡[] { Get<Hashtable>("motos")[7] as 퀡, Get<Hashtable>("motos")[9] as 퀡 }, race.atd);
+		Assert.Equal(Screen.height * 0.83f, GameObject.Find(h.gi.퀴() + 0).GetComponent<RectTransform>().anchoredPosition.y, 2);
+		Assert.Equal(Screen.height * 0.78f, GameObject.Find(h.gi.퀴() + 1).GetComponent<RectTransform>().anchoredPosition.y, 2);
 	}
 
 	// Prize payout 퀄(int) by the table's order (bhr, this player's id 0 at row): the leader takes the prize, doubled in
