@@ -285,12 +285,13 @@ public partial class semaforo : MonoBehaviour {
 								Graphics.DrawTexture(new Rect(barX, Screen.height / 4f, Screen.width / 12f, Screen.height - Screen.height / 4f), dwj, dxa);
 								
 								dxm = new Color(0.2f, 0.2f, 1f, 0.85f);
+								float hintScale = Screen.width / 1280f;
 								if (dwh.bbb == 1)
 								{
-									DrawLabel(new Rect(hintX, 320, 256, 400), dvl.쿇(h.gi.퀈쿴()), h.gi.퀄쿩(), true, 2);
+									DrawLabel(new Rect(hintX / hintScale, 320, 256, 400), dvl.쿇(h.gi.퀈쿴()), h.gi.퀄쿩(), true, 2);
 								}
 								else
-									DrawLabel(new Rect(hintX, 320, 256, 400), dvl.쿇(h.gi.퀈쿴()), h.gi.퀄쿩(), true, 1);
+									DrawLabel(new Rect(hintX / hintScale, 320, 256, 400), dvl.쿇(h.gi.퀈쿴()), h.gi.퀄쿩(), true, 1);
 								
 								if (dwd.throttle > 0.9f)
 									dxj = true;
@@ -301,11 +302,12 @@ public partial class semaforo : MonoBehaviour {
 							if (!dxj)
 							{
 								dxm = new Color(0.2f, 0.2f, 1f, 0.85f);
+								float blueScale = Screen.width / 1280f;
 								
 								if (dwh.bbb == 0)
-									DrawLabel(new Rect(blueHintPos.x / 쿌 + dwh.bam, blueHintPos.y / 퀘 - 200, 182.85715f, 266.66666f), dvl.쿇(h.gi.퀈쿗()), h.gi.퀄쿩(), true, 1);
+									DrawLabel(new Rect(blueHintPos.x / 쿌 / blueScale + dwh.bam, blueHintPos.y / 퀘 / blueScale - 200, 182.85715f, 266.66666f), dvl.쿇(h.gi.퀈쿗()), h.gi.퀄쿩(), true, 1);
 								else
-									DrawLabel(new Rect(blueHintPos.x / 쿌 - 213.33333f, blueHintPos.y / 퀘 - 200, 182.85715f, 266.66666f), dvl.쿇(h.gi.퀈쿗()), h.gi.퀄쿩(), true, 2);
+									DrawLabel(new Rect(blueHintPos.x / 쿌 / blueScale - 213.33333f, blueHintPos.y / 퀘 / blueScale - 200, 182.85715f, 266.66666f), dvl.쿇(h.gi.퀈쿗()), h.gi.퀄쿩(), true, 2);
 								
 								if (dwd.throttle > 0.9f)
 								{

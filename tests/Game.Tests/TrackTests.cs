@@ -54,6 +54,23 @@ public class TrackTests : TestHost
 		Assert.False((bool)RaceTests.Field(lights, "dvx"));
 	}
 
+	// The first single-control prompt on a screen 1.5 times the 1280-wide layout, the controls on the right (bbb 1): it
+	// stands on the screen, left of the throttle's bar (control type 1) or of the throttle's place (type 2, 퀚()).
+	[Theory]
+	[InlineData(1, 256f)]
+	[InlineData(2, 182.85715f)]
+	public void ControlsTutorialPromptStandsBesideItsControlOnAWideScreen(byte controls, float width)
+	{
+		Screen.SetResolution(1920, 1080, true);
+		RaceTests.LoadRace(controls);
+		퀞.쿝().bhb = 1;
+		퀞.쿝().bbb = 1;
+		퀞.쿝().퀄();	// the activity that speaks the prompts, as the menu's first frame takes it
+		Host.Frames(20);
+		Rect prompt = GuiLog.Drawn.Last(e => e.Kind == "Label" && !string.IsNullOrEmpty(e.Text) && Mathf.Approximately(e.Rect.width, width * 1.5f)).Rect;
+		Assert.InRange(prompt.xMax, 0f, Screen.width - Screen.width / 12f);
+	}
+
 	sector Sector(int n)	// the scene's checkpoints, in track order (cma 1..5)
 	{
 		return Object.FindObjectsOfType<sector>().Single(s => s.cma == n);
