@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using 쿇;
 
-// The race HUD helpers, the ad events, the race bootstrap and the vehicle set-up.
+// The race HUD helpers, the ad events, the race bootstrap, the vehicle set-up and the picture capture.
 public class SmallPartsTests : TestHost
 {
 	// The Player start: boot, then the menu (the game state 퀞 alive).
@@ -29,6 +29,28 @@ public class SmallPartsTests : TestHost
 		Assert.InRange(go.transform.position.y, 0.941f, 1.07f);	// sliding out, not gone at once
 		Host.Frames(60);
 		Assert.False(go);
+	}
+
+	// The picture capture (퀉.쿂) frames its target from in front: the camera's near plane stands before the object's
+	// nearest face, not inside it.
+	[Fact]
+	public void CaptureFramesItsTargetFromInFront()
+	{
+		Boot();
+		Mesh mesh = new Mesh();
+		mesh.vertices = new[] { new Vector3(-1f, -1f, -1f), new Vector3(1f, 1f, 1f) };
+		GameObject target = new GameObject("target", typeof(MeshFilter), typeof(MeshRenderer));
+		target.GetComponent<MeshFilter>().sharedMesh = mesh;
+		target.transform.position = new Vector3(3f, 2f, 5f);
+		GameObject go = new GameObject("capture");
+		go.SetActive(false);
+		go.AddComponent<퀉.쿂>().target = target;
+		go.SetActive(true);
+		Host.Frames(2);
+		Camera cam = Camera.main;
+		Assert.Equal(new Vector2(3f, 2f), (Vector2)cam.transform.position);
+		Assert.True(cam.transform.position.z + cam.nearClipPlane < 4f);
+		Assert.True(cam.transform.position.z + cam.farClipPlane > 6f);
 	}
 
 	[Fact]

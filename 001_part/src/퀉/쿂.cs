@@ -44,7 +44,7 @@ namespace 퀉
 			Bounds bounds = target.GetComponent<Renderer>().bounds;
 			if(!keepCamera)
 			{
-			cam.transform.position = bounds.center;
+			cam.transform.position = new Vector3(bounds.center.x, bounds.center.y, bounds.min.z - 1f);
 			 
 			cam.nearClipPlane = 0.5f;
 			
