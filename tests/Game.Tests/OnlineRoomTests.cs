@@ -123,6 +123,22 @@ public class OnlineRoomTests : TestHost
 		Assert.Equal(14, A.dui[4]);
 	}
 
+	// A second room in the same session numbers its peers afresh: the new peer's profile lands at index 0 again.
+	[Fact]
+	public void ASecondRoomNumbersItsPeersAfresh()
+	{
+		Connect();
+		As(A, () => pa.RealTime.LeaveRoom());
+		As(B, () => pb.RealTime.LeaveRoom());
+		Host.Frames(3);
+		Invitation next = new Invitation(Invitation.InvType.RealTime, "room-" + Guid.NewGuid().ToString("N"), null, 0);
+		As(A, () => g.쿇(next, true));
+		As(B, () => g.쿇(next, true));
+		Host.Frames(3);
+		Assert.Equal(new[] { pb.RealTime.GetSelf().ParticipantId }, KeysOf(A.dum));
+		Assert.Equal(0, (byte)A.dum[pb.RealTime.GetSelf().ParticipantId]);
+	}
+
 	static string[] KeysOf(System.Collections.Hashtable t) { var l = new List<string>(); foreach (object k in t.Keys) l.Add((string)k); return l.ToArray(); }
 
 	[Fact]

@@ -76,6 +76,8 @@ namespace 퀉
             {
                 GameObject.Find("GameController").GetComponent<menu>().bwj = null;
                 this.connectAttempts = 0;
+                this.dum.Clear();
+                this.nextPlayerIndex = 0;
                 Screen.sleepTimeout = SleepTimeout.NeverSleep;
                 this.roomState = 쿁.퀉;
                 this.dtu = this.GetSelf().ParticipantId;
