@@ -701,7 +701,7 @@ public class networkController : MonoBehaviour
                             {
                                 foreach (int key in slots.Keys)
                                 {
-                                    if ((int)slots[key] == bestIndex)
+                                    if (((ControlledMoto)motos[key]).aga == bestIndex)
                                     {
                                         for (int l = 0; l < 16; l++)
                                         {

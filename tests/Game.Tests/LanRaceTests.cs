@@ -184,6 +184,34 @@ public class LanRaceTests : TestHost
 		Assert.Equal(new byte[] { 25, 20 }, new[] { g.bhq[0], g.bhq[1] });
 	}
 
+	// Mode 3 in a championship (bho), on the host: once every rider's score is in (kept by the bike's race index, aga),
+	// the highest takes 16 points, the next 15, each on its rider's row. The grid spawns the roster in its key order.
+	[Fact]
+	public void Mode3ChampionshipPointsGoToEachRiderByScore()
+	{
+		OpenLanScreen();
+		Roster(9, "b");
+		Roster(7, "a");
+		g.쿎((byte)0);
+		g.퀟(3);
+		UnityEngine.Object.DontDestroyOnLoad(nc.gameObject);
+		Host.LoadScene("1");
+		Host.Frames(2);
+		GameObject.Find(h.gi.쿧()).GetComponent<semaforo>().dwa.atd = new ControlledMoto[2];	// the race's two rider slots
+		foreach (int id in Get<Hashtable>("slots").Keys) Call("JoinPlayer", default(NetworkViewID), Vector3.zero, id);
+		int own = 5;
+		Set("playerId", own);	// the own address's last number
+		Call("JoinPlayer", default(NetworkViewID), Vector3.zero, own);
+		Call("start", 2.5f, 0f, default(NetworkMessageInfo));
+		g.bho = true;
+		g.bhr[0] = (byte)own; g.bhr[1] = 7; g.bhr[2] = 9;
+		Call("ClientFinished", "40", "b", 9);
+		Call("ClientFinished", "50", "a", 7);
+		Call("ClientFinished", "30", "c", own);
+		Assert.Equal(new byte[] { 7, 9, (byte)own }, new[] { g.bhr[0], g.bhr[1], g.bhr[2] });
+		Assert.Equal(new byte[] { 16, 15, 14 }, new[] { g.bhq[0], g.bhq[1], g.bhq[2] });
+	}
+
 	// Restart vote: the first request shows the confirmation; the same player asking again does not restart;
 	// a cancel clears the request and hides it.
 	[Fact]
