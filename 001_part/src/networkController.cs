@@ -497,6 +497,10 @@ public class networkController : MonoBehaviour
         cgg = 0f;
         players.Clear();
         slots.Clear();
+        for (int i = 0; i < addresses.Length; i++)
+        {
+            addresses[i] = string.Empty;
+        }
         motos.Clear();
         lastUpdates.Clear();
         peerReady = false;

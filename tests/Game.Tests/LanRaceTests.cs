@@ -96,6 +96,7 @@ public class LanRaceTests : TestHost
 	}
 
 	// Roster: a new id takes a slot and counts (퀞.bbq too); the same id again only updates; the own id is ignored.
+	// After leaving (퀠), the next lobby's players each take a slot of their own again.
 	[Fact]
 	public void RosterAddsEachPlayerOnce()
 	{
@@ -109,6 +110,11 @@ public class LanRaceTests : TestHost
 		string[] names = Get<string[]>("names");
 		Assert.Equal("b", names[(int)Get<Hashtable>("slots")[7]]);
 		Assert.Equal("c", names[(int)Get<Hashtable>("slots")[9]]);
+		nc.퀠();
+		Roster(11, "d");
+		Roster(13, "e");
+		Assert.Equal("d", names[(int)Get<Hashtable>("slots")[11]]);
+		Assert.Equal("e", names[(int)Get<Hashtable>("slots")[13]]);
 	}
 
 	// Ready: the race starts (퀞.퀄(true)) when every connected player has said so.
