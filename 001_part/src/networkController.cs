@@ -1960,6 +1960,11 @@ public class networkController : MonoBehaviour
             notice.GetComponent<notifica>().쿇(localization.쿇(h.gi.퀘퀧()) + names[(int)slots[num]], 0f, 10f, 4f, null, false, false);
             addresses[(int)slots[num]] = string.Empty;
             slots.Remove(num);
+            if (!Network.isServer)
+            {
+                cgh--;
+                global::쿇.퀞.쿝().bbq = (byte)cgh;
+            }
         }
         if (motos.ContainsKey(num))
         {

@@ -273,7 +273,8 @@ public class LanRaceTests : TestHost
 		Assert.Equal(before + gain, g.퀟());
 	}
 
-	// Disconnect: the host counts the player out and tells all; DisconnectPlayer drops the slot of that address.
+	// Disconnect: the host counts the player out and tells all; DisconnectPlayer drops the slot of that address, and on
+	// a peer that is not the host (whose OnPlayerDisconnected never runs) counts the player out too.
 	[Fact]
 	public void DisconnectedPlayerLeavesTheRoster()
 	{
@@ -282,6 +283,8 @@ public class LanRaceTests : TestHost
 		Call("DisconnectPlayer", default(NetworkPlayer));
 		Assert.Empty(Get<Hashtable>("slots"));
 		Assert.Equal(string.Empty, Get<string[]>("addresses")[0]);
+		Assert.Equal(0, nc.cgh);
+		Assert.Equal(0, g.bbq);
 	}
 
 	// Event start on a peer (RPC i, sent to all by the host's 쿇(c,e,f,g)): a connected client marks itself ready and
